@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace RC
 {
-    public partial class ComComm
+    public partial class Comm
     {
         /// <summary>
         /// Runs on the serial event thread. Replies may arrive in pieces, so buffer accumulates

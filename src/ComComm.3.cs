@@ -4,7 +4,7 @@ using System.IO.Ports;
 
 namespace RC
 {
-    public partial class ComComm
+    public partial class Comm
     {
       
 

@@ -2,10 +2,10 @@ using System.Data;
 
 namespace RC
 {
-    public partial class ComComm
+    public partial class Comm
     {
         /// <summary>
-        /// Created once, when ComComm is first used, and shared by every instance.
+        /// Created once, when Comm is first used, and shared by every instance.
         /// </summary>
         public static FrmProgress pro1 = new FrmProgress();
         /// <summary>

@@ -10,7 +10,7 @@ using System.Globalization;
 
 namespace RC
 {
-    public partial class ComComm
+    public partial class Comm
     {
         public SerialPort sp1 = null;
         private int deviceModel = 0;
@@ -52,6 +52,8 @@ namespace RC
         /// </summary>
         long received_count = 0;
         public static int dataSum = 0;
+        public static hid usbHid;
+        public static bool upstop = false;
         /// <summary>
         /// Reply to the current command. It is cleared before each send and appended to by
         /// comm_DataReceived, so reply offsets count from the first byte after the clear.
@@ -169,7 +171,7 @@ namespace RC
         /// Port settings are fixed at 115200 baud, 8 data bits, no parity and one stop bit. The
         /// receive handler is attached once, here.
         /// </summary>
-        public ComComm()
+        public Comm()
         {
             sp1 = null;
             sp1 = new SerialPort();

@@ -52,11 +52,11 @@ namespace RC
             #region 表样式
             // Each font is created once and shared by several styles. The legacy .xls format caps
             // the number of fonts and styles per workbook, so styles are not created per cell.
-            HSSFFont wfont = (HSSFFont)workbook.CreateFont(); wfont.Color = HSSFColor.BRIGHT_GREEN.index;
-            HSSFFont bkfont = (HSSFFont)workbook.CreateFont(); bkfont.Color = HSSFColor.BLACK.index;
-            HSSFFont rdfont = (HSSFFont)workbook.CreateFont(); rdfont.Color = HSSFColor.RED.index;
-            HSSFFont bufont = (HSSFFont)workbook.CreateFont(); bufont.Color = HSSFColor.BLUE.index;
-            HSSFFont gbfont = (HSSFFont)workbook.CreateFont(); gbfont.Color = HSSFColor.GREY_50_PERCENT.index;
+            HSSFFont wfont = (HSSFFont)workbook.CreateFont(); wfont.Color = HSSFColor.BrightGreen.Index;
+            HSSFFont bkfont = (HSSFFont)workbook.CreateFont(); bkfont.Color = HSSFColor.Black.Index;
+            HSSFFont rdfont = (HSSFFont)workbook.CreateFont(); rdfont.Color = HSSFColor.Red.Index;
+            HSSFFont bufont = (HSSFFont)workbook.CreateFont(); bufont.Color = HSSFColor.Blue.Index;
+            HSSFFont gbfont = (HSSFFont)workbook.CreateFont(); gbfont.Color = HSSFColor.Grey50Percent.Index;
 
             HSSFCellStyle titleStyle = (HSSFCellStyle)workbook.CreateCellStyle();
             HSSFFont font1 = (HSSFFont)workbook.CreateFont();
@@ -64,28 +64,28 @@ namespace RC
             // The bold weights here are numeric. Only 700 in the data header stands for bold, so
             // the smaller values do not make the text bold.
             font1.Boldweight = 400;
-            font1.Color = HSSFColor.BLUE.index;
+            font1.Color = HSSFColor.Blue.Index;
             titleStyle.SetFont(font1);
-            titleStyle.Alignment = HorizontalAlignment.CENTER;
+            titleStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
             HSSFCellStyle styletime = (HSSFCellStyle)workbook.CreateCellStyle();
             HSSFFont font2 = (HSSFFont)workbook.CreateFont();
             font2.FontHeightInPoints = 15;
             font2.Boldweight = 300;
             styletime.SetFont(font2);
-            styletime.Alignment = HorizontalAlignment.LEFT;
+            styletime.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
             HSSFCellStyle styletitle = (HSSFCellStyle)workbook.CreateCellStyle();
             HSSFFont font3 = (HSSFFont)workbook.CreateFont();
-            font3.Color = HSSFColor.RED.index;
+            font3.Color = HSSFColor.Red.Index;
             font3.FontHeightInPoints = 14;
             font3.Boldweight = 100;
             styletitle.SetFont(font3);
-            styletitle.Alignment = HorizontalAlignment.RIGHT;
+            styletitle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Right;
             HSSFCellStyle styleinfo = (HSSFCellStyle)workbook.CreateCellStyle();
             HSSFFont font4 = (HSSFFont)workbook.CreateFont();
             font4.FontHeightInPoints = 14;
             font4.Boldweight = 100;
             styleinfo.SetFont(font4);
-            styleinfo.Alignment = HorizontalAlignment.RIGHT;
+            styleinfo.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Right;
             HSSFCellStyle styleaverage = (HSSFCellStyle)workbook.CreateCellStyle();
             HSSFFont font5 = (HSSFFont)workbook.CreateFont();
             font5.FontHeightInPoints = 10;
@@ -94,7 +94,7 @@ namespace RC
             // The "0.0" built-in format only affects numeric cells. The statistics are written as
             // text, so their one-decimal look comes from the ToString("0.0") calls instead.
             styleaverage.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
-            styleaverage.Alignment = HorizontalAlignment.LEFT;
+            styleaverage.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
 
             HSSFDataFormat dformat = (HSSFDataFormat)workbook.CreateDataFormat();
             HSSFCellStyle styleNormal = (HSSFCellStyle)workbook.CreateCellStyle();
@@ -102,47 +102,47 @@ namespace RC
             // timetype. They differ only by font colour, so each alarm state can colour its time
             // cell to match its value cells.
             styleNormal.DataFormat = dformat.GetFormat(datetype+" "+timetype);
-            styleNormal.Alignment = HorizontalAlignment.LEFT;
+            styleNormal.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
             styleNormal.SetFont(wfont);
             HSSFCellStyle styleNormal1 = (HSSFCellStyle)workbook.CreateCellStyle();
             styleNormal1.DataFormat = dformat.GetFormat(datetype+" "+timetype);
-            styleNormal1.Alignment = HorizontalAlignment.LEFT;
+            styleNormal1.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
             styleNormal1.SetFont(gbfont);
             HSSFCellStyle styleNormalError = (HSSFCellStyle)workbook.CreateCellStyle();
             styleNormalError.DataFormat = dformat.GetFormat(datetype+" "+timetype);
-            styleNormalError.Alignment = HorizontalAlignment.LEFT;
+            styleNormalError.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
             styleNormalError.SetFont(rdfont);
             HSSFCellStyle styleMarkError = (HSSFCellStyle)workbook.CreateCellStyle();
             styleMarkError.DataFormat = dformat.GetFormat(datetype+" "+timetype);
-            styleMarkError.Alignment = HorizontalAlignment.LEFT;
+            styleMarkError.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
             styleMarkError.SetFont(bufont);
             HSSFCellStyle styleUpError = (HSSFCellStyle)workbook.CreateCellStyle();
             styleUpError.DataFormat = dformat.GetFormat(datetype+" "+timetype);
-            styleUpError.Alignment = HorizontalAlignment.LEFT;
+            styleUpError.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
             styleUpError.SetFont(bkfont);
 
             // The style pairs below follow one colour code for both value cells and time cells.
             // Green is a marked reading, grey is a paused or invalid reading, red is above the
             // upper limit, blue is below the lower limit, and black is in range.
             HSSFCellStyle styleMarkNormal = (HSSFCellStyle)workbook.CreateCellStyle();
-            styleMarkNormal.Alignment = HorizontalAlignment.LEFT; styleMarkNormal.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0"); styleMarkNormal.SetFont(wfont);
+            styleMarkNormal.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left; styleMarkNormal.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0"); styleMarkNormal.SetFont(wfont);
             HSSFCellStyle styleMark1 = (HSSFCellStyle)workbook.CreateCellStyle();
-            styleMark1.Alignment = HorizontalAlignment.LEFT; styleMark1.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0"); styleMark1.SetFont(gbfont);
+            styleMark1.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left; styleMark1.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0"); styleMark1.SetFont(gbfont);
             HSSFCellStyle styleMarkRd = (HSSFCellStyle)workbook.CreateCellStyle();
-            styleMarkRd.Alignment = HorizontalAlignment.LEFT; styleMarkRd.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0"); styleMarkRd.SetFont(rdfont);
+            styleMarkRd.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left; styleMarkRd.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0"); styleMarkRd.SetFont(rdfont);
             HSSFCellStyle styleMarkBu = (HSSFCellStyle)workbook.CreateCellStyle();
-            styleMarkBu.Alignment = HorizontalAlignment.LEFT; styleMarkBu.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0"); styleMarkBu.SetFont(bufont);
+            styleMarkBu.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left; styleMarkBu.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0"); styleMarkBu.SetFont(bufont);
             HSSFCellStyle styleMarkBk = (HSSFCellStyle)workbook.CreateCellStyle();
-            styleMarkBk.Alignment = HorizontalAlignment.LEFT; styleMarkBk.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0"); styleMarkBk.SetFont(bkfont);
+            styleMarkBk.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left; styleMarkBk.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0"); styleMarkBk.SetFont(bkfont);
 
             // These "0" styles are used only for the alarm limit rows. Red is used for upper
             // limits and blue for lower limits when the status is not the OK text.
             HSSFCellStyle styleMarkIdRd = (HSSFCellStyle)workbook.CreateCellStyle();
-            styleMarkIdRd.Alignment = HorizontalAlignment.LEFT; styleMarkIdRd.DataFormat = HSSFDataFormat.GetBuiltinFormat("0"); styleMarkIdRd.SetFont(rdfont);
+            styleMarkIdRd.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left; styleMarkIdRd.DataFormat = HSSFDataFormat.GetBuiltinFormat("0"); styleMarkIdRd.SetFont(rdfont);
             HSSFCellStyle styleMarkIdBu = (HSSFCellStyle)workbook.CreateCellStyle();
-            styleMarkIdBu.Alignment = HorizontalAlignment.LEFT; styleMarkIdBu.DataFormat = HSSFDataFormat.GetBuiltinFormat("0"); styleMarkIdBu.SetFont(bufont);
+            styleMarkIdBu.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left; styleMarkIdBu.DataFormat = HSSFDataFormat.GetBuiltinFormat("0"); styleMarkIdBu.SetFont(bufont);
             HSSFCellStyle styleMarkIdBk = (HSSFCellStyle)workbook.CreateCellStyle();
-            styleMarkIdBk.Alignment = HorizontalAlignment.LEFT; styleMarkIdBk.DataFormat = HSSFDataFormat.GetBuiltinFormat("0"); styleMarkIdBk.SetFont(bkfont);
+            styleMarkIdBk.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left; styleMarkIdBk.DataFormat = HSSFDataFormat.GetBuiltinFormat("0"); styleMarkIdBk.SetFont(bkfont);
 
             #endregion
 
@@ -183,7 +183,7 @@ namespace RC
             dataRow.CreateCell(0).SetCellValue(Language.LNG_PDFTitle2);
             dataRow.GetCell(0).CellStyle = titleStyle;
             // The title merges columns 0 to 4 of row 0 so that it centres across the table width.
-            sheet.AddMergedRegion(new Region(0, 0, 0, 4));
+            sheet.AddMergedRegion(new CellRangeAddress(0, 0, 0, 4));
               
             HSSFRow dataRow1 = (HSSFRow)sheet.CreateRow(r = r + 1);
             dataRow1.HeightInPoints = 25;
@@ -191,7 +191,7 @@ namespace RC
             dataRow1.GetCell(0).CellStyle = styleinfo;
             // r already holds the new row index, because each "r = r + 1" both moves the counter
             // and passes the new value to CreateRow.
-            sheet.AddMergedRegion(new Region(r, 0, r, 4));
+            sheet.AddMergedRegion(new CellRangeAddress(r, r, 0, 4));
 
             HSSFRow dataRow2 = (HSSFRow)sheet.CreateRow(r = r + 1);
             dataRow2.HeightInPoints = 25;
@@ -207,7 +207,7 @@ namespace RC
                 dataRow2.CreateCell(0).SetCellValue(string.Empty);
             }
             dataRow2.GetCell(0).CellStyle = styletitle;
-            sheet.AddMergedRegion(new Region(r, 0, r, 4));
+            sheet.AddMergedRegion(new CellRangeAddress(r, r, 0, 4));
             #region 仪器信息
             #region 输入框选择
             HSSFRow datainfo;
@@ -244,7 +244,7 @@ namespace RC
                 dataHead1.GetCell(0).CellStyle = styletime;
                 // Section headings merge through column 5, but most other merged rows stop at
                 // column 4.
-                sheet.AddMergedRegion(new Region(r, 0, r, 5));
+                sheet.AddMergedRegion(new CellRangeAddress(r, r, 0, 5));
                 datainfo = (HSSFRow)sheet.CreateRow(r = r + 1);
                 datainfo.HeightInPoints = 25;
                 datainfo.CreateCell(0).SetCellValue(Language.LNG_Model);//"仪器型号"
@@ -279,7 +279,7 @@ namespace RC
                 dataHead2.HeightInPoints = 25;
                 dataHead2.CreateCell(0).SetCellValue(Language.LNG_DeviceInfo);
                 dataHead2.GetCell(0).CellStyle = styletime;
-                sheet.AddMergedRegion(new Region(r, 0, r, 4));
+                sheet.AddMergedRegion(new CellRangeAddress(r, r, 0, 4));
                 data2 = (HSSFRow)sheet.CreateRow(r = r + 1);
                 data2.HeightInPoints = 25;
                 data2.CreateCell(0).SetCellValue(Language.LNG_TravelID);
@@ -297,7 +297,7 @@ namespace RC
                 dataMode.HeightInPoints = 25;
                 dataMode.CreateCell(0).SetCellValue(Language.LNG_Configuration);//"其它设置";
                 dataMode.GetCell(0).CellStyle = styletime;
-                sheet.AddMergedRegion(new Region(r, 0, r, 5));
+                sheet.AddMergedRegion(new CellRangeAddress(r, r, 0, 5));
                 dataTime = (HSSFRow)sheet.CreateRow(r = r + 1);
                 dataTime.HeightInPoints = 25;
                 dataTime.CreateCell(0).SetCellValue(Language.LNG_StartMode);//"启动方式";
@@ -757,7 +757,7 @@ namespace RC
                 dataHead2.HeightInPoints = 25;
                 dataHead2.CreateCell(0).SetCellValue(Language.LNG_LogSummary);//"记录统计";
                 dataHead2.GetCell(0).CellStyle = styletime;
-                sheet.AddMergedRegion(new Region(r, 0, r, 4));
+                sheet.AddMergedRegion(new CellRangeAddress(r, r, 0, 4));
                 data4 = (HSSFRow)sheet.CreateRow(r = r + 1);
                 data4.HeightInPoints = 25;
                 data4.CreateCell(0).SetCellValue(Language.LNG_HighestTem);//"最高温度");
@@ -1080,7 +1080,7 @@ namespace RC
                 font.FontHeightInPoints = 10; //字号
                 font.Boldweight = 700;        //设置字体粗细
                 cs.SetFont(font);
-                cs.Alignment = HorizontalAlignment.LEFT;
+                cs.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
                 //填写列
                 dataRow.CreateCell(0).SetCellValue(Language.LNG_HeaderTextID);// "记录号");                
                 dataRow.GetCell(0).CellStyle = cs;
@@ -1347,7 +1347,6 @@ namespace RC
                 workbook.Write(ms);
                 ms.Flush(); //写数据流的最后
                 ms.Position = 0;
-                sheet.Dispose();
                 return ms;
             }
             finally

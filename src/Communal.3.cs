@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO;
 using iTextSharp.text.pdf;
 using iTextSharp.text;
-using RC.USB;
 
 namespace RC
 {

@@ -7,7 +7,6 @@ using System.Data.SqlServerCe;
 using System.Data;
 using RC.Properties;
 using System.Globalization;
-using ReportBook;
 namespace RC
 {
     //存放公共的方法

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using WELTATO.Utility;
 using System.Data.SqlServerCe;
 using System.Data;
 using System.Drawing;
@@ -32,38 +31,6 @@ namespace RC
         public static EmailParameter EP;
         public static EmailAdd EA;
         public static CruveColor cruveColor_struct;
-        /// <summary>
-        /// 邮件参数结构体
-        /// </summary>
-        public struct EmailParameter
-        {
-            public string smtp { get; set; }
-            public string sende { get; set; }
-            public string pwd { get; set; }
-            public string topic { get; set; }
-            public bool chk1 { get; set; }
-            public bool chk2 { get; set; }
-            public bool chk3 { get; set; }
-            public bool chk4 { get; set; }
-            public bool chk5 { get; set; }
-            public bool chk6 { get; set; }
-        }
-        /// <summary>
-        /// 邮箱结构体
-        /// </summary>
-        public struct EmailAdd
-        {
-            public string email { get; set; }
-            public bool chk { get; set; }
-        }
-
-        public struct CruveColor
-        {
-            public byte R { get; set; }
-            public byte G { get; set; }
-            public byte B { get; set; }
-            public byte A { get; set; }
-        }
         #endregion
 
 

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Xml;
+using ecfg;
 
 namespace RC
 {
@@ -471,7 +472,7 @@ namespace RC
                 return parClass;
             }
         }
-        private string TextEncrypt(string content, string secretKey)
+        public static string TextEncrypt(string content, string secretKey)
         {
             char[] sourceContent = content.ToCharArray();
             char[] secretBytes = secretKey.ToCharArray();
@@ -482,7 +483,7 @@ namespace RC
             string sss = new string(sourceContent);
             return sss;
         }
-        private string TextDecrypt(char[] data, string secretKey)
+        public static string TextDecrypt(char[] data, string secretKey)
         {
             char[] skey = secretKey.ToCharArray();
             for (int i = 0; i < data.Length; ++i)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using RC.Properties;
-using RC.Utility;
 using System.Drawing.Printing;
 using MarkControl;
 using System.Drawing.Drawing2D;

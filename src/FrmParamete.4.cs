@@ -735,7 +735,7 @@ namespace RC
             {
                 regulate = new FrmRegulate(par, this.CFFPar.RegulateH);
             }
-            regulate.frmRegReturn += new regulateReturn(this.thisFocus);
+            regulate.frmRegReturn += new FrmRegulate.regulateReturn(this.thisFocus);
             this.tim_USB.Enabled = false;
             regulate.StartPosition = FormStartPosition.CenterScreen;
             if (regulate.ShowDialog() == DialogResult.OK)
