@@ -520,7 +520,7 @@ namespace RC
             finally
             {
                 Dispose();
-                j();
+                if (returnFrmData != null) returnFrmData();
             }
         }
 
