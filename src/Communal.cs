@@ -277,7 +277,7 @@ namespace RC
             #region 数据表定义
             string DataTable = "select * from Parameter order by num desc";
             string CreateTableST = @"CREATE TABLE Parameter (num INTEGER IDENTITY(1,1) NOT NULL PRIMARY KEY ,DataName Nchar(40) ,Model Nchar(10) ,ProductCode Nchar(10)
-                            ,SerialNumber Nchar(20),TravelId Nchar(20),TravelDSC Nchar(100),StartMode Int,StopMode Int,StopModeActual Int,ContinuousWork Int,PauseAllow Int,PasswordAllow Int,ProbeModeT Int,TemType Nchar(4) 
+                            ,SerialNumber Nchar(20),TravelId Nchar(20),TravelDSC Nchar(100),StartMode Int,StopMode Nchar(4),StopModeActual Int,ContinuousWork Int,PauseAllow Int,PasswordAllow Int,ProbeModeT Int,TemType Nchar(4) 
                             ,AlarmModeT Int,AlarmTypeUpT1 Int,AlarmTypeUpT2 Int ,AlarmTypeUpT3 Int ,AlarmTypeDownT1 Int,AlarmTypeDownT2 Int
                             ,UpLimitT1 Real,UpLimitT2 Real,UpLimitT3 Real ,DownLimitT1 Real,DownLimitT2 Real ,UpDelayAlarmT1 Int,UpDelayAlarmT2 Int,UpDelayAlarmT3 Int,DownDelayAlarmT1 Int,DownDelayAlarmT2 Int
                             ,TimeZone Nchar(20) ,State Int, DelayTime Int, TimingStart DateTime,TimingStop DateTime
@@ -287,7 +287,7 @@ namespace RC
                             ,AlarmStatusUp1 Nchar(20),AlarmStatusUp2 Nchar(20),AlarmStatusUp3 Nchar(20), AlarmStatusDown1 Nchar(20) ,AlarmStatusDown2 Nchar(20) ,MaxT Real ,MinT Real ,AverageT Real ,MaxVTime DateTime ,MinVTime DateTime 
                             ,MTK Real,TemporaryPdf Int,ElapsedTime Nchar(20),MarkString Nchar(310),ChannelType NChar(10),BufferRing Int
                             ,UpLimitH Real,DownLimitH Real,DelayAlarmUpH Int,DelayAlarmDownH Int,AlarmUpTypeH Int,AlarmDownTypeH Int,AlarmStatusUpH Nchar(20),AlarmStatusDownH Nchar(20)
-                            ,TotalTimeUpH Nchar(20),TotalTimeDownH Nchar(20),AlarmEventUpH Int,AlarmEventDownH Int,Record_maxH Real,Record_minH Real, Record_averageH Real,FirstTiggeredUpH Nchar(20),FirstTiggeredDownH Nchar(20))";
+                            ,TotalTimeUpH Nchar(20),TotalTimeDownH Nchar(20),AlarmEventUpH Int,AlarmEventDownH Int,Record_maxH Real,Record_minH Real, Record_averageH Real,ReasonableTimeH Nchar(20),FirstTiggeredUpH Nchar(20),FirstTiggeredDownH Nchar(20))";
             #endregion
             // An existing file is assumed to already hold the Parameter table, so the table is
             // only created together with a new file.
