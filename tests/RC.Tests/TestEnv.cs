@@ -33,6 +33,8 @@ namespace RC.Tests
             Answer = DialogResult.OK;
             OnModal = null;
             if (ready) return;
+            // The database of an earlier run would still hold its data sets.
+            File.Delete(Path.Combine(Application.StartupPath, "data.sdf"));
             foreach (string name in new[] { "Language.lng" })
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), Path.Combine(Application.StartupPath, name), true);
             new Language();
