@@ -172,7 +172,7 @@ namespace RC.Tests
         }
 
         [Fact]
-        public void QueryWindowRefusesMixedUnitsAndMoreThanTenSets()
+        public void QueryWindowRefusesMixedUnitsMoreThanTenSetsOrNone()
         {
             RCParameter f1 = Run("U1", 1f);
             f1.TemType = "°F";
