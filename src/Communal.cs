@@ -619,6 +619,8 @@ namespace RC
             Attachment attachment;
             SmtpClient smtpcl = new SmtpClient();
             mailMessage = new MailMessage();
+            // Mono's SmtpClient fails on a message whose body is null.
+            mailMessage.Body = string.Empty;
 
             try
             {

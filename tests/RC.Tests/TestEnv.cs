@@ -35,7 +35,7 @@ namespace RC.Tests
             if (ready) return;
             // The database of an earlier run would still hold its data sets.
             File.Delete(Path.Combine(Application.StartupPath, "data.sdf"));
-            foreach (string name in new[] { "Language.lng" })
+            foreach (string name in new[] { "Language.lng", "alarm.png", "ok.png", "noAlarm.png" })
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), Path.Combine(Application.StartupPath, name), true);
             new Language();
             timer = new Timer { Interval = 50 };
