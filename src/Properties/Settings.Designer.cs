@@ -60,5 +60,18 @@ namespace RC.Properties {
                 this["LOW"] = value;
             }
         }
+        
+        /// <summary>
+        /// A device file used as the logger instead of searching USB by VID/PID: a hidraw node,
+        /// or the pseudo-terminal of the stand-in logger (stubs/logger). Empty: search USB.
+        /// </summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string LoggerDevice {
+            get {
+                return ((string)(this["LoggerDevice"]));
+            }
+        }
     }
 }

@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RC.Tests
+{
+    public class HidTests
+    {
+        public HidTests() { TestEnv.Init(); }
+
+        /// <summary>A request as the program frames it (protocol §1.3).</summary>
+        static report Request(byte function, int address, int length, byte packet = 0)
+        {
+            byte[] b = new byte[64];
+            b[0] = 0x33; b[1] = 0xCC; b[3] = 12; b[4] = function; b[6] = packet;
+            b[7] = (byte)(address >> 8); b[8] = (byte)address; b[9] = (byte)(length >> 8); b[10] = (byte)length;
+            b[11] = (byte)b.Take(11).Sum(x => x);
+            return new report(0, b);
+        }
+
+        static report Take(BlockingCollection<report> replies)
+        {
+            report r;
+            Assert.True(replies.TryTake(out r, 10000), "no reply");
+            return r;
+        }
+
+        [Fact]
+        public void FoundLoggerOpensOnceAndAnswersAReadWithAReport()
+        {
+            using (var logger = new LoggerStandIn("RC2400000123"))
+            {
+                var usb = new hid();
+                var replies = new BlockingCollection<report>();
+                usb.DataReceived += (s, e) => replies.Add(e);
+                try
+                {
+                    Assert.Equal(1, usb.searchDevice());
+                    Assert.Equal(0, usb.searchDevice());
+                    Assert.True(hid.deviceOpened);
+                    Assert.Equal(1, usb.CheckDevicePresent());
+                    usb.Write(Request(0x03, 0x0000, 0x30), Language.LNG_ReadParameter);
+                    byte[] reply = Take(replies).reportBuff;
+                    Assert.Equal(64, reply.Length);
+                    Assert.Equal(new byte[] { 0x33, 0xCC, 0x00, 0x3C, 0x03 }, reply.Take(5));
+                    Assert.Equal(307, reply[11] * 256 + reply[12]);
+                    Assert.Equal("RC2400000123", Encoding.ASCII.GetString(reply, 13, 12));
+                }
+                finally { usb.Dispose(); }
+                Assert.False(hid.deviceOpened);
+            }
+        }
+
+        [Fact]
+        public void EveryInputReportArrivesOnceInOrderInItsOwnReport()
+        {
+            using (var logger = new LoggerStandIn())
+            {
+                var usb = new hid();
+                var replies = new BlockingCollection<report>();
+                usb.DataReceived += (s, e) => replies.Add(e);
+                try
+                {
+                    Assert.Equal(1, usb.searchDevice());
+                    // A burst: the replies follow each other on the stream without a pause.
+                    for (int p = 0; p < 40; p++)
+                        usb.Write(Request(0x01, p * 6, 0x30, (byte)p), Language.LNG_UpLoad);
+                    var got = Enumerable.Range(0, 40).Select(p => Take(replies)).ToList();
+                    Thread.Sleep(300);
+                    Assert.Empty(replies);
+                    Assert.Equal(Enumerable.Range(0, 40), got.Select(r => (int)r.reportBuff[6]));
+                    Assert.Equal(Enumerable.Range(0, 40).Select(p => p * 6), got.Select(r => r.reportBuff[7] * 256 + r.reportBuff[8]));
+                    Assert.Equal(40, got.Select(r => r.reportBuff).Distinct().Count());
+                    Assert.Equal(40, got.Distinct().Count());
+                }
+                finally { usb.Dispose(); }
+            }
+        }
+
+        [Fact]
+        public void ClosedLoggerGivesMinusOneAndRaisesCloseDeviceOnceOnTheUiThread()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            using (var logger = new LoggerStandIn())
+            {
+                var usb = new hid();
+                var raisedOn = new List<int>();
+                usb.de_CloseDevice += () => raisedOn.Add(Thread.CurrentThread.ManagedThreadId);
+                Assert.Equal(1, usb.searchDevice());
+                logger.Stop();
+                for (int i = 0; i < 100 && raisedOn.Count == 0; i++)
+                {
+                    Thread.Sleep(50);
+                    Application.DoEvents();
+                }
+                Assert.Equal(-1, usb.searchDevice());
+                Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, raisedOn);
+                Assert.False(hid.deviceOpened);
+                Assert.False(usb.InsertedDevice());
+                usb.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DisposeOnTheUiThreadDoesNotWaitForAReaderInInvokeAndEndsDelivery()
+        {
+            using (var logger = new LoggerStandIn())
+            using (var ui = new Control())
+            {
+                ui.CreateControl();
+                var usb = new hid();
+                var received = new List<report>();
+                bool disposed = false;
+                usb.DataReceived += (s, e) => ui.Invoke(new Action(() =>
+                {
+                    received.Add(e);
+                    if (received.Count == 1) { usb.Dispose(); disposed = true; }
+                }));
+                Assert.Equal(1, usb.searchDevice());
+                for (int p = 0; p < 5; p++)
+                    usb.Write(Request(0x01, p * 6, 0x30, (byte)p), Language.LNG_UpLoad);
+                using (new System.Threading.Timer(_ => Environment.FailFast("Dispose waited for the reader blocked in Invoke"), null, 20000, Timeout.Infinite))
+                    for (int i = 0; i < 40; i++)
+                    {
+                        Thread.Sleep(25);
+                        Application.DoEvents();
+                    }
+                Assert.True(disposed);
+                Assert.Single(received);
+            }
+        }
+    }
+}
