@@ -13,16 +13,6 @@ namespace RC.Tests
     {
         public HidTests() { TestEnv.Init(); }
 
-        /// <summary>A request as the program frames it (protocol §1.3).</summary>
-        static report Request(byte function, int address, int length, byte packet = 0)
-        {
-            byte[] b = new byte[64];
-            b[0] = 0x33; b[1] = 0xCC; b[3] = 12; b[4] = function; b[6] = packet;
-            b[7] = (byte)(address >> 8); b[8] = (byte)address; b[9] = (byte)(length >> 8); b[10] = (byte)length;
-            b[11] = (byte)b.Take(11).Sum(x => x);
-            return new report(0, b);
-        }
-
         static report Take(BlockingCollection<report> replies)
         {
             report r;
@@ -44,7 +34,7 @@ namespace RC.Tests
                     Assert.Equal(0, usb.searchDevice());
                     Assert.True(hid.deviceOpened);
                     Assert.Equal(1, usb.CheckDevicePresent());
-                    usb.Write(Request(0x03, 0x0000, 0x30), Language.LNG_ReadParameter);
+                    usb.Write(new report(0, Communal.ReadParameterCommand()[0]), Language.LNG_ReadParameter);
                     byte[] reply = Take(replies).reportBuff;
                     Assert.Equal(64, reply.Length);
                     Assert.Equal(new byte[] { 0x33, 0xCC, 0x00, 0x3C, 0x03 }, reply.Take(5));
@@ -53,6 +43,44 @@ namespace RC.Tests
                 }
                 finally { usb.Dispose(); }
                 Assert.False(hid.deviceOpened);
+            }
+        }
+
+        [Fact]
+        public void ParameterReadsParseIntoRCParameterAndUploadBringsBackEveryRecord()
+        {
+            using (var logger = new LoggerStandIn("RC2400000123", 40))
+            {
+                var usb = new hid();
+                var replies = new BlockingCollection<report>();
+                usb.DataReceived += (s, e) => replies.Add(e);
+                try
+                {
+                    Assert.Equal(1, usb.searchDevice());
+                    var blocks = new List<byte[]>();
+                    foreach (byte[] command in Communal.ReadParameterCommand())
+                    {
+                        usb.Write(new report(0, command), Language.LNG_ReadParameter);
+                        blocks.Add(Take(replies).reportBuff);
+                    }
+                    var par = new RCParameter(blocks);
+                    Assert.Empty(TestEnv.Messages);
+                    Assert.Equal("RC2400000123", par.SerialNum);
+                    Assert.Equal(40, par.ActualNumber);
+
+                    var records = new List<Dictionary<string, object>>();
+                    for (int p = 0; p * 6 < par.ActualNumber; p++)
+                    {
+                        usb.Write(new report(0, Communal.UpLoadCommand(p, 0x30)), Language.LNG_UpLoad);
+                        records.AddRange(Communal.analysisRecord(Take(replies).reportBuff, 6));
+                    }
+                    Assert.Equal(40, records.Count);
+                    var times = records.Select(r => (DateTime)r["Time"]).ToList();
+                    Assert.All(times.Skip(1).Zip(times, (b, a) => b - a), d => Assert.Equal(TimeSpan.FromSeconds(par.Interval), d));
+                    Assert.Equal(new[] { 9 }, Enumerable.Range(0, 40).Where(i => (int)records[i]["Mark"] == 1));
+                    Assert.Contains(records, r => (float)r["Temp"] > par.UpLimitT[0]);
+                }
+                finally { usb.Dispose(); }
             }
         }
 
@@ -69,7 +97,7 @@ namespace RC.Tests
                     Assert.Equal(1, usb.searchDevice());
                     // A burst: the replies follow each other on the stream without a pause.
                     for (int p = 0; p < 40; p++)
-                        usb.Write(Request(0x01, p * 6, 0x30, (byte)p), Language.LNG_UpLoad);
+                        usb.Write(new report(0, Communal.UpLoadCommand(p, 0x30)), Language.LNG_UpLoad);
                     var got = Enumerable.Range(0, 40).Select(p => Take(replies)).ToList();
                     Thread.Sleep(300);
                     Assert.Empty(replies);
@@ -123,7 +151,7 @@ namespace RC.Tests
                 }));
                 Assert.Equal(1, usb.searchDevice());
                 for (int p = 0; p < 5; p++)
-                    usb.Write(Request(0x01, p * 6, 0x30, (byte)p), Language.LNG_UpLoad);
+                    usb.Write(new report(0, Communal.UpLoadCommand(p, 0x30)), Language.LNG_UpLoad);
                 using (new System.Threading.Timer(_ => Environment.FailFast("Dispose waited for the reader blocked in Invoke"), null, 20000, Timeout.Infinite))
                     for (int i = 0; i < 40; i++)
                     {
