@@ -162,5 +162,19 @@ namespace RC.Tests
                 Assert.Single(received);
             }
         }
+
+        [Fact]
+        public void ProgressWindowShowsThePacketOfTheTotalAndTheRecords()
+        {
+            using (var progress = new FrmProgress())
+            {
+                progress.frmProgress_MyEvent(3, 7, 40);
+                var bar = progress.Controls.OfType<ProgressBar>().Single();
+                Assert.Equal(new[] { 3, 7 }, new[] { bar.Value, bar.Maximum });
+                var texts = string.Join("|", progress.Controls.OfType<Label>().Select(l => l.Text));
+                Assert.Contains(Language.LNG_UploadingData + " 3/7", texts);
+                Assert.Contains(Language.LNG_DataSum + ": 40", texts);
+            }
+        }
     }
 }
