@@ -742,6 +742,9 @@ namespace RC
             {
                 this.CFFPar.RegulateH = regulate.RegulateH;
             }
+            // A closed dialog is only hidden: disposing it stops its polling timer, which would
+            // otherwise take the one-shot Up_Timer_Enable read meant for tim_USB.
+            regulate.Dispose();
         }
     }
 }
