@@ -811,7 +811,7 @@ namespace RC
             {
                 if (frmPro != null && !frmPro.IsDisposed)
                 {
-                    u(Comm.upPacketNow, Comm.dataPacketSum, Comm.dataSum);
+                    processEvent(Comm.upPacketNow, Comm.dataPacketSum, Comm.dataSum);
                 }
             }
             catch (Exception)

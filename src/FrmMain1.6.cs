@@ -637,8 +637,9 @@ namespace RC
         {
             if (MessageBox.Show(Language.LNG_ExitSaveWarm, Language.LNG_Prompts, MessageBoxButtons.OKCancel, MessageBoxIcon.Hand) == DialogResult.OK)
             {
-                // Ends the process at once after confirmation, so no further closing handling
-                // runs.
+                // Ends the process at once after confirmation, as picClose_Click does, so no
+                // further closing handling runs.
+                Communal.writeTxt("0");
                 Process.GetCurrentProcess().Kill();
             }
             else

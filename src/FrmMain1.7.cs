@@ -143,8 +143,8 @@ namespace RC
             // The frame goes to a file and is read back so it can be rescaled to the panel size.
             // Marks are placed in panel coordinates. Image.FromFile keeps the file open until
             // image.Dispose below.
-            bmp_Frame.Save(Application.StartupPath + "\\tmp.bmp", ImageFormat.Jpeg);
-            Image image = Image.FromFile(Application.StartupPath + "\\tmp.bmp");
+            bmp_Frame.Save(System.IO.Path.Combine(Application.StartupPath, "tmp.bmp"), ImageFormat.Jpeg);
+            Image image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "tmp.bmp"));
             Bitmap tmpBitmap = new Bitmap(image, pnl_MarkFrom.Width, pnl_MarkFrom.Height);
             Graphics tmpGraph = Graphics.FromImage(tmpBitmap);
             tmpGraph.SmoothingMode = SmoothingMode.AntiAlias;
@@ -227,7 +227,7 @@ namespace RC
             }
             image.Dispose();
             // FrmExport opens this file in pic_SaveMark_Click, so drawMark must run first.
-            tmpBitmap.Save(Application.StartupPath + "\\mark.bmp", ImageFormat.Bmp);
+            tmpBitmap.Save(System.IO.Path.Combine(Application.StartupPath, "mark.bmp"), ImageFormat.Bmp);
             tmpBitmap.Dispose();
             tmpGraph.Dispose();
         }
@@ -282,6 +282,18 @@ namespace RC
             frm.evetRefresh += new dgExport(refreshData);
             frm.ShowDialog();
             frm.StartPosition = FormStartPosition.CenterScreen;
+        }
+
+        /// <summary>
+        /// Turns mark mode on and off: on, pnl_MarkFrom lies over the curve with the curve's frame
+        /// as its background, and its mouse handlers draw the marks.
+        /// </summary>
+        private void picMark_Click(object sender, EventArgs e)
+        {
+            isMark = !isMark;
+            pnl_MarkFrom.BackgroundImage = bmp_Frame;
+            pnl_MarkFrom.Visible = isMark;
+            picMark.Image = isMark ? picMarkSource2 : picMarkSource1;
         }
 
         #endregion
