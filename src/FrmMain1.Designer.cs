@@ -2089,7 +2089,7 @@ namespace RC
             lblCurrentPage.Location = new Point(86, 649);
             lblCurrentPage.Name = "lblCurrentPage";
             lblCurrentPage.Size = new Size(50, 20);
-            lblCurrentPage.TextAlign = ContentAlignment.MiddleRight;
+            lblCurrentPage.TextAlign = ContentAlignment.TopRight;
             // 
             // lb_PageOf
             // 
