@@ -33,6 +33,9 @@ namespace RC.Tests
             Answer = DialogResult.OK;
             OnModal = null;
             if (ready) return;
+            // Mono's file dialogs open in the last folder kept in ~/.mono/mwf_config; one that no
+            // longer exists (an earlier checkout) hangs the next dialog.
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
             // The database of an earlier run would still hold its data sets.
             File.Delete(Path.Combine(Application.StartupPath, "data.sdf"));
             foreach (string name in new[] { "Language.lng", "alarm.png", "ok.png", "noAlarm.png" })
