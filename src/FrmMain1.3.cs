@@ -414,7 +414,7 @@ namespace RC
                 // getGraph is called after the delete, so a failure while drawing leaves no
                 // tmp.bmp behind.
                 bmp_Frame = DrawCurve.getGraph(allowDrawCurve, drawSpecialEvent);
-                bmp_Frame.Save(Path.Combine(Application.StartupPath, "tmp.bmp"), ImageFormat.Bmp);
+                bmp_Frame.Save(Path.Combine(Application.StartupPath, "tmp.bmp"), ImageFormat.Jpeg);
                 Communal.export = false;
             }
             else

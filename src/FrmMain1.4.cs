@@ -341,7 +341,7 @@ namespace RC
             // The old file is deleted before saving. File.Delete does not throw when the file is
             // absent.
             File.Delete(Application.StartupPath + "\\tmp.bmp");
-            newImg.Save(Path.Combine(Application.StartupPath, "tmp.bmp"), System.Drawing.Imaging.ImageFormat.Bmp);
+            newImg.Save(Path.Combine(Application.StartupPath, "tmp.bmp"), System.Drawing.Imaging.ImageFormat.Jpeg);
 
             newImg.Dispose();
             x.Dispose();

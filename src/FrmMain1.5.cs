@@ -330,6 +330,7 @@ namespace RC
                     else if (RCParameter.commandType == Language.LNG_StopRecording)//停止记录
                     {
                         //停止上传数据成功；
+                        pnl_LeftTool.Enabled = true;
                         System.Windows.Forms.MessageBox.Show(Language.LNG_StopSuccess);
                     }
                 }
@@ -465,7 +466,10 @@ namespace RC
 
                 isMark = false;
                 if (pnl_MarkFrom != null)
+                {
                     pnl_MarkFrom.Visible = false;
+                    pnl_MarkFrom.Controls.Clear();
+                }
                 // Clears any curve still on screen from earlier data before the new one is drawn.
                 picCurve.Image = null;   //上传前关掉，防止之前曲线已经显示
 
@@ -748,6 +752,7 @@ namespace RC
                 {
                     controlAssignment(i);
                 }
+                dgv_ComplexPar.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
                 // Also set here for the query and insert paths, so any progress loop still running
                 // ends.
                 Comm.upstop = true;

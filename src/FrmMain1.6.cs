@@ -28,9 +28,7 @@ namespace RC
         }
         private void pic_DataFrm1_Click(object sender, EventArgs e)
         {
-            pnl_Parameter.Visible = false;
-            pnl_Curve.Visible = false;
-            pnl_DataDetail.Visible = true;
+            pic_DataFrm_Click(sender, e);
         }
         private void pic_CuFrm2_Click(object sender, EventArgs e)
         {
@@ -41,9 +39,7 @@ namespace RC
         }
         private void pic_DataFrm2_Click(object sender, EventArgs e)
         {
-            pnl_Parameter.Visible = false;
-            pnl_Curve.Visible = false;
-            pnl_DataDetail.Visible = true;
+            pic_DataFrm_Click(sender, e);
         }
         private void pic_ParFrm2_Click(object sender, EventArgs e)
         {
@@ -53,10 +49,7 @@ namespace RC
         }
         private void pic_DataFrm3_Click(object sender, EventArgs e)
         {
-            pnl_Parameter.Visible = false;
-            pnl_Curve.Visible = false;
-            pnl_DataDetail.Visible = true;
-
+            pic_DataFrm_Click(sender, e);
         }
         #endregion
         #region 表格数据

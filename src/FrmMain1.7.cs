@@ -290,7 +290,9 @@ namespace RC
         /// </summary>
         private void picMark_Click(object sender, EventArgs e)
         {
-            isMark = !isMark;
+            if (bmp_Frame == null) return;
+            isMark = !pnl_MarkFrom.Visible;
+            pnl_End.Enabled = pnl_CurveHead.Enabled = !isMark;
             pnl_MarkFrom.BackgroundImage = bmp_Frame;
             pnl_MarkFrom.Visible = isMark;
             picMark.Image = isMark ? picMarkSource2 : picMarkSource1;

@@ -138,7 +138,7 @@ namespace RC.Tests
             Raise(Get<Timer>("tim_Cruve"), "OnTick");
             Assert.True(Get<Panel>("pnl_Curve").Visible && Get<bool>("Pic_Load"));
             Assert.Equal(Get<PictureBox>("picCurve").Size, Get<Bitmap>("bmp_Frame").Size);
-            Raise(Get<PictureBox>("pic_DataFrm"), "OnClick");
+            Raise(Get<PictureBox>("pic_DataFrm2"), "OnClick");
             var grid = Get<DataGridView>("dgvPaging");
             Assert.True(Get<Panel>("pnl_DataDetail").Visible);
             Assert.Equal(1, grid.Rows[0].Cells[0].Value);
@@ -223,15 +223,19 @@ namespace RC.Tests
         [Fact]
         public void MarksAreDrawnDeletedAndSavedForTheExport()
         {
+            var panel = Get<Panel>("pnl_MarkFrom");
+            Raise(Get<PictureBox>("picMark"), "OnClick");
+            Assert.False(panel.Visible);
             Upload(serial);
+            Raise(Get<PictureBox>("pic_DataFrm"), "OnClick");
             Raise(Get<PictureBox>("pic_CurveFrm"), "OnClick");
             Raise(Get<Timer>("tim_Cruve"), "OnTick");
-            var panel = Get<Panel>("pnl_MarkFrom");
             string picture = null;
             TestEnv.OnModal = f => { picture = (string)typeof(FrmExport).GetField("picPath", Any).GetValue(f); f.Close(); };
 
             Raise(Get<PictureBox>("picMark"), "OnClick");
             Assert.True(panel.Visible);
+            Assert.False(Get<Panel>("pnl_End").Enabled || Get<Panel>("pnl_CurveHead").Enabled);
             Raise(panel, "OnMouseDown", Mouse(100, 100));
             Raise(panel, "OnMouseUp", Mouse(260, 180));
             Raise(panel, "OnMouseDown", Mouse(600, 400));
@@ -254,6 +258,9 @@ namespace RC.Tests
             }
             Raise(Get<PictureBox>("picMark"), "OnClick");
             Assert.False(panel.Visible);
+            Assert.True(Get<Panel>("pnl_End").Enabled && Get<Panel>("pnl_CurveHead").Enabled);
+            Upload(serial);
+            Assert.Empty(panel.Controls);
         }
 
         [Fact]
@@ -287,15 +294,34 @@ namespace RC.Tests
             });
 
             Raise(Get<PictureBox>("picInquery"), "OnClick");
+            Raise(Get<PictureBox>("picInquery"), "OnClick");
 
-            Assert.Equal(new[] { typeof(FrmQuery) }, shown.Skip(2));
+            Assert.Equal(new[] { typeof(FrmQuery), typeof(FrmQuery) }, shown.Skip(2));
             Assert.True(main.Visible && Get<Panel>("pnlComplex").Visible);
             Assert.Equal(new[] { second, serial }, Communal.DicInformation.Values.Select(p => p.SerialNum));
             Assert.Equal(new[] { second + "_TRIP-1", serial + "_TRIP-1" }, Get<DataGridView>("dgv_ComplexPar").Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
-            Assert.Equal("46", Get<DataGridView>("dgv_ComplexPar").Rows[22].Cells[0].Value.ToString());
+            var grid = Get<DataGridView>("dgv_ComplexPar");
+            Assert.Equal("46", grid.Rows[22].Cells[0].Value.ToString());
+            Assert.All(grid.Columns.Cast<DataGridViewColumn>(), c => Assert.True(c.Width >= grid.Rows[1].Cells[c.Index].PreferredSize.Width));
             Raise(Get<PictureBox>("pic_CurveFrm"), "OnClick");
             Assert.True(Get<Button>("btn_Log1").Visible && Get<Button>("btn_Log2").Visible && !Get<Button>("btn_Log3").Visible);
             Assert.Equal(new[] { true, true, false }, Get<bool[]>("allowDrawCurve").Take(3));
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, Export("rb_Excel", Path.Combine(Application.StartupPath, second + ".xls")).Take(2));
+        }
+
+        /// <summary>Exports through the export window in the given format to file; returns the curve picture written for it.</summary>
+        byte[] Export(string format, string file)
+        {
+            string curve = Path.Combine(Application.StartupPath, "tmp.bmp");
+            File.Delete(curve);
+            TestEnv.OnModal = Later(f =>
+            {
+                if (f is FrmExport) { Find<RadioButton>(f, format).Checked = true; Find<Button>(f, "btn_Export").PerformClick(); return; }
+                f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            });
+            Raise(Get<PictureBox>("picExport"), "OnClick");
+            return File.ReadAllBytes(curve);
         }
 
         [Theory]
@@ -304,18 +330,9 @@ namespace RC.Tests
         public void ExportWritesTheUploadedRecords(string format, string extension)
         {
             Upload(serial);
-            string file = Path.Combine(Application.StartupPath, serial + extension), curve = Path.Combine(Application.StartupPath, "tmp.bmp");
-            File.Delete(curve);
-            TestEnv.OnModal = Later(f =>
-            {
-                if (f is FrmExport) { Find<RadioButton>(f, format).Checked = true; Find<Button>(f, "btn_Export").PerformClick(); return; }
-                f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-            });
+            string file = Path.Combine(Application.StartupPath, serial + extension);
 
-            Raise(Get<PictureBox>("picExport"), "OnClick");
-
-            Assert.True(File.Exists(curve));
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, Export(format, file).Take(2));
             byte[] written = File.ReadAllBytes(file);
             if (extension == ".pdf")
                 Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(written, 0, 4));
@@ -347,6 +364,7 @@ namespace RC.Tests
 
             Raise(Get<PictureBox>("pic_Stop"), "OnClick");
             Until(() => TestEnv.Messages.Count == 2);
+            Assert.True(Get<Panel>("pnl_LeftTool").Enabled);
             Get<Timer>("tim_CurveRefresh").Enabled = false;
             Raise(Get<PictureBox>("picUpLoad"), "OnClick");
             Until(() => Get<Timer>("tim_CurveRefresh").Enabled);
