@@ -149,7 +149,7 @@ namespace RC
             {
                 // The font file serves the Chinese report; savePdf falls back to Helvetica
                 // when it cannot be opened.
-                Communal.savePdf(par, sfd.FileName, Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "simsun.ttc") + ",0", 8f, time, picPath);
+                Communal.savePdf(par, sfd.FileName, Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "simsun.ttc") + ",0", 5.5f, time, picPath);
             }
             else
             {

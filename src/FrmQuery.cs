@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlServerCe;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -288,7 +289,7 @@ namespace RC
 
         /// <summary>
         /// The ticked sets must share one temperature unit, since they are drawn on one axis, and
-        /// a time range must not end before it starts.
+        /// a time range must not end before it starts and must hold records of every ticked set.
         /// </summary>
         private void btn_OK_Click(object sender, EventArgs e)
         {
@@ -322,6 +323,18 @@ namespace RC
             {
                 MessageBox.Show(Language.LNG_DateSetError);
                 return;
+            }
+            for (int i = 0; chk_Time.Checked && i < names.Count; i++)
+            {
+                SqlCeCommand cmd = Communal.CEConn.CreateCommand();
+                cmd.CommandText = "select count(*) from [" + names[i].Replace("]", "]]") + "] where time between @Start and @End";
+                cmd.Parameters.AddWithValue("@Start", dtp_Start.Value);
+                cmd.Parameters.AddWithValue("@End", dtp_End.Value);
+                if ((int)cmd.ExecuteScalar() == 0)
+                {
+                    MessageBox.Show(Language.LNG_NoData);
+                    return;
+                }
             }
             Communal.DataTableSelect.Clear();
             Communal.DataTableSelect.AddRange(names);

@@ -97,6 +97,7 @@ namespace RC
                 txtSmtp.Text = Communal.emailParameter.smtp.Trim();
                 txtEmail.Text = Communal.emailParameter.sende.Trim();
                 txtPassword.Text = Communal.emailParameter.pwd.Trim();
+                txt_Topic.Text = Communal.emailParameter.topic.Trim();
                 chk_Excel.Checked = Communal.emailParameter.chkExcel;
                 chk_Pdf.Checked = Communal.emailParameter.chkPdf;
                 // Setting Checked on these two boxes raises their CheckedChanged handlers when the

@@ -172,7 +172,7 @@ namespace RC.Tests
         }
 
         [Fact]
-        public void QueryWindowRefusesMixedUnitsMoreThanTenSetsOrNone()
+        public void QueryWindowRefusesMixedUnitsMoreThanTenSetsNoneOrARangeWithoutRecords()
         {
             RCParameter f1 = Run("U1", 1f);
             f1.TemType = "°F";
@@ -182,16 +182,20 @@ namespace RC.Tests
             for (int i = 0; i < 11; i++) { Save(Run("M" + i, 1f)); names.Add("M" + i + "_7"); }
             bool selected = false;
 
-            foreach (string[] tick in new[] { new[] { "U1_7", "U2_7" }, names.ToArray(), new string[0] })
+            foreach (string[] tick in new[] { new[] { "U1_7", "U2_7" }, names.ToArray(), new string[0], new[] { "U2_7" } })
             {
                 FrmQuery f = OpenQuery(tick);
                 f.eventSelectOK += () => selected = true;
+                // The last asks for the day after the set's records.
+                Find<CheckBox>(f, "chk_Time").Checked = tick.Length == 1;
+                Find<DateTimePicker>(f, "dtp_Start").Value = Begin.AddDays(1);
+                Find<DateTimePicker>(f, "dtp_End").Value = Begin.AddDays(2);
                 Find<Button>(f, "btn_OK").PerformClick();
                 f.Close();
             }
 
             Assert.False(selected);
-            Assert.Equal(new[] { Language.LNG_DiffentTemUnit, Language.LNG_6Table, Language.LNG_NoData }, TestEnv.Messages.Skip(TestEnv.Messages.Count - 3));
+            Assert.Equal(new[] { Language.LNG_DiffentTemUnit, Language.LNG_6Table, Language.LNG_NoData, Language.LNG_NoData }, TestEnv.Messages.Skip(TestEnv.Messages.Count - 4));
         }
 
         [Fact]

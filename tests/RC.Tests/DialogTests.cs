@@ -118,6 +118,9 @@ namespace RC.Tests
                 reader.Close();
                 Assert.Contains("(X1_7)", text);
                 Assert.Contains(" 12.5)", text);
+                // The record table's columns fit: its header and whole times are written.
+                Assert.Contains("(Time)", text);
+                Assert.Contains("(13:01:00)", text);
             }
             Assert.Contains("31.5", text);
             Assert.Equal(Language.LNG_SaveSucess1 + " " + file + " " + Language.LNG_Success, TestEnv.Messages.Single());
@@ -158,6 +161,7 @@ namespace RC.Tests
                 Find<TextBox>(f, "txtSmtp").Text = "127.0.0.1";
                 Find<TextBox>(f, "txtEmail").Text = "logger@example.com";
                 Find<TextBox>(f, "txtPassword").Text = "pa55word";
+                Find<TextBox>(f, "txt_Topic").Text = "Logger report";
                 Find<CheckBox>(f, "chk_Pdf").Checked = true;
                 Click(f, "pic_ADD");
                 Find<CheckedListBox>(f, "clst_ReceiveAdd").SetItemChecked(0, true);
@@ -174,12 +178,12 @@ namespace RC.Tests
             TestEnv.OnModal = f =>
             {
                 var list = Find<CheckedListBox>(f, "clst_ReceiveAdd");
-                shown.AddRange(new object[] { Find<TextBox>(f, "txtSmtp").Text, Find<TextBox>(f, "txtEmail").Text, Find<TextBox>(f, "txtPassword").Text,
+                shown.AddRange(new object[] { Find<TextBox>(f, "txtSmtp").Text, Find<TextBox>(f, "txtEmail").Text, Find<TextBox>(f, "txtPassword").Text, Find<TextBox>(f, "txt_Topic").Text,
                     Find<CheckBox>(f, "chk_Pdf").Checked, Find<CheckBox>(f, "chk_Excel").Checked, list.Items.Count, list.Items[0], list.GetItemChecked(0) });
                 f.Close();
             };
             new FrmSystemSet().ShowDialog();
-            Assert.Equal(new object[] { "127.0.0.1", "logger@example.com", "pa55word", true, false, 1, "ops@example.com", true }, shown);
+            Assert.Equal(new object[] { "127.0.0.1", "logger@example.com", "pa55word", "Logger report", true, false, 1, "ops@example.com", true }, shown);
         }
 
         [Fact]

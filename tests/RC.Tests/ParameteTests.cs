@@ -108,7 +108,9 @@ namespace RC.Tests
                     Assert.Equal("TRIP-1", Get<TextBox>(f, "txt_trvalIDV").Text);
                     Assert.Equal("30", Get<TextBox>(f, "txt_AlarmUp2").Text);
 
-                    Get<ComboBox>(f, "cbo_IntervalMin").Text = "2";
+                    // 0 M holds the interval to 10 s; a typed 5 S does not go under it.
+                    Get<ComboBox>(f, "cbo_IntervalMin").Text = "0";
+                    Get<ComboBox>(f, "cbo_IntervalS").Text = "5";
                     Get<TextBox>(f, "txt_trvalIDV").Text = "TRIP42";
                     Get<TextBox>(f, "txt_AlarmUp2").Text = "28.5";
                     Get<ComboBox>(f, "cbo_Password").SelectedIndex = 1;
@@ -117,12 +119,12 @@ namespace RC.Tests
 
                     RCParameter after = NextRead(f, before);
                     WaitFor(() => TestEnv.Messages.Contains(Language.LNG_SetParSuccess), "the success message");
-                    Assert.Equal(120, after.Interval);
+                    Assert.Equal(10, after.Interval);
                     Assert.Equal("TRIP42", after.TravelNum);
                     Assert.Equal(28.5f, after.UpLimitT[0]);
                     Assert.Equal(Language.LNG_Password, after.PasswordAllowText);
                     Assert.Equal("abc123", after.Password);
-                    Assert.Equal("2", Get<ComboBox>(f, "cbo_IntervalMin").Text);
+                    Assert.Equal("10", Get<ComboBox>(f, "cbo_IntervalS").Text);
                     Assert.Equal("TRIP42", Get<TextBox>(f, "txt_trvalIDV").Text);
 
                     bool back = false;
