@@ -327,7 +327,7 @@ namespace RC
             // list would throw there.
             ReadParCommandList = Communal.ReadParameterCommand();
 
-            connectionDevice();
+            BeginInvoke(new MethodInvoker(delegate { connectionDevice(); }));
 
             txt_Serial.Focus();
         }

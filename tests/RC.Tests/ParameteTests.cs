@@ -55,11 +55,14 @@ namespace RC.Tests
             var f = new FrmParamete();
             f.StartPosition = FormStartPosition.CenterScreen;
             // Under Mono a form whose handle Show creates answers InvokeRequired false until Show
-            // returns, so the replies to the reads Load sends would be handled on the reader
-            // thread while the test goes on; with the handle made first they come through Invoke.
-            IntPtr handle = f.Handle;
+            // returns; a reply arriving then would be handled on the reader thread, which must
+            // not make the window's controls.
+            Thread ui = Thread.CurrentThread;
+            bool onReader = false;
+            Comm.usbHid.DataReceived += (s, e) => onReader |= Thread.CurrentThread != ui && !f.InvokeRequired;
             f.Show();
             WaitFor(() => Get<Panel>(f, "pnl_Parameter").Enabled, "the settings");
+            Assert.False(onReader);
             Communal.RCParUpLoad = Get<RCParameter>(f, "CFFPar");
             return f;
         }
