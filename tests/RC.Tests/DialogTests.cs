@@ -48,13 +48,6 @@ namespace RC.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Control>(f, name), new object[] { EventArgs.Empty });
         }
 
-        /// <summary>Types a path into the save dialog and presses Save.</summary>
-        static void SaveAs(Form f, string path)
-        {
-            f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-            f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-        }
-
         /// <summary>A loaded data set, records a minute apart, multiple alarm limits 50 40 30 / 0 -10.</summary>
         static RCParameter Loaded(string serial, params float[] temps)
         {
@@ -96,7 +89,7 @@ namespace RC.Tests
             TestEnv.OnModal = Later(f =>
             {
                 if (f == frm) { Find<RadioButton>(f, format).Checked = true; Find<Button>(f, "btn_Export").PerformClick(); }
-                else SaveAs(f, file);
+                else TestEnv.SaveAs(f, file);
             });
 
             frm.ShowDialog();

@@ -317,8 +317,7 @@ namespace RC.Tests
             TestEnv.OnModal = Later(f =>
             {
                 if (f is FrmExport) { Find<RadioButton>(f, format).Checked = true; Find<Button>(f, "btn_Export").PerformClick(); return; }
-                f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                TestEnv.SaveAs(f, file);
             });
             Raise(Get<PictureBox>("picExport"), "OnClick");
             return File.ReadAllBytes(curve);

@@ -47,6 +47,13 @@ namespace RC.Tests
             ready = true;
         }
 
+        /// <summary>Types a path into the save dialog and presses Save.</summary>
+        public static void SaveAs(Form f, string path)
+        {
+            f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+        }
+
         static void AnswerModals()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
