@@ -25,9 +25,9 @@ namespace RC
                     // Win32 names from COM10 up need the \\.\ device-path form.
                     string NowCOMFormat = @"\\.\" + NowCOM;
                     SerialPort tempPort = new SerialPort(NowCOM);
-                    if (sp1 != null)
+                    if (tempPort != null)
                     {
-                        sp1.Dispose();
+                        tempPort.Dispose();
                     }
                     if (CH340.CH341PtNameIsCH341(NowCOMFormat))
                     {

@@ -1021,13 +1021,14 @@ namespace RC
         }
 
         /// <summary>
-        /// Requests packets one at a time until upDataStop is set. Each packet gets up to four
+        /// Requests packets one at a time until upDataStop is set or every packet has arrived, so a
+        /// logger with no records returns an empty list at once. Each packet gets up to four
         /// requests, uploadSpeed ms apart, and a fifth pass without success stops the download.
         /// Packets are returned in the order received.
         /// </summary>
         public List<byte[]> upload(int uploadSpeed)
         {
-            while (!upDataStop)
+            while (!upDataStop && upPacketIdNow < dataPacketTotal)
             {
                 for (int i = 0; i <= 4; i++)
                 {
