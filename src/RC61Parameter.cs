@@ -926,21 +926,21 @@ namespace RC
                         // records falls (capacity - 1) intervals later. For example, 16000 records
                         // at 60 s give 959940 s, about 11.1 days. This depends on the model switch
                         // having set recordCapacity first.
-                        estimationStopTime = startTime.AddSeconds((recordCapacity - 1) * interval).ToString(Communal.datetype + " " + Communal.timetype);
+                        estimationStopTime = startTime.AddSeconds((recordCapacity - 1) * (double)interval).ToString(Communal.datetype + " " + Communal.timetype);
                         realStopTime = Language.LNG_NotStopped;
                         break;
                     case 2:
                         state = Language.LNG_Stop;
-                        estimationStopTime = startTime.AddSeconds((recordCapacity - 1) * interval).ToString(Communal.datetype + " " + Communal.timetype);
+                        estimationStopTime = startTime.AddSeconds((recordCapacity - 1) * (double)interval).ToString(Communal.datetype + " " + Communal.timetype);
                         // The last stored record is (actualNumber - 1) intervals after the first.
                         // For example, 100 records at 60 s end 5940 s after startTime.
-                        realStopTime = startTime.AddSeconds(interval * (actualNumber - 1)).ToString(Communal.datetype + " " + Communal.timetype);
+                        realStopTime = startTime.AddSeconds((double)interval * (actualNumber - 1)).ToString(Communal.datetype + " " + Communal.timetype);
                         break;
                     case 3:
                         state = Language.LNG_DelayStart;
                         // The delay in hours is added to the full-memory span. startDelayTime must
                         // already be set from byte 148. For example, "1.5" adds 5400 s.
-                        estimationStopTime = startTime.AddSeconds((recordCapacity - 1) * interval + Convert.ToSingle(startDelayTime) * 3600).ToString(Communal.datetype + " " + Communal.timetype);
+                        estimationStopTime = startTime.AddSeconds((recordCapacity - 1) * (double)interval + Convert.ToSingle(startDelayTime, System.Globalization.CultureInfo.InvariantCulture) * 3600).ToString(Communal.datetype + " " + Communal.timetype);
                         realStopTime = Language.LNG_NotStopped;
                         break;
                 }

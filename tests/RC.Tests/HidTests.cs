@@ -85,6 +85,27 @@ namespace RC.Tests
         }
 
         [Fact]
+        public void RC61DelayedStartAddsTheDelayInHoursWhateverTheCulture()
+        {
+            var reply = new byte[160];
+            reply[3] = 40;                                  // RC-4: 16000 records
+            reply[6] = 1;                                   // every 60 s
+            reply[19] = 3;                                  // delayed start
+            reply[148] = 0x15;                              // 1.5 h
+            foreach (int at in new[] { 20, 31 })
+                new byte[] { 0x07, 0xE8, 5, 7, 13, 0, 0 }.CopyTo(reply, at);
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var par = new RC61Parameter();
+                Assert.True(par.connentPar(reply));
+                Assert.Equal(new DateTime(2024, 5, 7, 13, 0, 0).AddSeconds(15999 * 60 + 5400).ToString(Communal.datetype + " " + Communal.timetype), par.EstimationStopTime);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
         public void EveryInputReportArrivesOnceInOrderInItsOwnReport()
         {
             using (var logger = new LoggerStandIn())
