@@ -1323,8 +1323,9 @@ namespace RC
                     {
                         strStopModeSet += Language.LNG_MaxCapacityDisable + " + ";
                     }
-                    // Removes the trailing " + " separator, which is 3 characters long.
-                    strStopModeSet = strStopModeSet.Remove(strStopModeSet.Length - 3);
+                    // Removes the trailing " + " separator, which is 3 characters long. Any other
+                    // flag pattern leaves the text empty.
+                    if (strStopModeSet.Length > 0) strStopModeSet = strStopModeSet.Remove(strStopModeSet.Length - 3);
                 }
                 else
                 {
@@ -2298,7 +2299,7 @@ namespace RC
                     dict.Add("Temp", Temp);
 
                     float Hum;
-                    int tmpIntHum = (byteRecord[7] << 3) + byteRecord[6] >> 5;
+                    int tmpIntHum = (byteRecord[7] << 2) + (byteRecord[6] >> 6);
                     if ((tmpIntHum) < 2048)
                     {
                         Hum = (float)((tmpIntHum) / 10.0);

@@ -85,6 +85,13 @@ namespace RC.Tests
         }
 
         [Fact]
+        public void OldRC51StopModeOutsideItsThreePatternsReadsAsNoText()
+        {
+            var par = new RCParameter { Model = "RC-51", FirmVersion = "1.0", StopModeSet = new[] { 0, 0, 1 } };
+            Assert.Equal("", par.StopModeSetText);
+        }
+
+        [Fact]
         public void RC61DelayedStartAddsTheDelayInHoursWhateverTheCulture()
         {
             var reply = new byte[160];
