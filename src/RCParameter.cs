@@ -2725,9 +2725,10 @@ namespace RC
                             {
                                 if (FrmQuery.dtStart.HasValue)
                                 {
-                                    // The humidity alarm logic is gated by the temperature alarm
-                                    // mode, alarmModeT, not by alarmModeH.
-                                    if (alarmModeT == 1)
+                                    // Humidity alarms count when the humidity alarm mode is on,
+                                    // or the temperature one: a saved data set brings back only
+                                    // the temperature mode.
+                                    if (alarmModeT == 1 | alarmModeH == 1)
                                     {
                                         if ((float)row["Hum"] > UpLimitH[0])
                                         {

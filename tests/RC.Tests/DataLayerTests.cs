@@ -254,6 +254,14 @@ namespace RC.Tests
             Assert.Equal(0, p.AlarmEventUp[1]);
             Assert.Equal(1, p.AlarmEventDown[0]);
             Assert.Equal(Language.LNG_Alarm, p.AlarmStatusUp[0]);
+
+            // A humidity logger that alarms on humidity only (records 50..55 %RH above 53).
+            p.Model = "RC-51H";
+            p.AlarmModeTValue = 0;
+            p.AlarmModeH = 1;
+            p.UpLimitH = new[] { 53f };
+            p.ComputePar(p.RecordDT);
+            Assert.Equal(1, p.AlarmEventUpH);
         }
 
         /// <summary>The curve picture the reports embed, written as the main window writes tmp.bmp (JPEG).</summary>
