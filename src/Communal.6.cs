@@ -231,7 +231,7 @@ namespace RC
 
                 SqlCeCommandBuilder cb = new SqlCeCommandBuilder( sda );
 
-                sda.SelectCommand = new SqlCeCommand( "select * from " + dt );
+                sda.SelectCommand = new SqlCeCommand( "select * from " + quoteName( tName ), CEConn );
 
                 sda.UpdateCommand = cb.GetInsertCommand();
 
@@ -320,6 +320,7 @@ namespace RC
                                     deleteTable(TName);
                                     dropTable(TName);
                                     savedatabase();
+                                    return true;
                                 }
                                 FrmUpSucess f = new FrmUpSucess();
                                 f.ShowDialog();
@@ -428,7 +429,7 @@ namespace RC
                             // Removed in this order for the same reason as in ManualSave.
                             deleteTable( TName );
                             dropTable( TName );
-                            savedatabase();
+                            savedatabase_2();
                         }
                     }
 
@@ -475,7 +476,10 @@ namespace RC
                     dt.ImportRow( DicInformation[0].RecordDT.Rows[i] );
                 }
 
-                saveDB( dt, CEAdp, tableName );
+                if( !saveDB( dt, CEAdp, tableName ) )
+                {
+                    return false;
+                }
 
                 // The connection is reopened and parameterDT reloaded, highest num first, so later
                 // lookups by DataName see the updated run.
@@ -582,6 +586,7 @@ namespace RC
                     deleteTable( tableName );
                     dropTable( tableName );
                     MessageBox.Show( Language.LNG_SaveError );
+                    return;
                 }
                 #endregion
 
@@ -693,6 +698,7 @@ namespace RC
                     deleteTable( tableName );
                     dropTable( tableName );
                     MessageBox.Show( Language.LNG_SaveError );
+                    return;
                 }
                 #endregion
 

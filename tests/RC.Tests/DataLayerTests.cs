@@ -52,11 +52,13 @@ namespace RC.Tests
             return p;
         }
 
-        static void Save(RCParameter p)
+        /// <summary>Saves as the main window does; an independent-mode run under its own name (serial_trip_X1).</summary>
+        static bool Save(RCParameter p, bool independent = false)
         {
             Communal.DicInformation.Clear();
             Communal.DicInformation.Add(0, p);
-            Communal.ManualSave(p.SerialNum + "_" + p.TravelNum);
+            string name = p.SerialNum + "_" + p.TravelNum;
+            return independent ? Communal.ManualSave_2(name + "_X1") : Communal.ManualSave(name);
         }
 
         static DataTable Read(string sql)
@@ -132,6 +134,58 @@ namespace RC.Tests
 
             Assert.Equal(Begin.AddDays(1), (DateTime)Stored("S4_7")["RecordBeginTime"]);
             Assert.Equal(new[] { 7f }, Read("select * from [S4_7]").Rows.Cast<DataRow>().Select(r => (float)r["Temp"]));
+        }
+
+        [Fact]
+        public void AFullLoggerReplacesTheStoredRunWithOneSuccessNote()
+        {
+            RCParameter p = Run("F1", 1f, 2f);
+            p.ActualNumber = 32000;
+            Save(p);
+            RCParameter again = Run("F1", 3f, 4f);
+            again.ActualNumber = 32000;
+            TestEnv.Answer = DialogResult.Yes;
+
+            Save(again);
+
+            Assert.Equal(new[] { typeof(FrmUpSucess), typeof(FrmUpSucess) }, shown);
+            Assert.Equal(new[] { 3f, 4f }, Read("select * from [F1_7] order by time").Rows.Cast<DataRow>().Select(r => (float)r["Temp"]));
+        }
+
+        [Fact]
+        public void AnIndependentModeRunIsSavedAndReplacedUnderItsOwnName()
+        {
+            Assert.True(Save(Run("I1", 1f, 2f), true));
+            RCParameter other = Run("I1", 7f);
+            other.RecordBeginTime = Begin.AddDays(1);
+            TestEnv.Answer = DialogResult.Yes;
+
+            Save(other, true);
+
+            Assert.Equal(new[] { typeof(FrmUpSucess), typeof(FrmUpSucess) }, shown);
+            Assert.Null(Stored("I1_7"));
+            Assert.Equal(Begin.AddDays(1), (DateTime)Stored("I1_7_X1")["RecordBeginTime"]);
+            Assert.Equal(new[] { 7f }, Read("select * from [I1_7_X1]").Rows.Cast<DataRow>().Select(r => (float)r["Temp"]));
+        }
+
+        [Fact]
+        public void RecordsThatCannotBeWrittenAreReportedAndNotShownAsSaved()
+        {
+            // Records with a column that the run table lacks: their insert fails.
+            RCParameter bad = Run("W1", 1f, 2f);
+            bad.RecordDT.Columns.Add("Note", typeof(string));
+            Save(bad);
+            Save(bad, true);
+            Assert.True(Save(Run("W2", 1f)));
+            RCParameter more = Run("W2", 1f, 2f);
+            more.RecordDT.Columns.Add("Note", typeof(string));
+            TestEnv.Answer = DialogResult.Yes;
+
+            Assert.False(Save(more));
+
+            Assert.Equal(new[] { typeof(FrmUpSucess) }, shown);
+            Assert.Null(Stored("W1_7"));
+            Assert.Equal(Language.LNG_SaveError, TestEnv.Messages.Last());
         }
 
         static T Find<T>(Form f, string name) where T : Control
