@@ -17,6 +17,7 @@ namespace RC
         {
             BaseFont cnfs;//中文方式
             string FSB = string.Empty;
+            FileStream pdfStream = null;
             try
             {
                 Document document = new Document(PageSize.A4, 5, 5, 30, 30);
@@ -64,7 +65,7 @@ namespace RC
                 Image gif = Image.GetInstance(picPath);
                 // The output file is created or overwritten here, before any content is written. A
                 // failure later on can therefore leave a partial file behind.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(pdfFile, FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, pdfStream = new FileStream(pdfFile, FileMode.Create));
 
                 // The page event receives the serial and trip number together with the record
                 // table, and uses them on every page.
@@ -113,23 +114,23 @@ namespace RC
                         // A temperature limit of 300 (upper) or -300 (lower) is treated as unset
                         // and does not count. Any counted limit makes the header show alarm.png
                         // instead of ok.png.
-                        if (RcPar.UpLimitT[temp] != 300f && RcPar.AlarmStatusUp[0] == Language.LNG_Alarm)
+                        if (RcPar.UpLimitT[temp] != 300f && RcPar.AlarmStatusUp[temp] == Language.LNG_Alarm)
                         {
                             FSB_int_1++;
                         }
                     }
                     for (temp = 0; temp < 2; temp++)//多种报警 低温报警
                     {
-                        if (RcPar.DownLimitT[temp] != -300f && RcPar.AlarmStatusDown[0] == Language.LNG_Alarm)
+                        if (RcPar.DownLimitT[temp] != -300f && RcPar.AlarmStatusDown[temp] == Language.LNG_Alarm)
                         {
                             FSB_int_1++;
                         }
                     }
-                    if ((RcPar.UpLimitH[0] != 300f || RcPar.UpLimitH[0] != -300f) && RcPar.AlarmStatusUpH == Language.LNG_Alarm)
+                    if ((RcPar.UpLimitH[0] != 300f && RcPar.UpLimitH[0] != -300f) && RcPar.AlarmStatusUpH == Language.LNG_Alarm)
                     {
                         FSB_int_1++;
                     }
-                    if ((RcPar.DownLimitH[0] != 300f || RcPar.DownLimitH[0] != -300f) && RcPar.AlarmStatusDownH == Language.LNG_Alarm)
+                    if ((RcPar.DownLimitH[0] != 300f && RcPar.DownLimitH[0] != -300f) && RcPar.AlarmStatusDownH == Language.LNG_Alarm)
                     {
                         FSB_int_1++;
                     }
@@ -1202,17 +1203,21 @@ namespace RC
                     gif.SetAbsolutePosition(65, 100);
                     document.Add(gif);
                 }
-                // Closing the document writes the PDF. The success message is shown only after
-                // every step has completed without throwing an exception.
+                // Closing the document writes the PDF; the file is closed here, since the writer
+                // leaves it open. The success message is shown only after every step has
+                // completed without throwing an exception.
                 document.Close();
+                pdfStream.Close();
                 MessageBox.Show(Language.LNG_SaveSucess1 + " " + savePath + " " + Language.LNG_Success);
                 return true;
 
             }
             catch (Exception error)
             {
-                // Any exception from font, image, file or table work ends up here. The message box
-                // is shown and the method returns false.
+                // Any exception from font, image, file or table work ends up here. The output file
+                // is closed, the message box is shown and the method returns false.
+                if (pdfStream != null)
+                    pdfStream.Close();
                 MessageBox.Show("PDF"+Language.LNG_ExportError + error.Message);
                 return false;
             }

@@ -363,6 +363,36 @@ namespace RC.Tests
         }
 
         [Fact]
+        public void PdfHeaderShowsTheAlarmIconForAnyAlarmedLimitOfTheMultipleAlarmMode()
+        {
+            RCParameter p = Run("P2", 12.5f, 31.5f);
+            p.ComputePar(p.RecordDT);
+            p.AlarmModeTValue = 1;
+            Communal.DicInformation.Clear();
+            Communal.DicInformation.Add(0, p);
+            // The icons told apart by their widths.
+            foreach (var icon in new[] { Tuple.Create("alarm.png", 8), Tuple.Create("ok.png", 9), Tuple.Create("noAlarm.png", 10) })
+                using (var b = new Bitmap(icon.Item2, icon.Item2)) b.Save(Path.Combine(Application.StartupPath, icon.Item1), ImageFormat.Png);
+            string file = Path.Combine(Application.StartupPath, "P2.pdf");
+            string ok = Language.LNG_OK, alarm = Language.LNG_Alarm;
+
+            // Upper limit 2 alarmed alone, then lower limit 2 alone, exported twice to one file.
+            foreach (var status in new[] { Tuple.Create(new[] { ok, alarm, ok }, new[] { ok, ok }), Tuple.Create(new[] { ok, ok, ok }, new[] { ok, alarm }) })
+            {
+                p.AlarmStatusUp = status.Item1;
+                p.AlarmStatusDown = status.Item2;
+                Assert.True(Communal.savePdf(p, file, "", 8f, "", Picture()));
+
+                var reader = new PdfReader(File.ReadAllBytes(file));
+                PdfDictionary images = reader.GetPageN(1).GetAsDict(PdfName.Resources).GetAsDict(PdfName.Xobject);
+                int[] widths = images.Keys.Select(k => (PdfDictionary)PdfReader.GetPdfObject(images.Get(k)))
+                    .Where(d => PdfName.Image.Equals(d.Get(PdfName.Subtype))).Select(d => d.GetAsNumber(PdfName.Width).IntValue).ToArray();
+                reader.Close();
+                Assert.Contains(8, widths);
+            }
+        }
+
+        [Fact]
         public void SettingsFileRoundTripsThroughItsEncoding()
         {
             var cfg = new RcCfg { StartTime = new DateTime(2024, 6, 1, 8, 0, 0) };
