@@ -1349,11 +1349,12 @@ namespace RC
                 ms.Position = 0;
                 return ms;
             }
-            finally
+            catch
             {
+                // Only a stream that failed to fill is disposed; the caller owns the returned one.
                 if (ms != null)
                     ms.Dispose();
-
+                throw;
             }
         }
     }

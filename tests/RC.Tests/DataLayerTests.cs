@@ -340,6 +340,8 @@ namespace RC.Tests
             Assert.Contains("12.5", cells);
             Assert.Contains("31.5", cells);
             Assert.Contains(Begin.AddMinutes(1).ToString(Communal.datetype + " " + Communal.timetype), cells);
+            using (MemoryStream ms = Communal.DataTableToExcel(p, "", Picture()))
+                Assert.Equal(Language.LNG_DataTable, new HSSFWorkbook(ms).GetSheetAt(0).SheetName);
         }
 
         [Fact]
