@@ -417,9 +417,10 @@ namespace RC
                 parClass.ElapsedTime = files[69].Trim();
                 parClass.BufferRing = int.Parse(files[70]);
                 //RC-51H&MSL-51H
-                int index = 70;
+                int index = 71;
                 if (parClass.Model == "RC-51H" || parClass.Model == "MSL-51H")
                 {
+                    index = 88;
                     parClass.AlarmUpTypeH = Convert.ToInt32(files[71].Trim());
                     parClass.AlarmDownTypeH = Convert.ToInt32(files[72].Trim());
                     parClass.UpLimitH[0] = Convert.ToSingle(files[73].Trim());
@@ -467,9 +468,9 @@ namespace RC
                 Communal.DicInformation[0] = parClass;
                 return parClass;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                return parClass;
+                throw;
             }
         }
         public static string TextEncrypt(string content, string secretKey)
@@ -786,7 +787,7 @@ namespace RC
             RcCfg rcCfg = new RcCfg();
             try
             {
-                System.IO.StreamReader sr = new System.IO.StreamReader(path, System.Text.Encoding.GetEncoding("gb2312"));
+                System.IO.StreamReader sr = new System.IO.StreamReader(path, System.Text.Encoding.UTF8);
                 string tt = sr.ReadToEnd();
                 var bytes = tt.ToCharArray();
                 var tt_Decode = TextDecrypt(bytes, "ecfg");
@@ -1060,7 +1061,7 @@ namespace RC
             }
             catch (Exception ex)
             {
-                return rcCfg;
+                return null;
             }
         }
         #endregion

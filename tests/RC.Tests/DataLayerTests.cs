@@ -403,6 +403,7 @@ namespace RC.Tests
                 if (f.FieldType == typeof(string)) f.SetValue(cfg, "v" + n++);
                 else if (f.FieldType == typeof(int)) f.SetValue(cfg, n++ % 3);
             cfg.StopSet[0] = 1; cfg.StopSet[2] = 1;
+            cfg.TravelDSC = "冷链 Kühlung";
             string file = Path.Combine(Application.StartupPath, "t.ecfg");
 
             Assert.True(new DataElt().codeingEcfg(file, cfg));
@@ -412,6 +413,27 @@ namespace RC.Tests
             foreach (var f in typeof(RcCfg).GetFields().Where(f => f.Name != "StopSet"))
                 Assert.True(Equals(f.GetValue(cfg), f.GetValue(back)), f.Name);
             Assert.Equal(new[] { 1, 0, 1 }, back.StopSet);
+        }
+
+        [Fact]
+        public void SavedFileComesBackWithItsMarks()
+        {
+            Communal.nowWork = Language.LNG_HistoricalRecord;
+            string file = Path.Combine(Application.StartupPath, "F2.elt");
+            foreach (string model in new[] { "RC-51", "RC-51H" })
+            {
+                RCParameter p = Run("F2", 1f, 2f);
+                p.Model = model;
+                p.MarkRecord.Add("1:a");
+                p.MarkRecord.Add("2:b");
+                p.MarkCount = 2;
+
+                Assert.True(new DataElt().createElt(file, p));
+                Assert.True(new DataElt().openElt(file));
+
+                Assert.Equal(new[] { "1:a", "2:b" }, Communal.DicInformation[0].MarkRecord);
+                Assert.Equal(2, Communal.DicInformation[0].MarkCount);
+            }
         }
     }
 }
