@@ -24,9 +24,10 @@ namespace RC
                 else
                 {
                     DateTime ctime = Convert.ToDateTime(previousTime);
-                    int preday = ctime.Day;
-                    int currentday = dtime.Day;
-                    // Only the Day component is compared, not month or year.
+                    DateTime preday = ctime.Date;
+                    DateTime currentday = dtime.Date;
+                    // The whole date is compared, so a new month or year on the same day number
+                    // also shows the date.
                     if (currentday != preday)
                     {
                         retStr = dtime.ToString(datetype);

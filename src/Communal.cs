@@ -514,8 +514,7 @@ namespace RC
                 // 0 to 255.
                 string sqlstr = "INSERT INTO CurveColor(Alpha,Red,Green,Blue) VALUES ('" + color.A + "','" + color.R + "','" + color.G + "','" + color.B + "')";
 
-                WriteDT(sqlstr);
-                return true;
+                return WriteDT(sqlstr);
             }
             catch (Exception ex)
             {
@@ -646,12 +645,13 @@ namespace RC
                 }
                 else
                 {
-                    // If the server, sender or password is blank, the sending flag is cleared and
-                    // the user is warned.
+                    // If the server, sender or password is blank, the sending flag is cleared, the
+                    // user is warned and nothing is sent.
                     if (ep.smtp == string.Empty || ep.sende == string.Empty || ep.pwd == string.Empty)
                     {
                         sending = false;
                         MessageBox.Show(Language.LNG_EmailSetError);
+                        return;
                     }
                     smtpcl.Host = ep.smtp.Trim();
                     smtpcl.UseDefaultCredentials = false;
@@ -720,7 +720,7 @@ namespace RC
             catch (Exception)
             {
                 // On any synchronous failure, the sending flag is cleared, the progress form is
-                // closed and the message is disposed.
+                // closed and the message and the client are disposed.
                 sending = false;
                 if (FrmMessage.FrmMessageShow != null && !FrmMessage.FrmMessageShow.IsDisposed)
                 {
@@ -731,6 +731,7 @@ namespace RC
                 {
                     mailMessage.Dispose();
                 }
+                smtpcl.Dispose();
             }
         }
 
@@ -740,12 +741,13 @@ namespace RC
         public static void sendCompletedCallback(object sender, AsyncCompletedEventArgs e)
         {
             string userState = e.UserState.ToString();
-            // The message is disposed whether the send succeeded or failed, which releases its
-            // attachment files.
+            // The message and the client are disposed whether the send succeeded or failed,
+            // which releases the attachment files and closes the server connection.
             if (mailMessage != null)
             {
                 mailMessage.Dispose();
             }
+            ((SmtpClient)sender).Dispose();
             // Both branches clear the sending flag and close the progress form. Only the message
             // box text differs.
             if (e.Error != null)  // 异常时
