@@ -52,11 +52,13 @@ namespace RC.Tests
             return p;
         }
 
-        static void Save(RCParameter p)
+        /// <summary>Saves as the main window does; an independent-mode run under its own name (serial_trip_X1).</summary>
+        static bool Save(RCParameter p, bool independent = false)
         {
             Communal.DicInformation.Clear();
             Communal.DicInformation.Add(0, p);
-            Communal.ManualSave(p.SerialNum + "_" + p.TravelNum);
+            string name = p.SerialNum + "_" + p.TravelNum;
+            return independent ? Communal.ManualSave_2(name + "_X1") : Communal.ManualSave(name);
         }
 
         static DataTable Read(string sql)
@@ -132,6 +134,58 @@ namespace RC.Tests
 
             Assert.Equal(Begin.AddDays(1), (DateTime)Stored("S4_7")["RecordBeginTime"]);
             Assert.Equal(new[] { 7f }, Read("select * from [S4_7]").Rows.Cast<DataRow>().Select(r => (float)r["Temp"]));
+        }
+
+        [Fact]
+        public void AFullLoggerReplacesTheStoredRunWithOneSuccessNote()
+        {
+            RCParameter p = Run("F1", 1f, 2f);
+            p.ActualNumber = 32000;
+            Save(p);
+            RCParameter again = Run("F1", 3f, 4f);
+            again.ActualNumber = 32000;
+            TestEnv.Answer = DialogResult.Yes;
+
+            Save(again);
+
+            Assert.Equal(new[] { typeof(FrmUpSucess), typeof(FrmUpSucess) }, shown);
+            Assert.Equal(new[] { 3f, 4f }, Read("select * from [F1_7] order by time").Rows.Cast<DataRow>().Select(r => (float)r["Temp"]));
+        }
+
+        [Fact]
+        public void AnIndependentModeRunIsSavedAndReplacedUnderItsOwnName()
+        {
+            Assert.True(Save(Run("I1", 1f, 2f), true));
+            RCParameter other = Run("I1", 7f);
+            other.RecordBeginTime = Begin.AddDays(1);
+            TestEnv.Answer = DialogResult.Yes;
+
+            Save(other, true);
+
+            Assert.Equal(new[] { typeof(FrmUpSucess), typeof(FrmUpSucess) }, shown);
+            Assert.Null(Stored("I1_7"));
+            Assert.Equal(Begin.AddDays(1), (DateTime)Stored("I1_7_X1")["RecordBeginTime"]);
+            Assert.Equal(new[] { 7f }, Read("select * from [I1_7_X1]").Rows.Cast<DataRow>().Select(r => (float)r["Temp"]));
+        }
+
+        [Fact]
+        public void RecordsThatCannotBeWrittenAreReportedAndNotShownAsSaved()
+        {
+            // Records with a column that the run table lacks: their insert fails.
+            RCParameter bad = Run("W1", 1f, 2f);
+            bad.RecordDT.Columns.Add("Note", typeof(string));
+            Save(bad);
+            Save(bad, true);
+            Assert.True(Save(Run("W2", 1f)));
+            RCParameter more = Run("W2", 1f, 2f);
+            more.RecordDT.Columns.Add("Note", typeof(string));
+            TestEnv.Answer = DialogResult.Yes;
+
+            Assert.False(Save(more));
+
+            Assert.Equal(new[] { typeof(FrmUpSucess) }, shown);
+            Assert.Null(Stored("W1_7"));
+            Assert.Equal(Language.LNG_SaveError, TestEnv.Messages.Last());
         }
 
         static T Find<T>(Form f, string name) where T : Control
@@ -294,6 +348,8 @@ namespace RC.Tests
             Assert.Contains("12.5", cells);
             Assert.Contains("31.5", cells);
             Assert.Contains(Begin.AddMinutes(1).ToString(Communal.datetype + " " + Communal.timetype), cells);
+            using (MemoryStream ms = Communal.DataTableToExcel(p, "", Picture()))
+                Assert.Equal(Language.LNG_DataTable, new HSSFWorkbook(ms).GetSheetAt(0).SheetName);
         }
 
         [Fact]
@@ -317,6 +373,36 @@ namespace RC.Tests
         }
 
         [Fact]
+        public void PdfHeaderShowsTheAlarmIconForAnyAlarmedLimitOfTheMultipleAlarmMode()
+        {
+            RCParameter p = Run("P2", 12.5f, 31.5f);
+            p.ComputePar(p.RecordDT);
+            p.AlarmModeTValue = 1;
+            Communal.DicInformation.Clear();
+            Communal.DicInformation.Add(0, p);
+            // The icons told apart by their widths.
+            foreach (var icon in new[] { Tuple.Create("alarm.png", 8), Tuple.Create("ok.png", 9), Tuple.Create("noAlarm.png", 10) })
+                using (var b = new Bitmap(icon.Item2, icon.Item2)) b.Save(Path.Combine(Application.StartupPath, icon.Item1), ImageFormat.Png);
+            string file = Path.Combine(Application.StartupPath, "P2.pdf");
+            string ok = Language.LNG_OK, alarm = Language.LNG_Alarm;
+
+            // Upper limit 2 alarmed alone, then lower limit 2 alone, exported twice to one file.
+            foreach (var status in new[] { Tuple.Create(new[] { ok, alarm, ok }, new[] { ok, ok }), Tuple.Create(new[] { ok, ok, ok }, new[] { ok, alarm }) })
+            {
+                p.AlarmStatusUp = status.Item1;
+                p.AlarmStatusDown = status.Item2;
+                Assert.True(Communal.savePdf(p, file, "", 8f, "", Picture()));
+
+                var reader = new PdfReader(File.ReadAllBytes(file));
+                PdfDictionary images = reader.GetPageN(1).GetAsDict(PdfName.Resources).GetAsDict(PdfName.Xobject);
+                int[] widths = images.Keys.Select(k => (PdfDictionary)PdfReader.GetPdfObject(images.Get(k)))
+                    .Where(d => PdfName.Image.Equals(d.Get(PdfName.Subtype))).Select(d => d.GetAsNumber(PdfName.Width).IntValue).ToArray();
+                reader.Close();
+                Assert.Contains(8, widths);
+            }
+        }
+
+        [Fact]
         public void SettingsFileRoundTripsThroughItsEncoding()
         {
             var cfg = new RcCfg { StartTime = new DateTime(2024, 6, 1, 8, 0, 0) };
@@ -325,6 +411,7 @@ namespace RC.Tests
                 if (f.FieldType == typeof(string)) f.SetValue(cfg, "v" + n++);
                 else if (f.FieldType == typeof(int)) f.SetValue(cfg, n++ % 3);
             cfg.StopSet[0] = 1; cfg.StopSet[2] = 1;
+            cfg.TravelDSC = "冷链 Kühlung";
             string file = Path.Combine(Application.StartupPath, "t.ecfg");
 
             Assert.True(new DataElt().codeingEcfg(file, cfg));
@@ -334,6 +421,27 @@ namespace RC.Tests
             foreach (var f in typeof(RcCfg).GetFields().Where(f => f.Name != "StopSet"))
                 Assert.True(Equals(f.GetValue(cfg), f.GetValue(back)), f.Name);
             Assert.Equal(new[] { 1, 0, 1 }, back.StopSet);
+        }
+
+        [Fact]
+        public void SavedFileComesBackWithItsMarks()
+        {
+            Communal.nowWork = Language.LNG_HistoricalRecord;
+            string file = Path.Combine(Application.StartupPath, "F2.elt");
+            foreach (string model in new[] { "RC-51", "RC-51H" })
+            {
+                RCParameter p = Run("F2", 1f, 2f);
+                p.Model = model;
+                p.MarkRecord.Add("1:a");
+                p.MarkRecord.Add("2:b");
+                p.MarkCount = 2;
+
+                Assert.True(new DataElt().createElt(file, p));
+                Assert.True(new DataElt().openElt(file));
+
+                Assert.Equal(new[] { "1:a", "2:b" }, Communal.DicInformation[0].MarkRecord);
+                Assert.Equal(2, Communal.DicInformation[0].MarkCount);
+            }
         }
     }
 }
