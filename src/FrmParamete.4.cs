@@ -676,8 +676,9 @@ namespace RC
         {
             Communal.RegulatPar par;
             Thread.Sleep(500);
-            // Any presence code other than 1 or 0 is treated as a communication error.
-            if ((Comm.usbHid.CheckDevicePresent() != 1) && (Comm.usbHid.CheckDevicePresent() != 0))
+            // No device object (tim_USB drops it while the logger is unplugged) or any presence
+            // code other than 1 or 0 is treated as a communication error.
+            if ((Comm.usbHid == null) || ((Comm.usbHid.CheckDevicePresent() != 1) && (Comm.usbHid.CheckDevicePresent() != 0)))
             {
                 MessageBox.Show(Language.LNG_CommunicationError);
                 return;

@@ -70,7 +70,7 @@ namespace RC.Tests
         static void Close(FrmParamete f)
         {
             if (!f.IsDisposed) f.Close();
-            Comm.usbHid.Dispose();
+            if (Comm.usbHid != null) Comm.usbHid.Dispose();
             Comm.usbHid = null;
         }
 
@@ -208,7 +208,7 @@ namespace RC.Tests
         [Fact]
         public void CalibrationOffsetsReachTheLogger()
         {
-            using (new LoggerStandIn("RC2400000123"))
+            using (var logger = new LoggerStandIn("RC2400000123"))
             {
                 var f = Open();
                 try
@@ -237,6 +237,13 @@ namespace RC.Tests
                     RCParameter read = Get<RCParameter>(f, "CFFPar");
                     Assert.Equal(1.5f, read.RegulateT);
                     Assert.Equal(-2f, read.RegulateH);
+
+                    // Unplugged: the window's timer drops the device object; calibrating then
+                    // reports the missing logger.
+                    logger.Stop();
+                    WaitFor(() => Comm.usbHid == null, "the unplugged logger");
+                    Raise(Get<PictureBox>(f, "pic_Regulate"), "OnClick");
+                    Assert.Contains(Language.LNG_CommunicationError, TestEnv.Messages);
                 }
                 finally { Close(f); }
             }
