@@ -334,12 +334,20 @@ namespace RC
                             else
                             {
                                 MessageBox.Show(Language.LNG_CommError);
+                                pic_Save.Enabled = true;
                             }
+                        }
+                        else if (setState[setParNow - 1] != 1)
+                        {
+                            // The last packet (the clock) was refused: no format, no success.
+                            MessageBox.Show(Language.LNG_CommError);
+                            pic_Save.Enabled = true;
                         }
                         else
                         {
-                            // Reached only after setParCount replies have been counted; timers are
-                            // re-enabled here because the write sequence is over.
+                            // Reached only after setParCount replies have been counted and the
+                            // last one accepted; timers are re-enabled here because the write
+                            // sequence is over.
                             formatCommand();
                             // The success message runs on a separate thread after a 2 second
                             // sleep, so this handler returns without waiting for the message box
@@ -691,9 +699,11 @@ namespace RC
                 {
                     //"通讯错误"
                     MessageBox.Show(Language.LNG_CommunicationError);
+                    pic_Save.Enabled = true;
                 }
-                // 使能按钮
-                pic_Save.Enabled = true;
+                // 使能按钮: Save stays off while the reply handler sends the other packets, so a
+                // second click cannot restart the sequence; a refused packet or the read that
+                // follows the last one turns it back on.
                 pic_Back.Enabled = true;
             }
             catch (Exception)

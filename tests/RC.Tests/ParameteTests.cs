@@ -140,6 +140,34 @@ namespace RC.Tests
         }
 
         [Fact]
+        public void RefusedClockWriteIsReportedAndTheLoggerIsNotCleared()
+        {
+            using (new LoggerStandIn("RC2400000123"))
+            {
+                var f = Open();
+                try
+                {
+                    RCParameter before = Get<RCParameter>(f, "CFFPar");
+                    // The logger refuses the last of the six writes, the clock (address 0x28): a
+                    // handler ahead of the window's sets that reply's status byte to 0.
+                    var window = (EventHandler<report>)Delegate.CreateDelegate(typeof(EventHandler<report>), f,
+                        typeof(FrmParamete).GetMethod("Parameter_DataReceived", BindingFlags.NonPublic | BindingFlags.Instance));
+                    Comm.usbHid.DataReceived -= window;
+                    Comm.usbHid.DataReceived += (s, e) => { if (e.reportBuff[4] == 4 && e.reportBuff[8] == 0x28) e.reportBuff[11] = 0; };
+                    Comm.usbHid.DataReceived += window;
+                    Save(f);
+                    WaitFor(() => TestEnv.Messages.Contains(Language.LNG_CommError), "the failure message");
+
+                    Communal.Up_Timer_Enable = true;
+                    RCParameter after = NextRead(f, before);
+                    Assert.Equal(before.ActualNumber, after.ActualNumber);
+                    Assert.DoesNotContain(Language.LNG_SetParSuccess, TestEnv.Messages);
+                }
+                finally { Close(f); }
+            }
+        }
+
+        [Fact]
         public void EmptyOrOutOfRangeLimitIsRefusedAndNothingIsWritten()
         {
             using (new LoggerStandIn("RC2400000123"))
