@@ -95,9 +95,9 @@ namespace RC
         {
             if (chk_HH.Checked)
             {
-                // The check fails only when both fields are empty; with one field empty,
-                // Convert.ToSingle throws, and nothing here catches it.
-                if (AlarmUp1H.Text.Trim() == "" && AlarmDown1H.Text.Trim() == "")
+                // Either field left empty fails the check, before Convert.ToSingle could throw
+                // on it.
+                if (AlarmUp1H.Text.Trim() == "" || AlarmDown1H.Text.Trim() == "")
                 {
                     MessageBox.Show(Language.LNG_HumSetError);
                     return false;

@@ -183,6 +183,10 @@ namespace RC.Tests
                     Get<TextBox>(f, "txt_AlarmUp2").Text = "75";
                     Save(f);
                     Assert.Contains(Language.LNG_Temperature + Language.LNG_LimitMax + "70", TestEnv.Messages);
+                    Get<TextBox>(f, "txt_AlarmUp2").Text = "30";
+                    Get<TextBox>(f, "txt_AlarmDown1H").Text = "";
+                    Save(f);
+                    Assert.Contains(Language.LNG_HumSetError, TestEnv.Messages);
 
                     Communal.Up_Timer_Enable = true;
                     RCParameter after = NextRead(f, before);
