@@ -27,7 +27,7 @@ namespace RC
 				DateTime dt = new DateTime(Convert.ToInt16(cbo_StartTimeY.Text), Convert.ToInt16(cbo_StartTimeM.Text), Convert.ToInt16(cbo_StartTimeD.Text), Convert.ToInt16(cbo_StartTimeH.Text), Convert.ToInt16(cbo_StartTimeMin.Text), Convert.ToInt16(cbo_StartTimeS.Text));
 				cfg.StartTime = dt;
 				cfg.MultipleStartAllow = this.cbo_ContionousWork.SelectedIndex;
-                cfg.PauseAllow = this.cbo_Password.SelectedIndex;   //暂停功能
+                cfg.PauseAllow = this.cbo_PauseAllow.SelectedIndex;   //暂停功能
 				cfg.TemporaryPDF = this.cbo_PDF.SelectedIndex;
 				cfg.TimeZone = this.cbo_TimeZone.Text.Trim();
 				cfg.DisplayTime = this.cbo_DisplayTime.SelectedIndex;

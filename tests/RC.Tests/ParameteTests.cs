@@ -214,9 +214,11 @@ namespace RC.Tests
                     Get<TextBox>(f, "txt_AlarmUp2").Text = "27.5";
                     Get<ComboBox>(f, "cbo_StartMode").SelectedIndex = 1;
                     Get<ComboBox>(f, "cbo_StartDelayH").Text = "2";
+                    Get<ComboBox>(f, "cbo_PauseAllow").SelectedIndex = 1;
                     TestEnv.OnModal = d => AnswerFileDialog(d, path);
                     Raise(Get<PictureBox>(f, "pic_Export"), "OnClick");
                     Assert.Contains(Language.LNG_Export + " " + Language.LNG_Success, TestEnv.Messages);
+                    Assert.Equal(1, new DataElt().decodeEcfg(path).PauseAllow);
 
                     Get<TextBox>(f, "txt_trvalIDV").Text = "OTHER";
                     Get<ComboBox>(f, "cbo_IntervalH").Text = "0";
