@@ -523,14 +523,15 @@ namespace RC
                 cbo_StartTimeY.Items.Add(i);
             }
             TimeZoneInfo local = TimeZoneInfo.Local;
-            // The start time boxes are filled with UTC now, not local time;
-            // comboxSelectedIndexChanged later calls ToUniversalTime on the parsed value.
-            cbo_StartTimeY.Text = System.DateTime.UtcNow.Year.ToString();
-            cbo_StartTimeM.Text = System.DateTime.UtcNow.Month.ToString();
-            cbo_StartTimeD.Text = System.DateTime.UtcNow.Day.ToString();
-            cbo_StartTimeH.Text = System.DateTime.UtcNow.Hour.ToString();
-            cbo_StartTimeMin.Text = System.DateTime.UtcNow.Minute.ToString();
-            cbo_StartTimeS.Text = System.DateTime.UtcNow.Second.ToString();
+            // The start time boxes are filled with local now, the time of the PC's zone selected
+            // below; comboxSelectedIndexChanged later parses them as local time and calls
+            // ToUniversalTime on the parsed value.
+            cbo_StartTimeY.Text = System.DateTime.Now.Year.ToString();
+            cbo_StartTimeM.Text = System.DateTime.Now.Month.ToString();
+            cbo_StartTimeD.Text = System.DateTime.Now.Day.ToString();
+            cbo_StartTimeH.Text = System.DateTime.Now.Hour.ToString();
+            cbo_StartTimeMin.Text = System.DateTime.Now.Minute.ToString();
+            cbo_StartTimeS.Text = System.DateTime.Now.Second.ToString();
 
             cbo_ContionousWork.SelectedIndex = 0;
             cbo_ProbeMode.SelectedIndex = 0;
