@@ -779,7 +779,7 @@ namespace RC
                 AlarmDown1.SelectAll();
                 return false;
             }
-            if (AlarmUp2.Text.Trim() != "-300" && Convert.ToSingle(AlarmUp2.Text) - Convert.ToSingle(AlarmUp1.Text) <= 0f)
+            if (AlarmUp2.Text.Trim() != "300" && Convert.ToSingle(AlarmUp2.Text) - Convert.ToSingle(AlarmUp1.Text) <= 0f)
             {
                 MessageBox.Show(Language.LNG_Temperature + " " + Language.LNG_LimitError);
                 AlarmUp2.Select();

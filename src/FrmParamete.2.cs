@@ -302,7 +302,7 @@ namespace RC
                 
                 // The models listed here always get bit 3 of state byte 8 set. Every other model
                 // takes it from cbo_PDF.
-                if (!(CFFPar.Model == "RC51" || CFFPar.Model == "RC55" || CFFPar.Model == "RC51H"))
+                if (!(CFFPar.Model == "RC-51" || CFFPar.Model == "RC-55" || CFFPar.Model == "RC-51H"))
                 {
                     stateArray[8] = (byte)(stateArray[8] & 0xF7 | cbo_PDF.SelectedIndex << 3); //Disable/enable PDF
                 }
@@ -614,19 +614,20 @@ namespace RC
                 Par2[42] = (byte)((Int16)TemValue(Num_RegulateT.Text) & 0xff);
                 if (rb_NoAlarm.Checked)//如果不报警时，所有报警值为无穷大或无穷小
                 {
-                    // With no alarm, every high limit slot holds +300 so it can never trip.
+                    // With no alarm, every high limit slot holds +300 and every low limit slot
+                    // -300, so none can ever trip.
                     Par2[43] = (byte)((Int16)TemValue("300") >> 8);
                     Par2[44] = (byte)((Int16)TemValue("300") & 0xff);
                     Par2[45] = (byte)((Int16)TemValue("300") >> 8);
                     Par2[46] = (byte)((Int16)TemValue("300") & 0xff);
                     Par2[47] = (byte)((Int16)TemValue("300") >> 8);
                     Par2[48] = (byte)((Int16)TemValue("300") & 0xff);
-                    Par2[49] = (byte)((Int16)TemValue("300") >> 8);
-                    Par2[50] = (byte)((Int16)TemValue("300") & 0xff);
-                    Par2[51] = (byte)((Int16)TemValue("300") >> 8);
-                    Par2[52] = (byte)((Int16)TemValue("300") & 0xff);
-                    Par2[53] = (byte)((Int16)TemValue("300") >> 8);
-                    Par2[54] = (byte)((Int16)TemValue("300") & 0xff);
+                    Par2[49] = (byte)((Int16)TemValue("-300") >> 8);
+                    Par2[50] = (byte)((Int16)TemValue("-300") & 0xff);
+                    Par2[51] = (byte)((Int16)TemValue("-300") >> 8);
+                    Par2[52] = (byte)((Int16)TemValue("-300") & 0xff);
+                    Par2[53] = (byte)((Int16)TemValue("-300") >> 8);
+                    Par2[54] = (byte)((Int16)TemValue("-300") & 0xff);
                 }
                 else if (rb_MultipleAlarm.Checked)//复合报警
                 {

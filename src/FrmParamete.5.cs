@@ -362,14 +362,17 @@ namespace RC
         private void groupBox1_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.groupBox1.BackColor);
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), 1, 7, 8, 7);
-            // The gap follows the measured caption width. With a 60-pixel caption, the line
-            // restarts at x 68.
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), e.Graphics.MeasureString(this.groupBox1.Text, groupBox1.Font).Width + 8, 7, groupBox1.Width - 2, 7);
+            using (Pen pen = new Pen(Color.DimGray, 2))
+            {
+                e.Graphics.DrawLine(pen, 1, 7, 8, 7);
+                // The gap follows the measured caption width. With a 60-pixel caption, the line
+                // restarts at x 68.
+                e.Graphics.DrawLine(pen, e.Graphics.MeasureString(this.groupBox1.Text, groupBox1.Font).Width + 8, 7, groupBox1.Width - 2, 7);
 
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), 1, 7, 1, groupBox1.Height - 2);
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), 1, groupBox1.Height - 2, groupBox1.Width - 2, groupBox1.Height - 2);
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), groupBox1.Width - 2, 7, groupBox1.Width - 2, groupBox1.Height - 2);
+                e.Graphics.DrawLine(pen, 1, 7, 1, groupBox1.Height - 2);
+                e.Graphics.DrawLine(pen, 1, groupBox1.Height - 2, groupBox1.Width - 2, groupBox1.Height - 2);
+                e.Graphics.DrawLine(pen, groupBox1.Width - 2, 7, groupBox1.Width - 2, groupBox1.Height - 2);
+            }
         }
 
         /// <summary>
@@ -378,12 +381,15 @@ namespace RC
         private void gbx_Alarm2_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.gbx_Alarm2.BackColor);
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), 1, 7, 8, 7);
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), e.Graphics.MeasureString(this.gbx_Alarm2.Text, gbx_Alarm2.Font).Width + 8, 7, gbx_Alarm2.Width - 2, 7);
+            using (Pen pen = new Pen(Color.DimGray, 2))
+            {
+                e.Graphics.DrawLine(pen, 1, 7, 8, 7);
+                e.Graphics.DrawLine(pen, e.Graphics.MeasureString(this.gbx_Alarm2.Text, gbx_Alarm2.Font).Width + 8, 7, gbx_Alarm2.Width - 2, 7);
 
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), 1, 7, 1, gbx_Alarm2.Height - 2);
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), 1, gbx_Alarm2.Height - 2, gbx_Alarm2.Width - 2, gbx_Alarm2.Height - 2);
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), gbx_Alarm2.Width - 2, 7, gbx_Alarm2.Width - 2, gbx_Alarm2.Height - 2);
+                e.Graphics.DrawLine(pen, 1, 7, 1, gbx_Alarm2.Height - 2);
+                e.Graphics.DrawLine(pen, 1, gbx_Alarm2.Height - 2, gbx_Alarm2.Width - 2, gbx_Alarm2.Height - 2);
+                e.Graphics.DrawLine(pen, gbx_Alarm2.Width - 2, 7, gbx_Alarm2.Width - 2, gbx_Alarm2.Height - 2);
+            }
         }
 
         private void txt_lb_travelDSCV_KeyPress(object sender, KeyPressEventArgs e)
