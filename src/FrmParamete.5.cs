@@ -27,7 +27,7 @@ namespace RC
 				DateTime dt = new DateTime(Convert.ToInt16(cbo_StartTimeY.Text), Convert.ToInt16(cbo_StartTimeM.Text), Convert.ToInt16(cbo_StartTimeD.Text), Convert.ToInt16(cbo_StartTimeH.Text), Convert.ToInt16(cbo_StartTimeMin.Text), Convert.ToInt16(cbo_StartTimeS.Text));
 				cfg.StartTime = dt;
 				cfg.MultipleStartAllow = this.cbo_ContionousWork.SelectedIndex;
-                cfg.PauseAllow = this.cbo_Password.SelectedIndex;   //暂停功能
+                cfg.PauseAllow = this.cbo_PauseAllow.SelectedIndex;   //暂停功能
 				cfg.TemporaryPDF = this.cbo_PDF.SelectedIndex;
 				cfg.TimeZone = this.cbo_TimeZone.Text.Trim();
 				cfg.DisplayTime = this.cbo_DisplayTime.SelectedIndex;
@@ -362,14 +362,17 @@ namespace RC
         private void groupBox1_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.groupBox1.BackColor);
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), 1, 7, 8, 7);
-            // The gap follows the measured caption width. With a 60-pixel caption, the line
-            // restarts at x 68.
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), e.Graphics.MeasureString(this.groupBox1.Text, groupBox1.Font).Width + 8, 7, groupBox1.Width - 2, 7);
+            using (Pen pen = new Pen(Color.DimGray, 2))
+            {
+                e.Graphics.DrawLine(pen, 1, 7, 8, 7);
+                // The gap follows the measured caption width. With a 60-pixel caption, the line
+                // restarts at x 68.
+                e.Graphics.DrawLine(pen, e.Graphics.MeasureString(this.groupBox1.Text, groupBox1.Font).Width + 8, 7, groupBox1.Width - 2, 7);
 
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), 1, 7, 1, groupBox1.Height - 2);
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), 1, groupBox1.Height - 2, groupBox1.Width - 2, groupBox1.Height - 2);
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), groupBox1.Width - 2, 7, groupBox1.Width - 2, groupBox1.Height - 2);
+                e.Graphics.DrawLine(pen, 1, 7, 1, groupBox1.Height - 2);
+                e.Graphics.DrawLine(pen, 1, groupBox1.Height - 2, groupBox1.Width - 2, groupBox1.Height - 2);
+                e.Graphics.DrawLine(pen, groupBox1.Width - 2, 7, groupBox1.Width - 2, groupBox1.Height - 2);
+            }
         }
 
         /// <summary>
@@ -378,12 +381,15 @@ namespace RC
         private void gbx_Alarm2_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.gbx_Alarm2.BackColor);
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), 1, 7, 8, 7);
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), e.Graphics.MeasureString(this.gbx_Alarm2.Text, gbx_Alarm2.Font).Width + 8, 7, gbx_Alarm2.Width - 2, 7);
+            using (Pen pen = new Pen(Color.DimGray, 2))
+            {
+                e.Graphics.DrawLine(pen, 1, 7, 8, 7);
+                e.Graphics.DrawLine(pen, e.Graphics.MeasureString(this.gbx_Alarm2.Text, gbx_Alarm2.Font).Width + 8, 7, gbx_Alarm2.Width - 2, 7);
 
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), 1, 7, 1, gbx_Alarm2.Height - 2);
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), 1, gbx_Alarm2.Height - 2, gbx_Alarm2.Width - 2, gbx_Alarm2.Height - 2);
-            e.Graphics.DrawLine(new Pen(Color.DimGray, 2), gbx_Alarm2.Width - 2, 7, gbx_Alarm2.Width - 2, gbx_Alarm2.Height - 2);
+                e.Graphics.DrawLine(pen, 1, 7, 1, gbx_Alarm2.Height - 2);
+                e.Graphics.DrawLine(pen, 1, gbx_Alarm2.Height - 2, gbx_Alarm2.Width - 2, gbx_Alarm2.Height - 2);
+                e.Graphics.DrawLine(pen, gbx_Alarm2.Width - 2, 7, gbx_Alarm2.Width - 2, gbx_Alarm2.Height - 2);
+            }
         }
 
         private void txt_lb_travelDSCV_KeyPress(object sender, KeyPressEventArgs e)

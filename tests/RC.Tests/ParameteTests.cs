@@ -70,7 +70,7 @@ namespace RC.Tests
         static void Close(FrmParamete f)
         {
             if (!f.IsDisposed) f.Close();
-            Comm.usbHid.Dispose();
+            if (Comm.usbHid != null) Comm.usbHid.Dispose();
             Comm.usbHid = null;
         }
 
@@ -140,6 +140,34 @@ namespace RC.Tests
         }
 
         [Fact]
+        public void RefusedClockWriteIsReportedAndTheLoggerIsNotCleared()
+        {
+            using (new LoggerStandIn("RC2400000123"))
+            {
+                var f = Open();
+                try
+                {
+                    RCParameter before = Get<RCParameter>(f, "CFFPar");
+                    // The logger refuses the last of the six writes, the clock (address 0x28): a
+                    // handler ahead of the window's sets that reply's status byte to 0.
+                    var window = (EventHandler<report>)Delegate.CreateDelegate(typeof(EventHandler<report>), f,
+                        typeof(FrmParamete).GetMethod("Parameter_DataReceived", BindingFlags.NonPublic | BindingFlags.Instance));
+                    Comm.usbHid.DataReceived -= window;
+                    Comm.usbHid.DataReceived += (s, e) => { if (e.reportBuff[4] == 4 && e.reportBuff[8] == 0x28) e.reportBuff[11] = 0; };
+                    Comm.usbHid.DataReceived += window;
+                    Save(f);
+                    WaitFor(() => TestEnv.Messages.Contains(Language.LNG_CommError), "the failure message");
+
+                    Communal.Up_Timer_Enable = true;
+                    RCParameter after = NextRead(f, before);
+                    Assert.Equal(before.ActualNumber, after.ActualNumber);
+                    Assert.DoesNotContain(Language.LNG_SetParSuccess, TestEnv.Messages);
+                }
+                finally { Close(f); }
+            }
+        }
+
+        [Fact]
         public void EmptyOrOutOfRangeLimitIsRefusedAndNothingIsWritten()
         {
             using (new LoggerStandIn("RC2400000123"))
@@ -155,6 +183,10 @@ namespace RC.Tests
                     Get<TextBox>(f, "txt_AlarmUp2").Text = "75";
                     Save(f);
                     Assert.Contains(Language.LNG_Temperature + Language.LNG_LimitMax + "70", TestEnv.Messages);
+                    Get<TextBox>(f, "txt_AlarmUp2").Text = "30";
+                    Get<TextBox>(f, "txt_AlarmDown1H").Text = "";
+                    Save(f);
+                    Assert.Contains(Language.LNG_HumSetError, TestEnv.Messages);
 
                     Communal.Up_Timer_Enable = true;
                     RCParameter after = NextRead(f, before);
@@ -182,9 +214,11 @@ namespace RC.Tests
                     Get<TextBox>(f, "txt_AlarmUp2").Text = "27.5";
                     Get<ComboBox>(f, "cbo_StartMode").SelectedIndex = 1;
                     Get<ComboBox>(f, "cbo_StartDelayH").Text = "2";
+                    Get<ComboBox>(f, "cbo_PauseAllow").SelectedIndex = 1;
                     TestEnv.OnModal = d => AnswerFileDialog(d, path);
                     Raise(Get<PictureBox>(f, "pic_Export"), "OnClick");
                     Assert.Contains(Language.LNG_Export + " " + Language.LNG_Success, TestEnv.Messages);
+                    Assert.Equal(1, new DataElt().decodeEcfg(path).PauseAllow);
 
                     Get<TextBox>(f, "txt_trvalIDV").Text = "OTHER";
                     Get<ComboBox>(f, "cbo_IntervalH").Text = "0";
@@ -208,7 +242,7 @@ namespace RC.Tests
         [Fact]
         public void CalibrationOffsetsReachTheLogger()
         {
-            using (new LoggerStandIn("RC2400000123"))
+            using (var logger = new LoggerStandIn("RC2400000123"))
             {
                 var f = Open();
                 try
@@ -237,6 +271,13 @@ namespace RC.Tests
                     RCParameter read = Get<RCParameter>(f, "CFFPar");
                     Assert.Equal(1.5f, read.RegulateT);
                     Assert.Equal(-2f, read.RegulateH);
+
+                    // Unplugged: the window's timer drops the device object; calibrating then
+                    // reports the missing logger.
+                    logger.Stop();
+                    WaitFor(() => Comm.usbHid == null, "the unplugged logger");
+                    Raise(Get<PictureBox>(f, "pic_Regulate"), "OnClick");
+                    Assert.Contains(Language.LNG_CommunicationError, TestEnv.Messages);
                 }
                 finally { Close(f); }
             }
