@@ -233,13 +233,14 @@ namespace RC
             {
                 if (xAxisStyle == 0)
                 {
-                    // Drag distance as a percent of the control width times seconds per percent.
-                    // Example: width 800, drag 80 px, x_invertal 36 gives 10% × 36 = 360 s shift.
-                    xAxis_centre_Time = xAxis_centre_Time.AddSeconds((int)((float)point_change.X / (float)pictureForm.Width * 100.0F * (float)x_invertal));
+                    // Drag distance as a share of the control width times the XWidth axis units, each
+                    // x_invertal seconds, as the curve is drawn. Example: width 800, drag 80 px,
+                    // XWidth 100, x_invertal 36 gives 10% × 100 × 36 = 360 s shift.
+                    xAxis_centre_Time = xAxis_centre_Time.AddSeconds((int)((float)point_change.X / (float)pictureForm.Width * XWidth * (float)x_invertal));
                 }
                 else
                 {
-                    xAxis_centre_ID += (int)((float)point_change.X / (float)pictureForm.Width * 100.0F * (float)x_invertal);
+                    xAxis_centre_ID += (int)((float)point_change.X / (float)pictureForm.Width * XWidth * (float)x_invertal);
                 }
                 // Screen Y grows downward, so the change is subtracted to move the value centre
                 // with the drag.
@@ -598,9 +599,9 @@ namespace RC
 
                         //湿度警告
                         graph_Frame.DrawString(Language.LNG_Over, f, p.Brush, (float)((int)(pictureForm.Width * 0.05) + 130), 3, strFormat);
-                        graph_Frame.DrawLine(new Pen(alarmUp_color_T, 6), (int)(pictureForm.Width * 0.05) + 130, 10, (int)(pictureForm.Width * 0.05) + 140, 10);
+                        graph_Frame.DrawLine(new Pen(alarmUp_color_H, 6), (int)(pictureForm.Width * 0.05) + 130, 10, (int)(pictureForm.Width * 0.05) + 140, 10);
                         graph_Frame.DrawString(Language.LNG_below, f, p.Brush, (float)((int)(pictureForm.Width * 0.05) + 210), 3, strFormat);
-                        graph_Frame.DrawLine(new Pen(alarmDown_color_T, 6), (int)(pictureForm.Width * 0.05) + 210, 10, (int)(pictureForm.Width * 0.05) + 220, 10);
+                        graph_Frame.DrawLine(new Pen(alarmDown_color_H, 6), (int)(pictureForm.Width * 0.05) + 210, 10, (int)(pictureForm.Width * 0.05) + 220, 10);
 
                         graph_Frame.DrawString(Language.LNG_Error, f, p.Brush, (float)((int)(pictureForm.Width * 0.05) + 260), 3, strFormat);
                         graph_Frame.DrawLine(new Pen(ErrorColor, 6), (int)(pictureForm.Width * 0.05) + 260, 10, (int)(pictureForm.Width * 0.05) + 262, 10);
@@ -1337,11 +1338,14 @@ namespace RC
                         xAxis_Time_Min,
                         xAxis_Time_Max);
                     // A log with first and last times equal would give a zero interval and divide
-                    // by zero in the pixel mapping, so a small fixed interval is used instead.
+                    // by zero in the pixel mapping, so a small fixed interval on the narrowest axis
+                    // is used instead.
                     if (value == 0)
                     {
                         xAxis_centre_Time = xAxis_Time_Min;
                         x_invertal = 0.1f;
+                        XScaleValue = 90;
+                        XWidth = 100;
                     }
                     else
                     {
@@ -1485,7 +1489,7 @@ namespace RC
                     if (y_MaxV_H == RC.Properties.Settings.Default.ErrorTempNegative)
                         y_MaxV_H = 10;
                     if (y_MinV_H == RC.Properties.Settings.Default.ErrorTempNegative)
-                        y_MaxV_H = 0;
+                        y_MinV_H = 0;
                 }
                 // A range under 2 units (including a flat log with max equal to min) would make
                 // the interval zero or tiny; 0.025 × 80 gives a 2-unit span so every mapping keeps

@@ -472,7 +472,7 @@ namespace RC
                         drawLog7 = true;
                         allowDrawCurve[6] = true;
                         btn_Log7.ForeColor = Color.Black;
-                        btn_Log7.BackColor = Communal.Curve6_color;
+                        btn_Log7.BackColor = Communal.Curve7_color;
                         Communal.curveState[6] = 1;
                     }
                     else
@@ -490,7 +490,7 @@ namespace RC
                         drawLog8 = true;
                         allowDrawCurve[7] = true;
                         btn_Log8.ForeColor = Color.Black;
-                        btn_Log8.BackColor = Communal.Curve6_color;
+                        btn_Log8.BackColor = Communal.Curve8_color;
                         Communal.curveState[7] = 1;
                     }
                     else
@@ -508,7 +508,7 @@ namespace RC
                         drawLog9 = true;
                         allowDrawCurve[8] = true;
                         btn_Log9.ForeColor = Color.Black;
-                        btn_Log9.BackColor = Communal.Curve6_color;
+                        btn_Log9.BackColor = Communal.Curve9_color;
                         Communal.curveState[8] = 1;
                     }
                     else
@@ -526,7 +526,7 @@ namespace RC
                         drawLog10 = true;
                         allowDrawCurve[9] = true;
                         btn_Log10.ForeColor = Color.Black;
-                        btn_Log10.BackColor = Communal.Curve6_color;
+                        btn_Log10.BackColor = Communal.Curve10_color;
                         Communal.curveState[9] = 1;
                     }
                     else
@@ -571,12 +571,14 @@ namespace RC
             if (Communal.DicInformation.Count == 1 && Communal.DicInformation[0].RecordDT == null)
             {
                 bmp_Frame = new Bitmap(picCurve.Width, picCurve.Height);
+                if (graph_pic != null) graph_pic.Dispose();
                 graph_pic = picCurve.CreateGraphics();
                 graph_pic.DrawImage(bmp_Frame, 0, 0);
             }
             else
             {
                 bmp_Frame = DrawCurve.getGraph(allowDrawCurve,drawSpecialEvent);
+                if (graph_pic != null) graph_pic.Dispose();
                 graph_pic = picCurve.CreateGraphics();
                 graph_pic.DrawImage(bmp_Frame, 0, 0);
                 if (pic_line)
@@ -733,8 +735,10 @@ namespace RC
             }
             catch (Exception)
             {
-                // Any exception, including one from a null usbHid, only re-enables the panel.
+                // Any exception, including one from a null usbHid, re-enables the panel and shows
+                // that no logger was found.
                 pnl_LeftTool.Enabled = true;
+                MessageBox.Show(Language.LNG_NoFind);
             }
 
         }

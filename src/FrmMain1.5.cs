@@ -128,7 +128,7 @@ namespace RC
                             {
                                 // The flag checked here belongs to the slot just filled. If no
                                 // case matched the address, no request is sent and the chain stops
-                                // with a communication error.
+                                // with a communication error, releasing the tool panel.
                                 if (ReasParState[readParNow - 1] == 1)
                                 {
                                     int ParNumSend = readParNow;
@@ -142,6 +142,7 @@ namespace RC
                                 else //发送失败
                                 {
                                     System.Windows.Forms.MessageBox.Show(Language.LNG_CommError);
+                                    pnl_LeftTool.Enabled = true;
                                 }
                             }
                             else //读取所有参数完毕
@@ -335,16 +336,20 @@ namespace RC
                     }
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-                // Any failure in the exchange only releases the tool panel. No message is shown,
-                // and the chain is left where it stopped.
+                // Any failure in the exchange releases the tool panel, ends the progress loop and
+                // is shown while the window is still there; the chain is left where it stopped.
                 pnl_LeftTool.Enabled = true; ;
+                Comm.upstop = true;
+                if (!this.IsDisposed) MessageBox.Show(ex.ToString());
             }
         }
         private void closeDevice()
         {
             pnl_LeftTool.Enabled = true; ;
+            // A logger removed during an upload sends no more packets, so the progress loop ends.
+            Comm.upstop = true;
         }
         #region ========开启线程显示进度条========
         /// <summary>
@@ -501,9 +506,11 @@ namespace RC
                     btn_SpecialEvent.BackColor = Communal.SpecialEvent_color;
 
                     // If no model is known, the data is not saved, and the remaining setup at the
-                    // end of this method is skipped.
+                    // end of this method is skipped; the progress loop ends and the tools come back.
                     if (Communal.Model == null)
                     {
+                        Comm.upstop = true;
+                        pnl_LeftTool.Enabled = true;
                         MessageBox.Show(Language.LNG_UploadFaild);
 
                         return;
@@ -799,6 +806,7 @@ namespace RC
             catch (Exception ex)
             {
                 pnl_LeftTool.Enabled = true;
+                Comm.upstop = true;
                 MessageBox.Show(ex.ToString());
             }
         }
@@ -895,6 +903,7 @@ namespace RC
             frmquery.StartPosition = FormStartPosition.CenterScreen;
             this.Hide();
             frmquery.ShowDialog();
+            frmquery.Dispose();
             pnl_LeftTool.Enabled = true;
         }
 
@@ -955,6 +964,7 @@ namespace RC
                     {
                         if (picCurve.Cursor != Cursors.SizeAll)
                         {
+                            if (graph_pic != null) graph_pic.Dispose();
                             graph_pic = picCurve.CreateGraphics();
                             graph_pic.DrawImage(bmp_Frame, 0, 0);//先把底框显示出来
 
@@ -970,7 +980,8 @@ namespace RC
                                     drawImmediatelyValue = DrawCurve.ImmediateNum + System.Environment.NewLine + DrawCurve.ImmediateTem +
                                         System.Environment.NewLine + DrawCurve.ImmediateTime;
                                     PointF pointF = new PointF(immediateX, immediateY);
-                                    graph_pic.DrawString(drawImmediatelyValue, new Font("Arial", 8), new Pen(Color.Red, 1).Brush, pointF);
+                                    using (Font font = new Font("Arial", 8))
+                                        graph_pic.DrawString(drawImmediatelyValue, font, Brushes.Red, pointF);
                                 }
                             }
                         }

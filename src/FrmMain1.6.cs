@@ -416,6 +416,7 @@ namespace RC
                 tim_UsbComm.Enabled = false;
                 this.Hide();
                 frmP.ShowDialog();
+                frmP.Dispose();
             }
             catch (Exception)
             {
@@ -691,6 +692,7 @@ namespace RC
                 // Each click applies one step. The returned frame is cached in bmp_Frame so mouse
                 // moves can repaint from it.
                 bmp_Frame = DrawCurve.curveXStretch(1, allowDrawCurve);
+                if (graph_pic != null) graph_pic.Dispose();
                 graph_pic = picCurve.CreateGraphics();
                 graph_pic.DrawImage(bmp_Frame, 0, 0);
             }
@@ -708,6 +710,7 @@ namespace RC
             try
             {
                 bmp_Frame = DrawCurve.curveXCompress(1, allowDrawCurve);
+                if (graph_pic != null) graph_pic.Dispose();
                 graph_pic = picCurve.CreateGraphics();
                 graph_pic.DrawImage(bmp_Frame, 0, 0);
             }
@@ -725,6 +728,7 @@ namespace RC
             try
             {
                 bmp_Frame = DrawCurve.curveLargen(1, allowDrawCurve);
+                if (graph_pic != null) graph_pic.Dispose();
                 graph_pic = picCurve.CreateGraphics();
                 graph_pic.DrawImage(bmp_Frame, 0, 0);
             }
@@ -743,6 +747,7 @@ namespace RC
             try
             {
                 bmp_Frame = DrawCurve.curveDiminish(1, allowDrawCurve);
+                if (graph_pic != null) graph_pic.Dispose();
                 graph_pic = picCurve.CreateGraphics();
                 graph_pic.DrawImage(bmp_Frame, 0, 0);
             }
@@ -762,6 +767,7 @@ namespace RC
                 // Rebuilds the full curve view, discarding any stretch, zoom or drag applied
                 // before.
                 bmp_Frame = DrawCurve.getGraph(allowDrawCurve,drawSpecialEvent);
+                if (graph_pic != null) graph_pic.Dispose();
                 graph_pic = picCurve.CreateGraphics();
                 graph_pic.DrawImage(bmp_Frame, 0, 0);
             }
@@ -877,7 +883,8 @@ namespace RC
                         {
                             PointF immediateShow = new PointF(immediateX, immediateY);
                             drawImmediatelyValue = DrawCurve.ImmediateNum + Environment.NewLine + DrawCurve.ImmediateTem + Environment.NewLine + DrawCurve.ImmediateTime;
-                            graph_pic.DrawString(drawImmediatelyValue, new Font("Arial", 8), new Pen(Color.Red, 1).Brush, immediateShow);
+                            using (Font font = new Font("Arial", 8))
+                                graph_pic.DrawString(drawImmediatelyValue, font, Brushes.Red, immediateShow);
                         }
                     }
 
@@ -910,6 +917,7 @@ namespace RC
                             // and drawn.
                             Pic_NoMoving = false;
                             bmp_Frame = DrawCurve.curveMove(1, allowDrawCurve, mouseMove);
+                            if (graph_pic != null) graph_pic.Dispose();
                             graph_pic = picCurve.CreateGraphics();
                             graph_pic.DrawImage(bmp_Frame, 0, 0);
                             Pic_NoMoving = true;

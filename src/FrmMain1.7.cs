@@ -280,8 +280,8 @@ namespace RC
             FrmExport frm = new FrmExport(Application.StartupPath + "\\mark.bmp", false, true);
             // refreshData runs when the export dialog asks for a refresh.
             frm.evetRefresh += new dgExport(refreshData);
-            frm.ShowDialog();
             frm.StartPosition = FormStartPosition.CenterScreen;
+            frm.ShowDialog();
         }
 
         /// <summary>
@@ -567,6 +567,7 @@ namespace RC
                 DrawCurve.XAxisStyle = 0;
                 // bmp_Frame is kept because drawMark uses it as the background for exported marks.
                 bmp_Frame = DrawCurve.getGraph(allowDrawCurve,drawSpecialEvent);
+                if (graph_pic != null) graph_pic.Dispose();
                 graph_pic = picCurve.CreateGraphics();
                 graph_pic.DrawImage(bmp_Frame, 0, 0);
             }
@@ -579,6 +580,7 @@ namespace RC
                 curveXAsixStyle = 1;
                 DrawCurve.XAxisStyle = 1;
                 bmp_Frame = DrawCurve.getGraph(allowDrawCurve,drawSpecialEvent);
+                if (graph_pic != null) graph_pic.Dispose();
                 graph_pic = picCurve.CreateGraphics();
                 graph_pic.DrawImage(bmp_Frame, 0, 0);
             }
@@ -615,7 +617,8 @@ namespace RC
                 {
                     e.Graphics.FillRectangle(centerBrush, r1);
                     //恢复报表的边界线  
-                    e.Graphics.DrawRectangle(new Pen(dgv.GridColor), r1);
+                    using (Pen gridPen = new Pen(dgv.GridColor))
+                        e.Graphics.DrawRectangle(gridPen, r1);
                     //填充内容  
                     e.PaintContent(e.CellBounds);
                     // Handled stops the grid's default painting from drawing over the gradient.
@@ -629,6 +632,7 @@ namespace RC
             }
             finally
             {
+                if (centerBrush != null) centerBrush.Dispose();
             }
         }
 
@@ -706,6 +710,7 @@ namespace RC
             }
             catch (Exception)
             {
+                MessageBox.Show(Language.LNG_NoConnected);
             }
         }
 
@@ -731,6 +736,7 @@ namespace RC
                     // humidity only.
                     DrawCurve.CurveShowType = 1;
                     bmp_Frame = DrawCurve.getGraph(allowDrawCurve,drawSpecialEvent);
+                    if (graph_pic != null) graph_pic.Dispose();
                     graph_pic = picCurve.CreateGraphics();
                     graph_pic.DrawImage(bmp_Frame, 0, 0);
                 }
@@ -745,6 +751,7 @@ namespace RC
                 {
                     DrawCurve.CurveShowType = 0;
                     bmp_Frame = DrawCurve.getGraph(allowDrawCurve,drawSpecialEvent);
+                    if (graph_pic != null) graph_pic.Dispose();
                     graph_pic = picCurve.CreateGraphics();
                     graph_pic.DrawImage(bmp_Frame, 0, 0);
                 }
@@ -759,6 +766,7 @@ namespace RC
                 {
                     DrawCurve.CurveShowType = 2;
                     bmp_Frame = DrawCurve.getGraph(allowDrawCurve,drawSpecialEvent);
+                    if (graph_pic != null) graph_pic.Dispose();
                     graph_pic = picCurve.CreateGraphics();
                     graph_pic.DrawImage(bmp_Frame, 0, 0);
                 }

@@ -219,8 +219,8 @@ namespace RC {
           picSaveMarkSource1 = Resources.EN_SaveSmall1;
           picSaveMarkSource2 = Resources.EN_SaveSmall2;
 
-          picFirstSource1 = Resources.EN_First2;
-          picFirstSource2 = Resources.EN_First1;
+          picFirstSource1 = Resources.EN_First1;
+          picFirstSource2 = Resources.EN_First2;
 
           picPrevSource1 = Resources.EN_Back1;
           picPrevSource2 = Resources.EN_Back2;

@@ -128,6 +128,17 @@ namespace RC.Tests
         }
 
         [Fact]
+        public void LoggerRemovedDuringTheUploadClosesTheProgressWindowAndFreesTheTools()
+        {
+            loggers.Add(new LoggerStandIn(serial, 3000));
+            Raise(Get<Timer>("tim_UsbComm"), "OnTick");
+            Until(() => Comm.upPacketNow > 5);
+            loggers[0].Stop();
+            Until(() => Get<Panel>("pnl_LeftTool").Enabled && Get<FrmProgress>("frmPro").IsDisposed);
+            Assert.True(Comm.upPacketNow < Comm.dataPacketSum);
+        }
+
+        [Fact]
         public void SummaryCurveAndTableShowTheRecords()
         {
             Upload(serial);
