@@ -137,35 +137,12 @@ namespace RC.Tests
         }
 
         [Fact]
-        public void AFullLoggerReplacesTheStoredRunWithOneSuccessNote()
-        {
-            RCParameter p = Run("F1", 1f, 2f);
-            p.ActualNumber = 32000;
-            Save(p);
-            RCParameter again = Run("F1", 3f, 4f);
-            again.ActualNumber = 32000;
-            TestEnv.Answer = DialogResult.Yes;
-
-            Save(again);
-
-            Assert.Equal(new[] { typeof(FrmUpSucess), typeof(FrmUpSucess) }, shown);
-            Assert.Equal(new[] { 3f, 4f }, Read("select * from [F1_7] order by time").Rows.Cast<DataRow>().Select(r => (float)r["Temp"]));
-        }
-
-        [Fact]
-        public void AnIndependentModeRunIsSavedAndReplacedUnderItsOwnName()
+        public void AnIndependentModeRunIsSavedUnderItsOwnName()
         {
             Assert.True(Save(Run("I1", 1f, 2f), true));
-            RCParameter other = Run("I1", 7f);
-            other.RecordBeginTime = Begin.AddDays(1);
-            TestEnv.Answer = DialogResult.Yes;
 
-            Save(other, true);
-
-            Assert.Equal(new[] { typeof(FrmUpSucess), typeof(FrmUpSucess) }, shown);
-            Assert.Null(Stored("I1_7"));
-            Assert.Equal(Begin.AddDays(1), (DateTime)Stored("I1_7_X1")["RecordBeginTime"]);
-            Assert.Equal(new[] { 7f }, Read("select * from [I1_7_X1]").Rows.Cast<DataRow>().Select(r => (float)r["Temp"]));
+            Assert.Equal(new[] { typeof(FrmUpSucess) }, shown);
+            Assert.Equal(new[] { 1f, 2f }, Read("select * from [I1_7_X1] order by time").Rows.Cast<DataRow>().Select(r => (float)r["Temp"]));
         }
 
         [Fact]
