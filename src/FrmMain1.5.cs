@@ -225,11 +225,9 @@ namespace RC
                                     RC12UpData.Clear();//清除数据包
                                     receivedNumber.Clear();//清除序列号
                                     Comm.upstop = false;
-                                    // The progress window runs on its own thread and keeps looping
-                                    // until Comm.upstop becomes true. Comm.upstop is reset just
-                                    // above so that the loop starts.
-                                    Thread p = new Thread(showProccess);
-                                    p.Start();//启动进度条进程
+                                    // The progress window is refreshed until Comm.upstop becomes
+                                    // true. Comm.upstop is reset just above so that it starts.
+                                    showProccess();//启动进度条
 
                                     Comm.upPacketNow = 0;//当前包号
                                     // receivedNumber starts with packet 0, which is the number
@@ -362,24 +360,25 @@ namespace RC
                 frmPro = new FrmProgress();
                 processEvent += new delProcess(frmPro.frmProgress_MyEvent);
                 frmPro.Show();
+                refreshFrmProControl();
 
                 // Polls every 50 ms, refreshing the progress display until the download ends or is
                 // stopped.
-                while (Comm.upstop == false)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(50);
-                    refreshFrmProControl();
-                }
-                if (Comm.upstop)
-                {
-                    closeprocess();
-                }
-
+                tim_Progress.Enabled = true;
             }
             catch (Exception ex)
             {
                    MessageBox.Show(ex.ToString());
+            }
+        }
+
+        private void tim_Progress_Tick(object sender, EventArgs e)
+        {
+            refreshFrmProControl();
+            if (Comm.upstop)
+            {
+                tim_Progress.Enabled = false;
+                closeprocess();
             }
         }
         #endregion
@@ -518,9 +517,10 @@ namespace RC
                     }
                     drawLog1 = true;
                     allowDrawCurve[0] = true;
-                    // Stops the progress window loop before saving, so the window closes while the
-                    // data is written.
+                    // Stops the progress window before saving, so it is closed while the data is
+                    // written.
                     Comm.upstop = true;
+                    closeprocess();
                     rbtnID.Visible = false;
                     rbtnTime.Visible = false;
                     Communal.savedatabase();//保存数据到数据库
@@ -814,8 +814,8 @@ namespace RC
 
 
         /// <summary>
-        /// Called from the progress thread every 50 ms. Errors are ignored so that the polling loop
-        /// keeps running after the window has been closed or disposed.
+        /// Called from tim_Progress every 50 ms. Errors are ignored so that the polling keeps running
+        /// after the window has been closed or disposed.
         /// </summary>
         public void refreshFrmProControl()
         {

@@ -354,6 +354,7 @@ namespace RC
             tim_UsbComm = new Timer(components);
             tim_Cruve = new Timer(components);
             tim_CurveRefresh = new Timer(components);
+            tim_Progress = new Timer(components);
             toolTip1 = new ToolTip(components);
             pnl_Title.SuspendLayout();
             panel2.SuspendLayout();
@@ -2288,6 +2289,11 @@ namespace RC
             tim_CurveRefresh.Interval = 300;
             tim_CurveRefresh.Tick += tim_CurveRefresh_Tick;
             // 
+            // tim_Progress
+            // 
+            tim_Progress.Interval = 50;
+            tim_Progress.Tick += tim_Progress_Tick;
+            // 
             // toolTip1
             // 
             toolTip1.SetToolTip(picUpLoad, Language.LNG_UploadData);
@@ -2632,6 +2638,7 @@ namespace RC
         private Timer tim_UsbComm;
         private Timer tim_Cruve;
         private Timer tim_CurveRefresh;
+        private Timer tim_Progress;
         private ToolTip toolTip1;
     }
 }

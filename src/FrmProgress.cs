@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace RC
 {
     /// <summary>
-    /// Upload progress window. FrmMain1.showProccess shows it on the progress thread and calls
+    /// Upload progress window. FrmMain1.showProccess shows it, and FrmMain1.tim_Progress calls
     /// frmProgress_MyEvent through FrmMain1.delProcess while the packets come in.
     /// </summary>
     public class FrmProgress : Form
