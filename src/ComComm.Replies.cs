@@ -105,10 +105,10 @@ namespace RC
                                     dataPacketTotal = dataPacketTotal + 1;//如果还有剩余数据，则把数据分完最后一包
                                 }
                                 dataPacketSum = dataPacketTotal;
-                                prevPacketUpSucess = new bool[dataPacketTotal];
+                                packetReceived = new bool[dataPacketTotal];
                                 for (int i = 0; i < dataPacketTotal; i++)
                                 {
-                                    prevPacketUpSucess[i] = false;
+                                    packetReceived[i] = false;
                                 }
                                 upPacketIdNow = 0;
                                 //数据批次初始化，重新找开始
@@ -145,7 +145,7 @@ namespace RC
                                 }
                                 if (myBuffer[nowPacketlen - 1] == nowData % 256)
                                 {//采集器存储限制最大2048条数据
-                                    prevPacketUpSucess[upPacketIdNow] = true;
+                                    packetReceived[upPacketIdNow] = true;
                                     receivedData.Add(myBuffer);
                                     if (upPacketIdNow >= dataPacketTotal - 1)
                                     {//已经发送完成所有请求，结束读取

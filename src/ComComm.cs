@@ -43,7 +43,7 @@ namespace RC
         /// Sized to the packet count by the record-count reply (task 6), so upQuest must succeed
         /// before upload indexes it.
         /// </summary>
-        bool[] prevPacketUpSucess;//上一包数据是否读取成
+        bool[] packetReceived;//上一包数据是否读取成
         public static bool upDataStop = false;
         public static int upPacketNow = 0;
         public static DateTime StartTime;
@@ -190,47 +190,47 @@ namespace RC
             //契合数据库数据，重新配置记录数据表
             DataTable table = new DataTable();
 
-            DataColumn il = new DataColumn();
-            il.DataType = System.Type.GetType("System.Int32");
-            il.ColumnName = "Id";
-            il.AutoIncrement = true;//此列是自增列
-            il.AutoIncrementSeed = 0;//从初值0开始自增
-            il.AutoIncrementStep = 1;//自增的步数为1
-            table.Columns.Add(il);
+            DataColumn id = new DataColumn();
+            id.DataType = System.Type.GetType("System.Int32");
+            id.ColumnName = "Id";
+            id.AutoIncrement = true;//此列是自增列
+            id.AutoIncrementSeed = 0;//从初值0开始自增
+            id.AutoIncrementStep = 1;//自增的步数为1
+            table.Columns.Add(id);
 
-            DataColumn de1 = new DataColumn();
-            de1.DataType = System.Type.GetType("System.DateTime");
-            de1.ColumnName = "Time";
-            table.Columns.Add(de1);
+            DataColumn time = new DataColumn();
+            time.DataType = System.Type.GetType("System.DateTime");
+            time.ColumnName = "Time";
+            table.Columns.Add(time);
 
-            DataColumn de2 = new DataColumn();
-            de2.DataType = System.Type.GetType("System.Single");
-            de2.ColumnName = "Temp";
-            de2.AllowDBNull = true;
-            table.Columns.Add(de2);
+            DataColumn temp = new DataColumn();
+            temp.DataType = System.Type.GetType("System.Single");
+            temp.ColumnName = "Temp";
+            temp.AllowDBNull = true;
+            table.Columns.Add(temp);
 
-            DataColumn de3 = new DataColumn();
-            de3.DataType = System.Type.GetType("System.Single");
-            de3.ColumnName = "Hum";
-            de3.AllowDBNull = true;
-            table.Columns.Add(de3);
+            DataColumn hum = new DataColumn();
+            hum.DataType = System.Type.GetType("System.Single");
+            hum.ColumnName = "Hum";
+            hum.AllowDBNull = true;
+            table.Columns.Add(hum);
 
-            DataColumn de4 = new DataColumn();
-            de4.DataType = System.Type.GetType("System.Boolean");
-            de4.ColumnName = "Mark";
-            table.Columns.Add(de4);
+            DataColumn mark = new DataColumn();
+            mark.DataType = System.Type.GetType("System.Boolean");
+            mark.ColumnName = "Mark";
+            table.Columns.Add(mark);
 
-            DataColumn de5 = new DataColumn();
-            de5.DataType = System.Type.GetType("System.Boolean");
-            de5.ColumnName = "Pause";
-            table.Columns.Add(de5);
-            DataColumn de6 = new DataColumn();
-            de6.DataType = System.Type.GetType("System.Boolean");
-            de6.ColumnName = "Stop";
-            table.Columns.Add(de6);
+            DataColumn pause = new DataColumn();
+            pause.DataType = System.Type.GetType("System.Boolean");
+            pause.ColumnName = "Pause";
+            table.Columns.Add(pause);
+            DataColumn stop = new DataColumn();
+            stop.DataType = System.Type.GetType("System.Boolean");
+            stop.ColumnName = "Stop";
+            table.Columns.Add(stop);
 
             DataColumn[] pks = new DataColumn[1];
-            pks[0] = il;
+            pks[0] = id;
             table.PrimaryKey = pks;
 
             return table;
@@ -602,10 +602,10 @@ namespace RC
                 command[3] = 0x00;
                 // Code page 0 is the system default ANSI code page, so the bytes sent depend on
                 // the PC's language settings.
-                byte[] aa = Encoding.GetEncoding(0).GetBytes(userid);
-                for (int i1 = 0; i1 < aa.Length; i1++)
+                byte[] idBytes = Encoding.GetEncoding(0).GetBytes(userid);
+                for (int i1 = 0; i1 < idBytes.Length; i1++)
                 {
-                    command[i1 + 4] = aa[i1];
+                    command[i1 + 4] = idBytes[i1];
                 }
                 sp1.DtrEnable = false;
                 for (int k = 0; k < command.Length; k++)
@@ -676,10 +676,10 @@ namespace RC
                 command[2] = 0x09;
                 command[3] = 0x00;
 
-                byte[] aa = Encoding.GetEncoding(0).GetBytes(strUser);
-                for (int i1 = 0; i1 < aa.Length; i1++)
+                byte[] userBytes = Encoding.GetEncoding(0).GetBytes(strUser);
+                for (int i1 = 0; i1 < userBytes.Length; i1++)
                 {
-                    command[i1 + 4] = aa[i1];
+                    command[i1 + 4] = userBytes[i1];
                 }
                 sp1.DtrEnable = false;
                 for (int k = 0; k < command.Length; k++)
@@ -1035,7 +1035,7 @@ namespace RC
 
                     // comm_DataReceived sets this when the packet's reply checks out. The packet
                     // index advances only here.
-                    if (prevPacketUpSucess[upPacketIdNow])
+                    if (packetReceived[upPacketIdNow])
                     {
                         upPacketIdNow++;
                         // Static copy of the current index, readable without an instance.
