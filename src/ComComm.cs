@@ -173,7 +173,6 @@ namespace RC
         /// </summary>
         public Comm()
         {
-            sp1 = null;
             sp1 = new SerialPort();
             sp1.BaudRate = 115200;
             sp1.StopBits = StopBits.One;
@@ -395,8 +394,7 @@ namespace RC
                         byte[] newByte = new byte[property.Length + PropertyAccessorial.Length];
                         Array.Copy(property, 0, newByte, 0, property.Length);
                         Array.Copy(PropertyAccessorial, 0, newByte, property.Length, PropertyAccessorial.Length);
-                        property = new byte[newByte.Length];
-                        Array.Copy(newByte, property, newByte.Length);
+                        property = newByte;
                         return true;
                     }
                     else
@@ -743,10 +741,6 @@ namespace RC
                 }
                 byte[] command = new byte[5];
                 int sum = 0;
-                int year;
-                int year2;
-                year = System.DateTime.Now.Year / 256;
-                year2 = System.DateTime.Now.Year % 256;
                 command[0] = 0x33;
                 command[1] = (byte)deviceAddress;
                 command[2] = 0x08;
