@@ -1605,7 +1605,7 @@ namespace RC
                     // The product code is a 16-bit big-endian value. For example, bytes 0x01,0x33
                     // give 1*256+51 = 307, which maps to "RC-51H". An unknown code leaves model
                     // and channelType unchanged.
-                    string productCode = ((int)parameterList[0][0 + n] * 256 + (int)parameterList[0][1 + n]).ToString();
+                    string productCode = (parameterList[0][0 + n] * 256 + parameterList[0][1 + n]).ToString();
                     if (productCode == "51")
                     {
                         model = "RC-51";
@@ -1660,41 +1660,41 @@ namespace RC
                     // 2..13.
                     for (int i = 2; i <= 13; i++) //表序列号
                     {
-                        serialNum += AscIIToChr((int)parameterList[0][i + n]);
+                        serialNum += AscIIToChr(parameterList[0][i + n]);
                     }
                     // The trip number is 13 characters from payload bytes 16..28. NUL padding is
                     // stripped on the next line.
                     for (int i = 16; i <= 28; i++) //旅行号
                     {
-                        travelNum += AscIIToChr((int)parameterList[0][i + n]);
+                        travelNum += AscIIToChr(parameterList[0][i + n]);
                     }
                     travelNum = travelNum.Replace("\0", "");
-                    pdfLanguage = (int)parameterList[0][29 + n];
+                    pdfLanguage = parameterList[0][29 + n];
                     // Only the low two bits of this byte give productAttr. Bit 7 of the same byte
                     // is the ring-buffer flag.
-                    productAttr = (int)parameterList[0][30 + n] & 0x03;
-                    bufferRing = ((int)parameterList[0][30 + n] & 0x80) >> 7;
+                    productAttr = parameterList[0][30 + n] & 0x03;
+                    bufferRing = (parameterList[0][30 + n] & 0x80) >> 7;
 
                     // Firmware version packs major and minor into one byte's nibbles. For example,
                     // 0x12 gives "1.2". StopModeSetText compares against this string.
-                    FirmVersion = (((int)parameterList[0][31 + n] & 0xF0) >> 4).ToString() + "." + ((int)parameterList[0][31 + n] & 0x0f).ToString();
+                    FirmVersion = ((parameterList[0][31 + n] & 0xF0) >> 4).ToString() + "." + (parameterList[0][31 + n] & 0x0f).ToString();
 
                     // The low three bits give the start mode. 0 and 1 map directly, and every
                     // other value, 2 to 7, is treated as timed start (2).
-                    if (((int)parameterList[0][32 + n] & 0x07) == 0)//启动方式
+                    if ((parameterList[0][32 + n] & 0x07) == 0)//启动方式
                         startMode = 0;
-                    else if (((int)parameterList[0][32 + n] & 0x07) == 1)
+                    else if ((parameterList[0][32 + n] & 0x07) == 1)
                         startMode = 1;
                     else
                         startMode = 2;
 
                     // Bits 3, 4 and 5 are the three stop-mode flags. StopModeSetText reads them by
                     // index 0, 1, 2.
-                    stopModeSet[0] = ((int)parameterList[0][32 + n] & 0x08) >> 3;
-                    stopModeSet[1] = ((int)parameterList[0][32 + n] & 0x10) >> 4;
-                    stopModeSet[2] = ((int)parameterList[0][32 + n] & 0x20) >> 5;
+                    stopModeSet[0] = (parameterList[0][32 + n] & 0x08) >> 3;
+                    stopModeSet[1] = (parameterList[0][32 + n] & 0x10) >> 4;
+                    stopModeSet[2] = (parameterList[0][32 + n] & 0x20) >> 5;
 
-                    if (((int)parameterList[0][32 + n] >> 6 & 0x01) == 1)
+                    if ((parameterList[0][32 + n] >> 6 & 0x01) == 1)
                     {
                         continuousWork = 1;//启用
                     }
@@ -1703,7 +1703,7 @@ namespace RC
                         continuousWork = 0;//禁用
                     }
 
-                    if (((int)parameterList[0][32 + n] >> 7 & 0x01) == 1)
+                    if ((parameterList[0][32 + n] >> 7 & 0x01) == 1)
                     {
                         pauseAllow = 1;//启用
                     }
@@ -1712,7 +1712,7 @@ namespace RC
                         pauseAllow = 0;//禁用
                     }
 
-                    if (((int)parameterList[0][33 + n] & 0x01) == 1)
+                    if ((parameterList[0][33 + n] & 0x01) == 1)
                     {
                         passwordAllow = 1;//有密码
                     }
@@ -1721,7 +1721,7 @@ namespace RC
                         passwordAllow = 0;//无密码
                     }
 
-                    if (((int)parameterList[0][33 + n] >> 1 & 0x01) == 1)
+                    if ((parameterList[0][33 + n] >> 1 & 0x01) == 1)
                     {
                         probeModeT = 1;//外置
                         Communal.probeM = Language.LNG_External;
@@ -1734,7 +1734,7 @@ namespace RC
 
                     }
 
-                    if (((int)parameterList[0][33 + n] >> 2 & 0x01) == 1)
+                    if ((parameterList[0][33 + n] >> 2 & 0x01) == 1)
                     {
                         probeModeH = Language.LNG_External;//外置
                     }
@@ -1745,7 +1745,7 @@ namespace RC
 
                     // Bit 3 selects the temperature unit: 0 means Celsius and 1 means Fahrenheit.
                     // Later display strings append this unit.
-                    if (((int)parameterList[0][33 + n] >> 3 & 0x01) == 0)
+                    if ((parameterList[0][33 + n] >> 3 & 0x01) == 0)
                     {
                         temType = "°C";
                     }
@@ -1756,7 +1756,7 @@ namespace RC
 
                     // This is a two-bit field. Any non-zero value counts as alarm mode 1 for
                     // temperature.
-                    if (((int)parameterList[0][33 + n] >> 4 & 0x03) == 0)
+                    if ((parameterList[0][33 + n] >> 4 & 0x03) == 0)
                     {
                         alarmModeT = 0;//无报警
                     }
@@ -1767,7 +1767,7 @@ namespace RC
 
                     // Unlike temperature, only the exact value 1 enables humidity alarms. Values 2
                     // and 3 read as no alarm.
-                    if (((int)parameterList[0][33 + n] >> 6 & 0x03) == 1)
+                    if ((parameterList[0][33 + n] >> 6 & 0x03) == 1)
                     {
                         alarmModeH = 1;//复杂报警
                     }
@@ -1779,7 +1779,7 @@ namespace RC
                     // Byte 34 maps its bits in reverse order for the high limits: bit 0 is level 2
                     // and bit 2 is level 0. For the low limits, bits 3..5 map to levels 0..2 in
                     // order. Bits 6 and 7 are the humidity high and low types.
-                    if (((int)parameterList[0][34 + n] & 0x01) == 0)
+                    if ((parameterList[0][34 + n] & 0x01) == 0)
                     {
                         alarmTypeUpT[2] = 0;//单次
                     }
@@ -1788,7 +1788,7 @@ namespace RC
                         alarmTypeUpT[2] = 1;//累计
                     }
 
-                    if (((int)parameterList[0][34 + n] >> 1 & 0x01) == 0)
+                    if ((parameterList[0][34 + n] >> 1 & 0x01) == 0)
                     {
                         alarmTypeUpT[1] = 0;//单次
                     }
@@ -1797,7 +1797,7 @@ namespace RC
                         alarmTypeUpT[1] = 1;//累计
                     }
 
-                    if (((int)parameterList[0][34 + n] >> 2 & 0x01) == 0)
+                    if ((parameterList[0][34 + n] >> 2 & 0x01) == 0)
                     {
                         alarmTypeUpT[0] = 0;//单次
                     }
@@ -1806,7 +1806,7 @@ namespace RC
                         alarmTypeUpT[0] = 1;//累计
                     }
 
-                    if (((int)parameterList[0][34 + n] >> 3 & 0x01) == 0)
+                    if ((parameterList[0][34 + n] >> 3 & 0x01) == 0)
                     {
                         alarmTypeDownT[0] = 0;//单次
                     }
@@ -1815,7 +1815,7 @@ namespace RC
                         alarmTypeDownT[0] = 1;//累计
                     }
 
-                    if (((int)parameterList[0][34 + n] >> 4 & 0x01) == 0)
+                    if ((parameterList[0][34 + n] >> 4 & 0x01) == 0)
                     {
                         alarmTypeDownT[1] = 0;//单次
                     }
@@ -1824,7 +1824,7 @@ namespace RC
                         alarmTypeDownT[1] = 1;//累计
                     }
 
-                    if (((int)parameterList[0][34 + n] >> 5 & 0x01) == 0)
+                    if ((parameterList[0][34 + n] >> 5 & 0x01) == 0)
                     {
                         alarmTypeDownT[2] = 0;//单次
                     }
@@ -1833,7 +1833,7 @@ namespace RC
                         alarmTypeDownT[2] = 1;//累计
                     }
 
-                    if (((int)parameterList[0][34 + n] >> 6 & 0x01) == 0)
+                    if ((parameterList[0][34 + n] >> 6 & 0x01) == 0)
                     {
                         alarmUpTypeH = 0;//单次
                     }
@@ -1842,7 +1842,7 @@ namespace RC
                         alarmUpTypeH = 1;//累计
                     }
 
-                    if (((int)parameterList[0][34 + n] >> 7 & 0x01) == 0)
+                    if ((parameterList[0][34 + n] >> 7 & 0x01) == 0)
                     {
                         alarmDownTypeH = 0;//单次
                     }
@@ -1852,11 +1852,11 @@ namespace RC
                     }
 
                     // The low five bits hold the time-zone index that UTC() formats.
-                    timeZone = UTC((int)parameterList[0][36 + n] & 0x1F);
+                    timeZone = UTC(parameterList[0][36 + n] & 0x1F);
 
                     // The low six bits hold the run state. 0x3F maps to 11, and unknown values map
                     // to 0, which StateText shows as empty.
-                    switch ((int)parameterList[0][37 + n] & 0x3F)   //启动状态
+                    switch (parameterList[0][37 + n] & 0x3F)   //启动状态
                     {
                         case 0x01:
                             state = 1;
@@ -1901,7 +1901,7 @@ namespace RC
 
                     // The top two bits give the key speed. Value 3 matches no case, so keySpeed
                     // keeps its previous value, which is "Slow" by default.
-                    switch ((int)parameterList[0][37 + n] >> 6 & 0x03)    //按键速度
+                    switch (parameterList[0][37 + n] >> 6 & 0x03)    //按键速度
                     {
                         case 0x00:
                             keySpeed = "Slow";
@@ -1916,20 +1916,20 @@ namespace RC
 
                     // Values 6 and 7 in the low three bits match no branch, so stopModeActual
                     // keeps its previous value.
-                    if (((int)parameterList[0][38 + n] & 0x07) == 0)//结束方式
+                    if ((parameterList[0][38 + n] & 0x07) == 0)//结束方式
                         stopModeActual = 0;
-                    else if (((int)parameterList[0][38 + n] & 0x07) == 1)
+                    else if ((parameterList[0][38 + n] & 0x07) == 1)
                         stopModeActual = 1;
-                    else if (((int)parameterList[0][38 + n] & 0x07) == 2)
+                    else if ((parameterList[0][38 + n] & 0x07) == 2)
                         stopModeActual = 2;
-                    else if (((int)parameterList[0][38 + n] & 0x07) == 3)
+                    else if ((parameterList[0][38 + n] & 0x07) == 3)
                         stopModeActual = 3;
-                    else if (((int)parameterList[0][38 + n] & 0x07) == 4)
+                    else if ((parameterList[0][38 + n] & 0x07) == 4)
                         stopModeActual = 4;
-                    else if (((int)parameterList[0][38 + n] & 0x07) == 5)
+                    else if ((parameterList[0][38 + n] & 0x07) == 5)
                         stopModeActual = 5;
 
-                    if (((int)parameterList[0][38 + n] >> 3 & 0x01) == 0)//即时报告
+                    if ((parameterList[0][38 + n] >> 3 & 0x01) == 0)//即时报告
                     {
                         temporaryPdf = 0;
                     }
@@ -1940,7 +1940,7 @@ namespace RC
 
                     // Only 0, 1 and 0x0F in the high nibble have distinct meanings. Every other
                     // value shows as "0".
-                    switch ((int)parameterList[0][38 + n] >> 4 & 0x0f)//显示模式
+                    switch (parameterList[0][38 + n] >> 4 & 0x0f)//显示模式
                     {
                         case 0x00:
                             displayTime = "0";
@@ -1956,7 +1956,7 @@ namespace RC
                             break;
                     }
 
-                    switch ((int)parameterList[0][39 + n] & 0x0f) //电池
+                    switch (parameterList[0][39 + n] & 0x0f) //电池
                     {
                         case 0x00:
                             battery = Language.LNG_Error;
@@ -1984,7 +1984,7 @@ namespace RC
                     // throughout the class.
                     try
                     {
-                        setTime = new DateTime(2000 + (int)parameterList[0][40 + n], (int)parameterList[0][41 + n], (int)parameterList[0][43 + n], (int)parameterList[0][44 + n], (int)parameterList[0][45 + n], (int)parameterList[0][46 + n]);//设置时间 
+                        setTime = new DateTime(2000 + parameterList[0][40 + n], parameterList[0][41 + n], parameterList[0][43 + n], parameterList[0][44 + n], parameterList[0][45 + n], parameterList[0][46 + n]);//设置时间 
                     }
                     catch
                     {
@@ -1995,7 +1995,7 @@ namespace RC
                     {
                         // The timed-start date uses the same layout as the set time, at packet 1
                         // offsets 0..6, with byte 2 skipped.
-                        timingStart = new DateTime(2000 + (int)parameterList[1][0 + n], (int)parameterList[1][1 + n], (int)parameterList[1][3 + n], (int)parameterList[1][4 + n], (int)parameterList[1][5 + n], (int)parameterList[1][6 + n]);//定时启动时间
+                        timingStart = new DateTime(2000 + parameterList[1][0 + n], parameterList[1][1 + n], parameterList[1][3 + n], parameterList[1][4 + n], parameterList[1][5 + n], parameterList[1][6 + n]);//定时启动时间
                     }
                     catch
                     {
@@ -2005,7 +2005,7 @@ namespace RC
                     {
                         // The timed-stop date uses the same layout, at packet 1 offsets 8..14,
                         // with byte 10 skipped.
-                        timingStop = new DateTime(2000 + (int)parameterList[1][8 + n], (int)parameterList[1][9 + n], (int)parameterList[1][11 + n], (int)parameterList[1][12 + n], (int)parameterList[1][13 + n], (int)parameterList[1][14 + n]);//定时结束时间
+                        timingStop = new DateTime(2000 + parameterList[1][8 + n], parameterList[1][9 + n], parameterList[1][11 + n], parameterList[1][12 + n], parameterList[1][13 + n], parameterList[1][14 + n]);//定时结束时间
                     }
                     catch
                     {
@@ -2015,42 +2015,42 @@ namespace RC
                     // The delay is stored in units of 10 seconds. For example, a raw value of 6
                     // gives 60 s. The record interval and the alarm delays below use the same ×10
                     // scaling.
-                    delayTime = ((int)parameterList[1][16 + n] * 256 + (int)parameterList[1][17 + n]) * 10;//启动延时
+                    delayTime = (parameterList[1][16 + n] * 256 + parameterList[1][17 + n]) * 10;//启动延时
                     // The capacity and the actual record count are plain 16-bit counts with no
                     // scaling.
-                    totalRecord = (int)parameterList[1][20 + n] * 256 + (int)parameterList[1][21 + n];
-                    actualNumber = (int)parameterList[1][24 + n] * 256 + (int)parameterList[1][25 + n];
-                    interval = ((int)parameterList[1][28 + n] * 256 + (int)parameterList[1][29 + n]) * 10;
-                    this.regulateT = this.byteToSingle((int)parameterList[1][30 + n] * 256 + (int)parameterList[1][31 + n]);
+                    totalRecord = parameterList[1][20 + n] * 256 + parameterList[1][21 + n];
+                    actualNumber = parameterList[1][24 + n] * 256 + parameterList[1][25 + n];
+                    interval = (parameterList[1][28 + n] * 256 + parameterList[1][29 + n]) * 10;
+                    this.regulateT = this.byteToSingle(parameterList[1][30 + n] * 256 + parameterList[1][31 + n]);
                     // The three high limits are laid out in reverse order in the packet. Level 0
                     // comes from bytes 36-37 and level 2 from bytes 32-33. The low limits run
                     // forward from byte 38.
-                    this.upLimitT[0] = this.byteToSingle((int)parameterList[1][36 + n] * 256 + (int)parameterList[1][37 + n]);
-                    this.upLimitT[1] = this.byteToSingle((int)parameterList[1][34 + n] * 256 + (int)parameterList[1][35 + n]);
-                    this.upLimitT[2] = this.byteToSingle((int)parameterList[1][32 + n] * 256 + (int)parameterList[1][33 + n]);
-                    this.downLimitT[0] = this.byteToSingle((int)parameterList[1][38 + n] * 256 + (int)parameterList[1][39 + n]);
-                    this.downLimitT[1] = this.byteToSingle((int)parameterList[1][40 + n] * 256 + (int)parameterList[1][41 + n]);
-                    this.downLimitT[2] = this.byteToSingle((int)parameterList[1][42 + n] * 256 + (int)parameterList[1][43 + n]);
+                    this.upLimitT[0] = this.byteToSingle(parameterList[1][36 + n] * 256 + parameterList[1][37 + n]);
+                    this.upLimitT[1] = this.byteToSingle(parameterList[1][34 + n] * 256 + parameterList[1][35 + n]);
+                    this.upLimitT[2] = this.byteToSingle(parameterList[1][32 + n] * 256 + parameterList[1][33 + n]);
+                    this.downLimitT[0] = this.byteToSingle(parameterList[1][38 + n] * 256 + parameterList[1][39 + n]);
+                    this.downLimitT[1] = this.byteToSingle(parameterList[1][40 + n] * 256 + parameterList[1][41 + n]);
+                    this.downLimitT[2] = this.byteToSingle(parameterList[1][42 + n] * 256 + parameterList[1][43 + n]);
 
-                    this.regulateH = this.byteToSingle((int)parameterList[1][46 + n] * 256 + (int)parameterList[1][47 + n]);
+                    this.regulateH = this.byteToSingle(parameterList[1][46 + n] * 256 + parameterList[1][47 + n]);
 
                     // The high-limit delays are also reversed, with level 2 first in the packet.
                     // The low-limit delays run forward. All of them are in seconds after the ×10
                     // scaling.
-                    this.upDelayAlarmT[0] = ((int)parameterList[2][4 + n] * 256 + (int)parameterList[2][5 + n]) * 10;
-                    this.upDelayAlarmT[1] = ((int)parameterList[2][2 + n] * 256 + (int)parameterList[2][3 + n]) * 10;
-                    this.upDelayAlarmT[2] = ((int)parameterList[2][0 + n] * 256 + (int)parameterList[2][1 + n]) * 10;
-                    this.downDelayAlarmT[0] = ((int)parameterList[2][6 + n] * 256 + (int)parameterList[2][7 + n]) * 10;
-                    this.downDelayAlarmT[1] = ((int)parameterList[2][8 + n] * 256 + (int)parameterList[2][9 + n]) * 10;
-                    this.downDelayAlarmT[2] = ((int)parameterList[2][10 + n] * 256 + (int)parameterList[2][11 + n]) * 10;
+                    this.upDelayAlarmT[0] = (parameterList[2][4 + n] * 256 + parameterList[2][5 + n]) * 10;
+                    this.upDelayAlarmT[1] = (parameterList[2][2 + n] * 256 + parameterList[2][3 + n]) * 10;
+                    this.upDelayAlarmT[2] = (parameterList[2][0 + n] * 256 + parameterList[2][1 + n]) * 10;
+                    this.downDelayAlarmT[0] = (parameterList[2][6 + n] * 256 + parameterList[2][7 + n]) * 10;
+                    this.downDelayAlarmT[1] = (parameterList[2][8 + n] * 256 + parameterList[2][9 + n]) * 10;
+                    this.downDelayAlarmT[2] = (parameterList[2][10 + n] * 256 + parameterList[2][11 + n]) * 10;
 
                     // The password is six single-byte characters, and NUL bytes are kept.
-                    password = AscIIToChr((int)parameterList[2][32 + n]) + AscIIToChr((int)parameterList[2][33 + n]) + AscIIToChr((int)parameterList[2][34 + n]) + AscIIToChr((int)parameterList[2][35 + n]) + AscIIToChr((int)parameterList[2][36 + n]) + AscIIToChr((int)parameterList[2][37 + n]);//密码
+                    password = AscIIToChr(parameterList[2][32 + n]) + AscIIToChr(parameterList[2][33 + n]) + AscIIToChr(parameterList[2][34 + n]) + AscIIToChr(parameterList[2][35 + n]) + AscIIToChr(parameterList[2][36 + n]) + AscIIToChr(parameterList[2][37 + n]);//密码
 
-                    this.upLimitH[0] = this.byteToSingle((int)parameterList[3][0 + n] * 256 + (int)parameterList[3][1 + n]);
-                    this.downLimitH[0] = this.byteToSingle((int)parameterList[3][2 + n] * 256 + (int)parameterList[3][3 + n]);
-                    this.delayAlarmUpH = ((int)parameterList[3][8 + n] * 256 + (int)parameterList[3][9 + n]) * 10;
-                    this.delayAlarmDownH = ((int)parameterList[3][10 + n] * 256 + (int)parameterList[3][11 + n]) * 10;
+                    this.upLimitH[0] = this.byteToSingle(parameterList[3][0 + n] * 256 + parameterList[3][1 + n]);
+                    this.downLimitH[0] = this.byteToSingle(parameterList[3][2 + n] * 256 + parameterList[3][3 + n]);
+                    this.delayAlarmUpH = (parameterList[3][8 + n] * 256 + parameterList[3][9 + n]) * 10;
+                    this.delayAlarmDownH = (parameterList[3][10 + n] * 256 + parameterList[3][11 + n]) * 10;
 
 
                     // The description is 52 bytes from packet 4 plus 48 bytes from packet 5, which
@@ -2059,11 +2059,11 @@ namespace RC
                     byte[] dscStr = new byte[100];
                     for (int i = 11; i <= 62; i++)
                     {
-                        dscStr[i - 11] = (byte)parameterList[4][i];
+                        dscStr[i - 11] = parameterList[4][i];
                     }
                     for (int i = 11; i <= 58; i++)
                     {
-                        dscStr[i - 11 + 52] = (byte)parameterList[5][i];
+                        dscStr[i - 11 + 52] = parameterList[5][i];
                     }
 
                     // Code page 0 decodes with the system's default ANSI encoding. The trailing
@@ -2073,7 +2073,7 @@ namespace RC
 
                     try
                     {
-                        this.recordBeginTime = new DateTime(2000 + (int)parameterList[6][8 + n], (int)parameterList[6][9 + n], (int)parameterList[6][11 + n], (int)parameterList[6][12 + n], (int)parameterList[6][13 + n], (int)parameterList[6][14 + n]);
+                        this.recordBeginTime = new DateTime(2000 + parameterList[6][8 + n], parameterList[6][9 + n], parameterList[6][11 + n], parameterList[6][12 + n], parameterList[6][13 + n], parameterList[6][14 + n]);
                     }
                     catch (Exception)
                     {
@@ -2083,14 +2083,14 @@ namespace RC
                     // These are the first temperature alarm record's eight packed bytes. Its time
                     // fills all three high and all three low first-trigger fields.
                     byte[] firstTmpRecord = new byte[8];
-                    firstTmpRecord[0] = (byte)parameterList[7][0 + n];
-                    firstTmpRecord[1] = (byte)parameterList[7][1 + n];
-                    firstTmpRecord[2] = (byte)parameterList[7][2 + n];
-                    firstTmpRecord[3] = (byte)parameterList[7][3 + n];
-                    firstTmpRecord[4] = (byte)parameterList[7][4 + n];
-                    firstTmpRecord[5] = (byte)parameterList[7][5 + n];
-                    firstTmpRecord[6] = (byte)parameterList[7][6 + n];
-                    firstTmpRecord[7] = (byte)parameterList[7][7 + n];
+                    firstTmpRecord[0] = parameterList[7][0 + n];
+                    firstTmpRecord[1] = parameterList[7][1 + n];
+                    firstTmpRecord[2] = parameterList[7][2 + n];
+                    firstTmpRecord[3] = parameterList[7][3 + n];
+                    firstTmpRecord[4] = parameterList[7][4 + n];
+                    firstTmpRecord[5] = parameterList[7][5 + n];
+                    firstTmpRecord[6] = parameterList[7][6 + n];
+                    firstTmpRecord[7] = parameterList[7][7 + n];
 
                     Dictionary<string, object> tmpRecord = fun_FirstAllowRecord(firstTmpRecord);
                     // An empty dictionary means no record, because the first byte was 0xFF or
@@ -2105,14 +2105,14 @@ namespace RC
                     }
 
                     byte[] firstTmpRecordH = new byte[8];
-                    firstTmpRecordH[0] = (byte)parameterList[7][8 + n];
-                    firstTmpRecordH[1] = (byte)parameterList[7][9 + n];
-                    firstTmpRecordH[2] = (byte)parameterList[7][10 + n];
-                    firstTmpRecordH[3] = (byte)parameterList[7][11 + n];
-                    firstTmpRecordH[4] = (byte)parameterList[7][12 + n];
-                    firstTmpRecordH[5] = (byte)parameterList[7][13 + n];
-                    firstTmpRecordH[6] = (byte)parameterList[7][14 + n];
-                    firstTmpRecordH[7] = (byte)parameterList[7][15 + n];
+                    firstTmpRecordH[0] = parameterList[7][8 + n];
+                    firstTmpRecordH[1] = parameterList[7][9 + n];
+                    firstTmpRecordH[2] = parameterList[7][10 + n];
+                    firstTmpRecordH[3] = parameterList[7][11 + n];
+                    firstTmpRecordH[4] = parameterList[7][12 + n];
+                    firstTmpRecordH[5] = parameterList[7][13 + n];
+                    firstTmpRecordH[6] = parameterList[7][14 + n];
+                    firstTmpRecordH[7] = parameterList[7][15 + n];
                     Dictionary<string, object> tmpRecordH = fun_FirstAllowRecord(firstTmpRecordH);
                     if (tmpRecordH.Count != 0)
                     {
@@ -2122,23 +2122,23 @@ namespace RC
 
                     // The elapsed time is a 32-bit big-endian count of seconds. The bytes
                     // 0,0,0x01,0x2D give 301 s, which displays as "0D 0H 5M 1S".
-                    int tmpIntElapsedTime = (int)parameterList[8][0 + n] * 16777216 + (int)parameterList[8][1 + n] * 65536 + (int)parameterList[8][2 + n] * 256 + (int)parameterList[8][3 + n];
+                    int tmpIntElapsedTime = parameterList[8][0 + n] * 16777216 + parameterList[8][1 + n] * 65536 + parameterList[8][2 + n] * 256 + parameterList[8][3 + n];
                     this.elapsedTime = timeStr(tmpIntElapsedTime);
-                    this.record_maxT = this.byteToSingle((int)parameterList[8][16 + n] * 256 + (int)parameterList[8][17 + n]);
-                    this.record_minT = this.byteToSingle((int)parameterList[8][24 + n] * 256 + (int)parameterList[8][25 + n]);
-                    this.record_averageT = this.byteToSingle((int)parameterList[8][32 + n] * 256 + (int)parameterList[8][33 + n]);
-                    this.mkt = this.byteToSingle((int)parameterList[8][34 + n] * 256 + (int)parameterList[8][35 + n]);
+                    this.record_maxT = this.byteToSingle(parameterList[8][16 + n] * 256 + parameterList[8][17 + n]);
+                    this.record_minT = this.byteToSingle(parameterList[8][24 + n] * 256 + parameterList[8][25 + n]);
+                    this.record_averageT = this.byteToSingle(parameterList[8][32 + n] * 256 + parameterList[8][33 + n]);
+                    this.mkt = this.byteToSingle(parameterList[8][34 + n] * 256 + parameterList[8][35 + n]);
 
-                    this.record_maxH = this.byteToSingle((int)parameterList[9][0 + n] * 256 + (int)parameterList[9][1 + n]);
-                    this.record_minH = this.byteToSingle((int)parameterList[9][8 + n] * 256 + (int)parameterList[9][9 + n]);
-                    this.record_averageH = this.byteToSingle((int)parameterList[9][16 + n] * 256 + (int)parameterList[9][17 + n]);
+                    this.record_maxH = this.byteToSingle(parameterList[9][0 + n] * 256 + parameterList[9][1 + n]);
+                    this.record_minH = this.byteToSingle(parameterList[9][8 + n] * 256 + parameterList[9][9 + n]);
+                    this.record_averageH = this.byteToSingle(parameterList[9][16 + n] * 256 + parameterList[9][17 + n]);
 
 
                     // Each alarm block in packets 10 to 12 has the same layout: status at +0, a
                     // 32-bit total-seconds value at +9..+12, and a 16-bit event count at +13..+14.
                     // Blocks start at 0, 16 and 32. The high-limit blocks run from level 2 down to
                     // level 0.
-                    if ((int)parameterList[10][0 + n] == 1)
+                    if (parameterList[10][0 + n] == 1)
                     {
                         this.alarmStatusUp[2] = Language.LNG_Alarm;
                     }
@@ -2146,12 +2146,12 @@ namespace RC
                     {
                         this.alarmStatusUp[2] = Language.LNG_OK;
                     }
-                    int tmpIntTimeUp3 = (int)parameterList[10][9 + n] * 16777216 + (int)parameterList[10][10 + n] * 65536 + (int)parameterList[10][11 + n] * 256 + (int)parameterList[10][12 + n];
+                    int tmpIntTimeUp3 = parameterList[10][9 + n] * 16777216 + parameterList[10][10 + n] * 65536 + parameterList[10][11 + n] * 256 + parameterList[10][12 + n];
                     this.totalTimeUp[2] = timeStr(tmpIntTimeUp3);
-                    this.alarmEventUpNumber[2] = (int)parameterList[10][13 + n] * 256 + (int)parameterList[10][14 + n];
+                    this.alarmEventUpNumber[2] = parameterList[10][13 + n] * 256 + parameterList[10][14 + n];
 
 
-                    if ((int)parameterList[10][16 + n] == 1)
+                    if (parameterList[10][16 + n] == 1)
                     {
                         this.alarmStatusUp[1] = Language.LNG_Alarm;
                     }
@@ -2159,13 +2159,13 @@ namespace RC
                     {
                         this.alarmStatusUp[1] = Language.LNG_OK;
                     }
-                    int tmpIntTimeUp2 = (int)parameterList[10][25 + n] * 16777216 + (int)parameterList[10][26 + n] * 65536 + (int)parameterList[10][27 + n] * 256 + (int)parameterList[10][28 + n];
+                    int tmpIntTimeUp2 = parameterList[10][25 + n] * 16777216 + parameterList[10][26 + n] * 65536 + parameterList[10][27 + n] * 256 + parameterList[10][28 + n];
                     this.totalTimeUp[1] = timeStr(tmpIntTimeUp2);
-                    this.alarmEventUpNumber[1] = (int)parameterList[10][29 + n] * 256 + (int)parameterList[10][30 + n];
+                    this.alarmEventUpNumber[1] = parameterList[10][29 + n] * 256 + parameterList[10][30 + n];
 
 
 
-                    if ((int)parameterList[10][32 + n] == 1)
+                    if (parameterList[10][32 + n] == 1)
                     {
                         this.alarmStatusUp[0] = Language.LNG_Alarm;
                     }
@@ -2173,10 +2173,10 @@ namespace RC
                     {
                         this.alarmStatusUp[0] = Language.LNG_OK;
                     }
-                    int tmpIntTimeUp1 = (int)parameterList[10][41 + n] * 16777216 + (int)parameterList[10][42 + n] * 65536 + (int)parameterList[10][43 + n] * 256 + (int)parameterList[10][44 + n];
+                    int tmpIntTimeUp1 = parameterList[10][41 + n] * 16777216 + parameterList[10][42 + n] * 65536 + parameterList[10][43 + n] * 256 + parameterList[10][44 + n];
                     this.totalTimeUp[0] = timeStr(tmpIntTimeUp1);
-                    this.alarmEventUpNumber[0] = (int)parameterList[10][45 + n] * 256 + (int)parameterList[10][46 + n];
-                    if ((int)parameterList[11][0 + n] == 1)
+                    this.alarmEventUpNumber[0] = parameterList[10][45 + n] * 256 + parameterList[10][46 + n];
+                    if (parameterList[11][0 + n] == 1)
                     {
                         this.alarmStatusDown[0] = Language.LNG_Alarm;
                     }
@@ -2184,12 +2184,12 @@ namespace RC
                     {
                         this.alarmStatusDown[0] = Language.LNG_OK;
                     }
-                    int tmpIntTimeDown1 = (int)parameterList[11][9 + n] * 16777216 + (int)parameterList[11][10 + n] * 65536 + (int)parameterList[11][11 + n] * 256 + (int)parameterList[11][12 + n];
+                    int tmpIntTimeDown1 = parameterList[11][9 + n] * 16777216 + parameterList[11][10 + n] * 65536 + parameterList[11][11 + n] * 256 + parameterList[11][12 + n];
                     this.totalTimeDown[0] = timeStr(tmpIntTimeDown1);
-                    this.alarmEventDownNumber[0] = (int)parameterList[11][13 + n] * 256 + (int)parameterList[11][14 + n];
+                    this.alarmEventDownNumber[0] = parameterList[11][13 + n] * 256 + parameterList[11][14 + n];
 
 
-                    if ((int)parameterList[11][16 + n] == 1)
+                    if (parameterList[11][16 + n] == 1)
                     {
                         this.alarmStatusDown[1] = Language.LNG_Alarm;
                     }
@@ -2197,9 +2197,9 @@ namespace RC
                     {
                         this.alarmStatusDown[1] = Language.LNG_OK;
                     }
-                    int tmpIntTimeDown2 = (int)parameterList[11][25 + n] * 16777216 + (int)parameterList[11][26 + n] * 65536 + (int)parameterList[11][27 + n] * 256 + (int)parameterList[11][28 + n];
+                    int tmpIntTimeDown2 = parameterList[11][25 + n] * 16777216 + parameterList[11][26 + n] * 65536 + parameterList[11][27 + n] * 256 + parameterList[11][28 + n];
                     this.totalTimeDown[1] = timeStr(tmpIntTimeDown2);
-                    this.alarmEventDownNumber[1] = (int)parameterList[11][29 + n] * 256 + (int)parameterList[11][30 + n];
+                    this.alarmEventDownNumber[1] = parameterList[11][29 + n] * 256 + parameterList[11][30 + n];
 
 
                     // Time within limits is derived as elapsed time minus level-0 time below limit
@@ -2208,7 +2208,7 @@ namespace RC
                     int tmpInt = tmpIntElapsedTime - tmpIntTimeDown1 - tmpIntTimeUp1;
                     this.reasonableTime = timeStr(tmpInt);
 
-                    if ((int)parameterList[12][0 + n] == 1)
+                    if (parameterList[12][0 + n] == 1)
                     {
                         this.alarmStatusUpH = Language.LNG_Alarm;
                     }
@@ -2216,12 +2216,12 @@ namespace RC
                     {
                         this.alarmStatusUpH = Language.LNG_OK;
                     }
-                    int tmpIntTimeUpH = (int)parameterList[12][9 + n] * 16777216 + (int)parameterList[12][10 + n] * 65536 + (int)parameterList[12][11 + n] * 256 + (int)parameterList[12][12 + n];
+                    int tmpIntTimeUpH = parameterList[12][9 + n] * 16777216 + parameterList[12][10 + n] * 65536 + parameterList[12][11 + n] * 256 + parameterList[12][12 + n];
                     this.totalTimeUpH = timeStr(tmpIntTimeUpH);
-                    this.alarmEventUpH = (int)parameterList[12][13 + n] * 256 + (int)parameterList[12][14 + n];
+                    this.alarmEventUpH = parameterList[12][13 + n] * 256 + parameterList[12][14 + n];
 
 
-                    if ((int)parameterList[12][32 + n] == 1)
+                    if (parameterList[12][32 + n] == 1)
                     {
                         this.alarmStatusDownH = Language.LNG_Alarm;
                     }
@@ -2229,9 +2229,9 @@ namespace RC
                     {
                         this.alarmStatusDownH = Language.LNG_OK;
                     }
-                    int tmpIntTimeDownH = (int)parameterList[12][41 + n] * 16777216 + (int)parameterList[12][42 + n] * 65536 + (int)parameterList[12][43 + n] * 256 + (int)parameterList[12][44 + n];
+                    int tmpIntTimeDownH = parameterList[12][41 + n] * 16777216 + parameterList[12][42 + n] * 65536 + parameterList[12][43 + n] * 256 + parameterList[12][44 + n];
                     this.totalTimeDownH = timeStr(tmpIntTimeDownH);
-                    this.alarmEventDownH = (int)parameterList[12][45 + n] * 256 + (int)parameterList[12][46 + n];
+                    this.alarmEventDownH = parameterList[12][45 + n] * 256 + parameterList[12][46 + n];
 
 
                     // The humidity time within limits uses the same derivation with the humidity
