@@ -1120,7 +1120,7 @@ namespace RC
         {
             get
             {
-                string[] alarmCfg1 = { Language.LNG_Single, Language.LNG_Single, Language.LNG_Single }; ;
+                string[] alarmCfg1 = { Language.LNG_Single, Language.LNG_Single, Language.LNG_Single };
                 if (alarmTypeUpT[0] == 0)
                 {
                     alarmCfg1[0] = Language.LNG_Single;
@@ -2092,7 +2092,7 @@ namespace RC
                     firstTmpRecord[6] = parameterList[7][6 + n];
                     firstTmpRecord[7] = parameterList[7][7 + n];
 
-                    Dictionary<string, object> tmpRecord = fun_FirstAllowRecord(firstTmpRecord);
+                    Dictionary<string, object> tmpRecord = decodeFirstAlarmRecord(firstTmpRecord);
                     // An empty dictionary means no record, because the first byte was 0xFF or
                     // decoding failed. In that case the first-trigger fields keep "N/A".
                     if (tmpRecord.Count != 0)
@@ -2113,7 +2113,7 @@ namespace RC
                     firstTmpRecordH[5] = parameterList[7][13 + n];
                     firstTmpRecordH[6] = parameterList[7][14 + n];
                     firstTmpRecordH[7] = parameterList[7][15 + n];
-                    Dictionary<string, object> tmpRecordH = fun_FirstAllowRecord(firstTmpRecordH);
+                    Dictionary<string, object> tmpRecordH = decodeFirstAlarmRecord(firstTmpRecordH);
                     if (tmpRecordH.Count != 0)
                     {
                         this.firstTiggeredUpH = tmpRecordH["Time"].ToString();//湿度首次上限报警
@@ -2251,7 +2251,7 @@ namespace RC
         /// is 0xFF or any step throws, the result is an empty dictionary, or a partly filled one if
         /// the failure happens mid-way. Callers treat an empty dictionary as meaning no record.
         /// </summary>
-        private Dictionary<string, object> fun_FirstAllowRecord(byte[] byteRecord)
+        private Dictionary<string, object> decodeFirstAlarmRecord(byte[] byteRecord)
         {
             Dictionary<string, object> dict = new Dictionary<string, object>();
             try
@@ -2327,8 +2327,7 @@ namespace RC
         /// </summary>
         private void getMarkList(byte[] markRecord, int len)
         {
-            List<Dictionary<string, object>> markList = new List<Dictionary<string, object>>();
-            markList = Communal.analysisRecord(markRecord, len);
+            List<Dictionary<string, object>> markList = Communal.analysisRecord(markRecord, len);
 
             for (int i = 0; i < markList.Count; i++)
             {
@@ -2413,8 +2412,7 @@ namespace RC
             {
                 ASCIIEncoding asciiEncoding = new ASCIIEncoding();
                 byte[] byteArray = new byte[] { (byte)asciiCode };
-                string strCharacter = asciiEncoding.GetString(byteArray);
-                return (strCharacter);
+                return asciiEncoding.GetString(byteArray);
             }
             else
                 throw new Exception(Language.LNG_AsciiNotValid);
@@ -2837,7 +2835,7 @@ namespace RC
                 // Valid counts are total rows minus sentinel rows. If every row is a sentinel, the
                 // float division in the averages gives NaN or infinity rather than throwing.
                 this.validTemCount = DT.Rows.Count - tempErrorNum;
-                int validHumAccount = DT.Rows.Count - humiErrorNum;
+                int validHumCount = DT.Rows.Count - humiErrorNum;
 
                 this.DT_AverageT = this.validTemSum / this.validTemCount;
                 // The end time is always the last row's time, whether that row was valid or not.
@@ -2850,7 +2848,7 @@ namespace RC
                 {
                     this.DT_MaxH = tmpMaxH;
                     this.DT_MinH = tmpMinH;
-                    this.DT_AverageH = humSum / validHumAccount;
+                    this.DT_AverageH = humSum / validHumCount;
                 }
 
                 if (FrmQuery.dtStart.HasValue)
