@@ -947,7 +947,7 @@ namespace RC
 
                 // A value of 0x20 or below forbids stopping. Byte 149 below uses the opposite
                 // sense, where 0x20 or below permits the notice sound.
-                if (buffer[27] <= (byte)0x20)
+                if (buffer[27] <= 0x20)
                 {
                     stopAllow = Language.LNG_Prohibit;
                 }
@@ -959,22 +959,22 @@ namespace RC
                 // Invalid values throw and make the method return false.
                 deviceTime = new DateTime(buffer[31] * 256 + buffer[32], buffer[33], buffer[34]
                     , buffer[35], buffer[36], buffer[37]);
-                byte[] b = new byte[100];
+                byte[] userInfoBytes = new byte[100];
                 for (int i = 38; i <= 137; i++)
                 {
-                    b[i - 38] = buffer[i];
+                    userInfoBytes[i - 38] = buffer[i];
                 }
                 // Encoding.GetEncoding(0) is the system default ANSI code page, so the text
                 // depends on the machine's locale. The full 100 bytes are decoded, and padding
                 // bytes stay in the string.
-                userInfo = Encoding.GetEncoding(0).GetString(b);
-                byte[] c = new byte[10];
+                userInfo = Encoding.GetEncoding(0).GetString(userInfoBytes);
+                byte[] serialIdBytes = new byte[10];
                 for (int i = 138; i <= 147; i++)
                 {
-                    c[i - 138] = buffer[i];
+                    serialIdBytes[i - 138] = buffer[i];
                 }
                 // Ten bytes, decoded the same way with any padding kept.
-                serialID = Encoding.GetEncoding(0).GetString(c);
+                serialID = Encoding.GetEncoding(0).GetString(serialIdBytes);
 
                 if (buffer[149] <= 0x20)
                 {
