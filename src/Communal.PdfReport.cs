@@ -80,12 +80,12 @@ namespace RC
                 // call to the next. Each section sets its colspan before adding cells, so every
                 // row adds up to 10.
                 PdfPTable datatable = new PdfPTable(10);
-                ((Rectangle)datatable.DefaultCell).Border = PdfPCell.NO_BORDER;
-                ((Rectangle)datatable.DefaultCell).BorderWidth = 0.8f;
+                datatable.DefaultCell.Border = PdfPCell.NO_BORDER;
+                datatable.DefaultCell.BorderWidth = 0.8f;
                 datatable.SetWidths(new int[] { 10, 10, 10, 10, 10, 10, 10, 10, 10, 10 });
                 PdfPTable infotable = new PdfPTable(10);
                 infotable.SetWidths(new int[] { 10, 10, 10, 10, 10, 10, 10, 10, 10, 10 });
-                ((Rectangle)infotable.DefaultCell).Border = PdfPCell.NO_BORDER;
+                infotable.DefaultCell.Border = PdfPCell.NO_BORDER;
 
                 // The widths repeat 6, 5, 5 six times, giving the time column a little more room
                 // than the temperature and humidity columns in each group.
@@ -96,8 +96,8 @@ namespace RC
                 PdfPCell pdfCell;
                 Paragraph FPs1 = new Paragraph(string.Empty, new iTextSharp.text.Font(cnfs, 16));
                 pdfCell = new PdfPCell(FPs1);
-                ((Rectangle)pdfCell).Border = iTextSharp.text.Rectangle.NO_BORDER;
-                ((Rectangle)pdfCell).BorderWidth = 1;
+                pdfCell.Border = iTextSharp.text.Rectangle.NO_BORDER;
+                pdfCell.BorderWidth = 1;
                 pdfCell.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
                 pdfCell.Colspan = 8;
                 pdfCell.Rowspan = 1;
@@ -166,8 +166,8 @@ namespace RC
                 // cells that follow. The 10-column widths must keep 8 + 2 per row.
                 gif1.ScaleAbsolute(40, 40);
                 PdfPCell FPc1 = new PdfPCell(gif1);
-                ((Rectangle)FPc1).Border = iTextSharp.text.Rectangle.NO_BORDER;
-                ((Rectangle)FPc1).BorderWidth = 1;
+                FPc1.Border = iTextSharp.text.Rectangle.NO_BORDER;
+                FPc1.BorderWidth = 1;
                 FPc1.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
                 FPc1.Colspan = 2;	// it takes up 2 cells
                 FPc1.Rowspan = 3;
@@ -176,8 +176,8 @@ namespace RC
                 PdfPCell FPc2;
                 Paragraph FPs2 = new Paragraph(string.Empty, new iTextSharp.text.Font(cnfs, 16));
                 FPc2 = new PdfPCell(FPs2);
-                ((Rectangle)FPc2).Border = iTextSharp.text.Rectangle.NO_BORDER;
-                ((Rectangle)FPc2).BorderWidth = 1;
+                FPc2.Border = iTextSharp.text.Rectangle.NO_BORDER;
+                FPc2.BorderWidth = 1;
                 FPc2.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
                 FPc2.Colspan = 8;
                 FPc2.Rowspan = 1;
@@ -188,8 +188,8 @@ namespace RC
                 FPs.Add(new Chunk(Language.LNG_PDFTitle2, fsFontRed_fine));
                 FPs.Add(new Chunk(Language.LNG_PDFTitle1 + System.DateTime.Now.ToString(datetype + " " + timetype), fsFont_fine));
                 FPc = new PdfPCell(FPs);
-                ((Rectangle)FPc).Border = iTextSharp.text.Rectangle.BOTTOM_BORDER;
-                ((Rectangle)FPc).BorderWidth = 1;
+                FPc.Border = iTextSharp.text.Rectangle.BOTTOM_BORDER;
+                FPc.BorderWidth = 1;
                 FPc.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
                 FPc.Colspan = 8;
                 FPc.Rowspan = 1;
@@ -212,13 +212,13 @@ namespace RC
                 if (DicInformation.Count == 1)
                 {
                     datatable.DefaultCell.Colspan = 10;
-                    ((Rectangle)datatable.DefaultCell).Border = 0;
+                    datatable.DefaultCell.Border = iTextSharp.text.Rectangle.NO_BORDER;
                     datatable.DefaultCell.HorizontalAlignment = 0;
-                    ((Rectangle)datatable.DefaultCell).BackgroundColor = new BaseColor(155, 155, 155);
+                    datatable.DefaultCell.BackgroundColor = new BaseColor(155, 155, 155);
                     datatable.AddCell(new Paragraph(Language.LNG_DeviceInfo, fsFont));
 
-                    ((Rectangle)datatable.DefaultCell).Border = 0;
-                    ((Rectangle)datatable.DefaultCell).BackgroundColor = new BaseColor(255, 255, 255);
+                    datatable.DefaultCell.Border = iTextSharp.text.Rectangle.NO_BORDER;
+                    datatable.DefaultCell.BackgroundColor = new BaseColor(255, 255, 255);
                     datatable.DefaultCell.Colspan = 2;
                     datatable.AddCell(new Paragraph(Language.LNG_Model + ":", fsFont_RED1));
                     datatable.DefaultCell.Colspan = 3;
@@ -237,17 +237,17 @@ namespace RC
 
                     datatable.DefaultCell.Colspan = 10;
                     datatable.AddCell(new Paragraph(string.Empty, fsFont_RED1));
-                    ((Rectangle)datatable.DefaultCell).Border = 0;
-                    ((Rectangle)datatable.DefaultCell).BackgroundColor = new BaseColor(155, 155, 155);
+                    datatable.DefaultCell.Border = iTextSharp.text.Rectangle.NO_BORDER;
+                    datatable.DefaultCell.BackgroundColor = new BaseColor(155, 155, 155);
                     datatable.AddCell(new Paragraph(Language.LNG_TravelInformation, fsFont));
-                    ((Rectangle)datatable.DefaultCell).BackgroundColor = new BaseColor(255, 255, 255);
+                    datatable.DefaultCell.BackgroundColor = new BaseColor(255, 255, 255);
                     datatable.AddCell(new Paragraph(Language.LNG_TravelID + ": " + RcPar.TravelNum, fsFont_RED1));
                     datatable.AddCell(new Paragraph(Language.LNG_TravelDSC + ": " + RcPar.TravelDSC, fsFont_RED1));
                     datatable.AddCell(new Paragraph(string.Empty, fsFont_RED1));
 
-                    ((Rectangle)datatable.DefaultCell).BackgroundColor = new BaseColor(155, 155, 155);
+                    datatable.DefaultCell.BackgroundColor = new BaseColor(155, 155, 155);
                     datatable.AddCell(new Paragraph(Language.LNG_Configuration, fsFont));
-                    ((Rectangle)datatable.DefaultCell).BackgroundColor = new BaseColor(255, 255, 255);
+                    datatable.DefaultCell.BackgroundColor = new BaseColor(255, 255, 255);
                     datatable.DefaultCell.Colspan = 2;
                     datatable.AddCell(new Paragraph(Language.LNG_StartMode + ":", fsFont_RED1));
                     datatable.DefaultCell.Colspan = 3;
@@ -276,13 +276,13 @@ namespace RC
                     datatable.AddCell(new Paragraph(string.Empty, fsFont_RED1));
 
                     datatable.DefaultCell.Colspan = 2;
-                    ((Rectangle)datatable.DefaultCell).Border =  2;
+                    datatable.DefaultCell.Border = iTextSharp.text.Rectangle.BOTTOM_BORDER;
                     datatable.AddCell(new Paragraph(Language.LNG_AlarmSetting, fsFont));
                     datatable.AddCell(new Paragraph(Language.LNG_AlarmDelay, fsFont));
                     datatable.AddCell(new Paragraph(Language.LNG_TotalTime, fsFont));
                     datatable.AddCell(new Paragraph(Language.LNG_AlarmEvents, fsFont));
                     datatable.AddCell(new Paragraph(Language.LNG_AlarmStatus, fsFont));
-                    ((Rectangle)datatable.DefaultCell).Border = 0;
+                    datatable.DefaultCell.Border = iTextSharp.text.Rectangle.NO_BORDER;
                     if (RcPar.AlarmModeTText.Trim() == Language.LNG_MultipleAlarm)
                     {
 
@@ -536,9 +536,9 @@ namespace RC
 
                     datatable.DefaultCell.Colspan = 10;
                     datatable.AddCell(new Paragraph(string.Empty, fsFont_RED1));
-                    ((Rectangle)datatable.DefaultCell).BackgroundColor = new BaseColor(155, 155, 155);
+                    datatable.DefaultCell.BackgroundColor = new BaseColor(155, 155, 155);
                     datatable.AddCell(new Paragraph(Language.LNG_LogSummary, fsFont));
-                    ((Rectangle)datatable.DefaultCell).BackgroundColor = new BaseColor(255, 255, 255);
+                    datatable.DefaultCell.BackgroundColor = new BaseColor(255, 255, 255);
 
                     datatable.DefaultCell.Colspan = 2;
                     datatable.AddCell(new Paragraph(Language.LNG_HighestTem+":", fsFont_RED1));
@@ -818,7 +818,7 @@ namespace RC
                             pdfCell.Padding = 0.5f;
                             pdfCell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
                             pdfCell.FixedHeight = 7.7f;
-                            ((Rectangle)pdfCell).Border =  7;
+                            pdfCell.Border =  7;
                             datatable_fine.AddCell(pdfCell);
 
                         }
@@ -828,7 +828,7 @@ namespace RC
                             pdfCell.Padding = 0.5f;
                             pdfCell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
                             pdfCell.FixedHeight = 7.7f;
-                            ((Rectangle)pdfCell).Border =  3;
+                            pdfCell.Border =  3;
                             datatable_fine.AddCell(pdfCell);
                         }
                         else
@@ -837,7 +837,7 @@ namespace RC
                             pdfCell.Padding = 0.5f;
                             pdfCell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
                             pdfCell.FixedHeight = 7.7f;
-                            ((Rectangle)pdfCell).Border = 11;
+                            pdfCell.Border = 11;
                             datatable_fine.AddCell(pdfCell);
                         }
                     }
@@ -964,17 +964,17 @@ namespace RC
                                     // 4 is left only on the rows between.
                                     if (yy == 0)
                                     {
-                                        ((Rectangle)pdfCell).Border = 5;
+                                        pdfCell.Border = 5;
 
                                     }
                                     else if (yy == A)
                                     {
-                                        ((Rectangle)pdfCell).Border = 6;
+                                        pdfCell.Border = 6;
 
                                     }
                                     else
                                     {
-                                        ((Rectangle)pdfCell).Border =  4;
+                                        pdfCell.Border =  4;
                                     }
 
                                     datatable_fine.AddCell(pdfCell);
@@ -1012,15 +1012,15 @@ namespace RC
                                     // group's box stays closed on its first and last rows.
                                     if (yy == 0)
                                     {
-                                        ((Rectangle)pdfCell).Border =  1;
+                                        pdfCell.Border = iTextSharp.text.Rectangle.TOP_BORDER;
                                     }
                                     else if (yy == A)
                                     {
-                                        ((Rectangle)pdfCell).Border = iTextSharp.text.Rectangle.BOTTOM_BORDER;
+                                        pdfCell.Border = iTextSharp.text.Rectangle.BOTTOM_BORDER;
                                     }
                                     else
                                     {
-                                        ((Rectangle)pdfCell).Border = iTextSharp.text.Rectangle.NO_BORDER;
+                                        pdfCell.Border = iTextSharp.text.Rectangle.NO_BORDER;
                                     }
                                     pdfCell.Padding = 0.5f;
                                     pdfCell.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
@@ -1041,15 +1041,15 @@ namespace RC
                                     // is bottom and right, and 8 is right only.
                                     if (yy == 0)
                                     {
-                                        ((Rectangle)pdfCell).Border =  9;
+                                        pdfCell.Border =  9;
                                     }
                                     else if (yy == A)
                                     {
-                                        ((Rectangle)pdfCell).Border = 10;
+                                        pdfCell.Border = 10;
                                     }
                                     else
                                     {
-                                        ((Rectangle)pdfCell).Border =  8;
+                                        pdfCell.Border =  8;
                                     }
 
                                     datatable_fine.AddCell(pdfCell);
@@ -1070,45 +1070,45 @@ namespace RC
                                         {
                                             if ((temp) == 0)
                                             {
-                                                ((Rectangle)pdfCell).Border = iTextSharp.text.Rectangle.LEFT_BORDER | iTextSharp.text.Rectangle.TOP_BORDER;
+                                                pdfCell.Border = iTextSharp.text.Rectangle.LEFT_BORDER | iTextSharp.text.Rectangle.TOP_BORDER;
                                             }
                                             else if ((temp) == 2)
                                             {
-                                                ((Rectangle)pdfCell).Border = iTextSharp.text.Rectangle.RIGHT_BORDER | iTextSharp.text.Rectangle.TOP_BORDER;
+                                                pdfCell.Border = iTextSharp.text.Rectangle.RIGHT_BORDER | iTextSharp.text.Rectangle.TOP_BORDER;
                                             }
                                             else
                                             {
-                                                ((Rectangle)pdfCell).Border =  1;
+                                                pdfCell.Border = iTextSharp.text.Rectangle.TOP_BORDER;
                                             }
                                         }
                                         else if (yy == A)
                                         {
                                             if ((temp) == 0)
                                             {
-                                                ((Rectangle)pdfCell).Border = iTextSharp.text.Rectangle.LEFT_BORDER | iTextSharp.text.Rectangle.BOTTOM_BORDER;
+                                                pdfCell.Border = iTextSharp.text.Rectangle.LEFT_BORDER | iTextSharp.text.Rectangle.BOTTOM_BORDER;
                                             }
                                             else if ((temp) == 2)
                                             {
-                                                ((Rectangle)pdfCell).Border = iTextSharp.text.Rectangle.RIGHT_BORDER | iTextSharp.text.Rectangle.BOTTOM_BORDER;
+                                                pdfCell.Border = iTextSharp.text.Rectangle.RIGHT_BORDER | iTextSharp.text.Rectangle.BOTTOM_BORDER;
                                             }
                                             else
                                             {
-                                                ((Rectangle)pdfCell).Border =  2;
+                                                pdfCell.Border = iTextSharp.text.Rectangle.BOTTOM_BORDER;
                                             }
                                         }
                                         else
                                         {
                                             if ((temp) == 0)     
                                             {
-                                                ((Rectangle)pdfCell).Border = iTextSharp.text.Rectangle.LEFT_BORDER;
+                                                pdfCell.Border = iTextSharp.text.Rectangle.LEFT_BORDER;
                                             }
                                             else if ((temp) == 2)
                                             {
-                                                ((Rectangle)pdfCell).Border = iTextSharp.text.Rectangle.RIGHT_BORDER;
+                                                pdfCell.Border = iTextSharp.text.Rectangle.RIGHT_BORDER;
                                             }
                                             else
                                             {
-                                                ((Rectangle)pdfCell).Border =  0;
+                                                pdfCell.Border = iTextSharp.text.Rectangle.NO_BORDER;
                                             }
                                         }
                                         datatable_fine.AddCell(pdfCell);
