@@ -16,7 +16,7 @@ namespace RC
         public static bool savePdf(RCParameter RcPar, string pdfFile, string fontPath, float fontSize, string time, string picPath)
         {
             BaseFont cnfs;//中文方式
-            string FSB = string.Empty;
+            string timeText = string.Empty;
             FileStream pdfStream = null;
             try
             {
@@ -47,19 +47,19 @@ namespace RC
 
                 // These fonts are looked up by name through FontFactory, not through cnfs, so they
                 // do not follow the fallback above.
-                iTextSharp.text.Font fsNoChineseRed = FontFactory.GetFont(chineseFontName, fontSize, iTextSharp.text.Font.NORMAL, new BaseColor(50, 205, 50));
+                iTextSharp.text.Font fsMarked = FontFactory.GetFont(chineseFontName, fontSize, iTextSharp.text.Font.NORMAL, new BaseColor(50, 205, 50));
                 iTextSharp.text.Font fsNoChineseRedS = FontFactory.GetFont(chineseFontName, 6, iTextSharp.text.Font.NORMAL, new BaseColor(50, 205, 50));
                 iTextSharp.text.Font fsNoChineseRecord = FontFactory.GetFont(chineseFontName, 6, iTextSharp.text.Font.NORMAL, new BaseColor(155, 155, 155));
                 iTextSharp.text.Font fsRecord = new iTextSharp.text.Font(cnfs, fontSize, iTextSharp.text.Font.NORMAL, new BaseColor(155, 155, 155));
-                iTextSharp.text.Font fsFont1 = new iTextSharp.text.Font(cnfs, fontSize, iTextSharp.text.Font.NORMAL, new BaseColor(255, 0, 0));
-                iTextSharp.text.Font fsFont2 = new iTextSharp.text.Font(cnfs, fontSize, iTextSharp.text.Font.NORMAL, new BaseColor(0, 0, 255));
+                iTextSharp.text.Font fsRed = new iTextSharp.text.Font(cnfs, fontSize, iTextSharp.text.Font.NORMAL, new BaseColor(255, 0, 0));
+                iTextSharp.text.Font fsBlue = new iTextSharp.text.Font(cnfs, fontSize, iTextSharp.text.Font.NORMAL, new BaseColor(0, 0, 255));
                 iTextSharp.text.Font fsFont_Time = new iTextSharp.text.Font(cnfs, fontSize);
-                iTextSharp.text.Font fsFont_RED;
+                iTextSharp.text.Font fsReading;
                 iTextSharp.text.Font fsFont_RED1 = new iTextSharp.text.Font(cnfs, 7);
                 iTextSharp.text.Font fsFont = new iTextSharp.text.Font(cnfs, 10);
                 iTextSharp.text.Font fsFont3 = new iTextSharp.text.Font(cnfs, 20, 3);
                 iTextSharp.text.Font fsFont2_fine = new iTextSharp.text.Font(cnfs, 10);
-                iTextSharp.text.Font fsFontRed_fine = new iTextSharp.text.Font(cnfs, 26, iTextSharp.text.Font.NORMAL, new BaseColor(0, 0, 255));
+                iTextSharp.text.Font fsTitle = new iTextSharp.text.Font(cnfs, 26, iTextSharp.text.Font.NORMAL, new BaseColor(0, 0, 255));
                 iTextSharp.text.Font fsFont_fine = new iTextSharp.text.Font(cnfs, 10, iTextSharp.text.Font.NORMAL, new BaseColor(0, 0, 255));
 
                 Image gif = Image.GetInstance(picPath);
@@ -103,7 +103,7 @@ namespace RC
                 pdfCell.Rowspan = 1;
                 infotable.AddCell(pdfCell);
 
-                int FSB_int_1 = 0;
+                int alarmCount = 0;
                 // The default icon is replaced in every branch below. Only modes other than single
                 // or multiple alarm end up with noAlarm.png.
                 Image gif1 = Image.GetInstance(Application.StartupPath + "\\alarm.png");
@@ -116,25 +116,25 @@ namespace RC
                         // instead of ok.png.
                         if (RcPar.UpLimitT[temp] != 300f && RcPar.AlarmStatusUp[temp] == Language.LNG_Alarm)
                         {
-                            FSB_int_1++;
+                            alarmCount++;
                         }
                     }
                     for (temp = 0; temp < 2; temp++)//多种报警 低温报警
                     {
                         if (RcPar.DownLimitT[temp] != -300f && RcPar.AlarmStatusDown[temp] == Language.LNG_Alarm)
                         {
-                            FSB_int_1++;
+                            alarmCount++;
                         }
                     }
                     if ((RcPar.UpLimitH[0] != 300f && RcPar.UpLimitH[0] != -300f) && RcPar.AlarmStatusUpH == Language.LNG_Alarm)
                     {
-                        FSB_int_1++;
+                        alarmCount++;
                     }
                     if ((RcPar.DownLimitH[0] != 300f && RcPar.DownLimitH[0] != -300f) && RcPar.AlarmStatusDownH == Language.LNG_Alarm)
                     {
-                        FSB_int_1++;
+                        alarmCount++;
                     }
-                    if (FSB_int_1 > 0)
+                    if (alarmCount > 0)
                         gif1 = Image.GetInstance(Application.StartupPath + "\\alarm.png");
                     else
                         gif1 = Image.GetInstance(Application.StartupPath + "\\ok.png");
@@ -143,13 +143,13 @@ namespace RC
                 {
                     if (RcPar.UpLimitT[0] != 300f && RcPar.AlarmStatusUp[0] == Language.LNG_Alarm)
                     {
-                        FSB_int_1++;
+                        alarmCount++;
                     }
                     if (RcPar.DownLimitT[0] != -300f && RcPar.AlarmStatusDown[0] == Language.LNG_Alarm)
                     {
-                        FSB_int_1++;
+                        alarmCount++;
                     }
-                    if (FSB_int_1 > 0)
+                    if (alarmCount > 0)
                     {
                         gif1 = Image.GetInstance(Application.StartupPath + "\\alarm.png");
                     }
@@ -185,7 +185,7 @@ namespace RC
 
                 PdfPCell FPc;
                 Paragraph FPs = new Paragraph(string.Empty);
-                FPs.Add(new Chunk(Language.LNG_PDFTitle2, fsFontRed_fine));
+                FPs.Add(new Chunk(Language.LNG_PDFTitle2, fsTitle));
                 FPs.Add(new Chunk(Language.LNG_PDFTitle1 + System.DateTime.Now.ToString(datetype + " " + timetype), fsFont_fine));
                 FPc = new PdfPCell(FPs);
                 FPc.Border = iTextSharp.text.Rectangle.BOTTOM_BORDER;
@@ -302,7 +302,7 @@ namespace RC
                             if (RcPar.AlarmStatusUp[2] == Language.LNG_OK)
                                 fsFont_Alarm = fsFont_Time;
                             else
-                                fsFont_Alarm = fsFont1;
+                                fsFont_Alarm = fsRed;
                             datatable.AddCell(new Paragraph(Language.LNG_Up3 + Language.LNG_HOver + "  " + RcPar.UpLimitT[2] + RcPar.TemType, fsFont_Alarm));
                             // Set rows split the 2-column space into delay (1) and alarm type (1),
                             // then reset to 2 for the last three cells: 2+1+1+2+2+2 = 10 columns.
@@ -331,7 +331,7 @@ namespace RC
                             if (RcPar.AlarmStatusUp[1] == Language.LNG_OK)
                                 fsFont_Alarm = fsFont_Time;
                             else
-                                fsFont_Alarm = fsFont1;
+                                fsFont_Alarm = fsRed;
                             datatable.AddCell(new Paragraph(Language.LNG_Up2 + Language.LNG_HOver + "  " + RcPar.UpLimitT[1] + RcPar.TemType, fsFont_Alarm));
                             datatable.DefaultCell.Colspan = 1;
                             datatable.AddCell(new Paragraph((RcPar.UpDelayAlarmT[1] / 3600) + "h " + (RcPar.UpDelayAlarmT[1] % 3600 / 60) + "m " + (RcPar.UpDelayAlarmT[1] % 3600 % 60) + "s", fsFont_Alarm));
@@ -345,7 +345,7 @@ namespace RC
                         if (RcPar.AlarmStatusUp[0] == Language.LNG_OK)
                             fsFont_Alarm = fsFont_Time;
                         else
-                            fsFont_Alarm = fsFont1;
+                            fsFont_Alarm = fsRed;
                         datatable.AddCell(new Paragraph(Language.LNG_Up1 + Language.LNG_HOver + "  " + RcPar.UpLimitT[0] + RcPar.TemType, fsFont_Alarm));
                         datatable.DefaultCell.Colspan = 1;
                         datatable.AddCell(new Paragraph((RcPar.UpDelayAlarmT[0] / 3600) + "h " + (RcPar.UpDelayAlarmT[0] % 3600 / 60) + "m " + (RcPar.UpDelayAlarmT[0] % 3600 % 60) + "s", fsFont_Alarm));
@@ -367,7 +367,7 @@ namespace RC
                         if (RcPar.AlarmStatusDown[0] == Language.LNG_OK)
                             fsFont_Alarm = fsFont_Time;
                         else
-                            fsFont_Alarm = fsFont2;
+                            fsFont_Alarm = fsBlue;
                         datatable.AddCell(new Paragraph(Language.LNG_Below1 + Language.LNG_LBelow + "  " + RcPar.DownLimitT[0] + RcPar.TemType, fsFont_Alarm));
                         datatable.DefaultCell.Colspan = 1;
                         datatable.AddCell(new Paragraph((RcPar.DownDelayAlarmT[0] / 3600) + "h " + (RcPar.DownDelayAlarmT[0] % 3600 / 60) + "m " + (RcPar.DownDelayAlarmT[0] % 3600 % 60) + "s", fsFont_Alarm));
@@ -390,7 +390,7 @@ namespace RC
                             if (RcPar.AlarmStatusDown[1] == Language.LNG_OK)
                                 fsFont_Alarm = fsFont_Time;
                             else
-                                fsFont_Alarm = fsFont2;
+                                fsFont_Alarm = fsBlue;
                             datatable.AddCell(new Paragraph(Language.LNG_Below2 + Language.LNG_LBelow + "  " + RcPar.DownLimitT[1] + RcPar.TemType, fsFont_Alarm));
                             datatable.DefaultCell.Colspan = 1;
                             datatable.AddCell(new Paragraph((RcPar.DownDelayAlarmT[1] / 3600) + "h " + (RcPar.DownDelayAlarmT[1] % 3600 / 60) + "m " + (RcPar.DownDelayAlarmT[1] % 3600 % 60) + "s", fsFont_Alarm));
@@ -419,7 +419,7 @@ namespace RC
                                 if (RcPar.AlarmStatusUpH == Language.LNG_OK)
                                     fsFont_Alarm = fsFont_Time;
                                 else
-                                    fsFont_Alarm = fsFont1;
+                                    fsFont_Alarm = fsRed;
                                 datatable.AddCell(new Paragraph(Language.LNG_UpH + Language.LNG_HOver + "  " + RcPar.UpLimitH[0] + RcPar.HumType, fsFont_Alarm));
                                 datatable.DefaultCell.Colspan = 1;
                                 datatable.AddCell(new Paragraph((RcPar.DelayAlarmUpH / 3600) + "h " + (RcPar.DelayAlarmUpH % 3600 / 60) + "m " + (RcPar.DelayAlarmUpH % 3600 % 60) + "s", fsFont_Alarm));
@@ -452,7 +452,7 @@ namespace RC
                                 if (RcPar.AlarmStatusDownH == Language.LNG_OK)
                                     fsFont_Alarm = fsFont_Time;
                                 else
-                                    fsFont_Alarm = fsFont2;
+                                    fsFont_Alarm = fsBlue;
                                 datatable.AddCell(new Paragraph(Language.LNG_BelowH + Language.LNG_LBelow + "  " + RcPar.DownLimitH[0] + RcPar.HumType, fsFont_Alarm));
                                 datatable.DefaultCell.Colspan = 1;
                                 datatable.AddCell(new Paragraph((RcPar.DelayAlarmDownH / 3600) + "h " + (RcPar.DelayAlarmDownH % 3600 / 60) + "m " + (RcPar.DelayAlarmDownH % 3600 % 60) + "s", fsFont_Alarm));
@@ -482,7 +482,7 @@ namespace RC
                             if (RcPar.AlarmStatusUp[0] == Language.LNG_OK)
                                 fsFont_Alarm = fsFont_Time;
                             else
-                                fsFont_Alarm = fsFont1;
+                                fsFont_Alarm = fsRed;
                             datatable.AddCell(new Paragraph(Language.LNG_Up1 + Language.LNG_HOver + "  " + RcPar.UpLimitT[0] + RcPar.TemType, fsFont_Alarm));
                             datatable.AddCell(new Paragraph((RcPar.UpDelayAlarmT[0] / 3600) + "h " + (RcPar.UpDelayAlarmT[0] % 3600 / 60) + "m " + (RcPar.UpDelayAlarmT[0] % 3600 % 60) + "s" + "(" + alarmTypeString(RcPar.AlarmTypeUpTText[0]) + ")", fsFont_Alarm));
                             datatable.AddCell(new Paragraph(RcPar.TotalTimeUp[0], fsFont_Alarm));
@@ -510,7 +510,7 @@ namespace RC
                             if (RcPar.AlarmStatusDown[0] == Language.LNG_OK)
                                 fsFont_Alarm = fsFont_Time;
                             else
-                                fsFont_Alarm = fsFont2;
+                                fsFont_Alarm = fsBlue;
                             datatable.AddCell(new Paragraph(Language.LNG_Below1 + Language.LNG_LBelow + "  " + RcPar.DownLimitT[0] + RcPar.TemType, fsFont_Alarm));
                             datatable.AddCell(new Paragraph((RcPar.DownDelayAlarmT[0] / 3600) + "h " + (RcPar.DownDelayAlarmT[0] % 3600 / 60) + "m " + (RcPar.DownDelayAlarmT[0] % 3600 % 60) + "s" + "(" + alarmTypeString(RcPar.AlarmTypeDownTText[0]) + ")", fsFont_Alarm));
                             datatable.AddCell(new Paragraph(RcPar.TotalTimeDown[0], fsFont_Alarm));//已报警时间
@@ -871,17 +871,17 @@ namespace RC
                                     // coloured against the alarm limits.
                                     if ((float)RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Temp"] == Settings.Default.ErrorTempNegative | (float)RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Temp"] == Settings.Default.USBTemp | (float)RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Temp"] == Settings.Default.LOW)
                                     {
-                                        fsFont_RED = fsRecord;
+                                        fsReading = fsRecord;
                                     }
                                     else if ((bool)RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Pause"])
                                     {
-                                        fsFont_RED = fsRecord;
+                                        fsReading = fsRecord;
                                     }
                                     else
                                     {
                                         if (RcPar.AlarmModeTText == Language.LNG_NoAlarm)
                                         {
-                                            fsFont_RED = fsFont_Time;
+                                            fsReading = fsFont_Time;
                                         }
                                         else
                                         {
@@ -891,11 +891,11 @@ namespace RC
                                             // that breaks both is coloured by temperature.
                                             if ((float)RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Temp"] > RcPar.UpLimitT[0])
                                             {
-                                                fsFont_RED = fsFont1;
+                                                fsReading = fsRed;
                                             }
                                             else if ((float)RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Temp"] < RcPar.DownLimitT[0])
                                             {
-                                                fsFont_RED = fsFont2;
+                                                fsReading = fsBlue;
                                             }
                                             else
                                             {
@@ -903,20 +903,20 @@ namespace RC
                                                 {
                                                     if ((float)RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Hum"] > RcPar.UpLimitH[0])
                                                     {
-                                                        fsFont_RED = fsFont1;
+                                                        fsReading = fsRed;
                                                     }
                                                     else if ((float)RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Hum"] < RcPar.DownLimitH[0])
                                                     {
-                                                        fsFont_RED = fsFont2;
+                                                        fsReading = fsBlue;
                                                     }
                                                     else
                                                     {
-                                                        fsFont_RED = fsFont_Time;
+                                                        fsReading = fsFont_Time;
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    fsFont_RED = fsFont_Time;
+                                                    fsReading = fsFont_Time;
                                                 }
                                             }
                                         }
@@ -926,7 +926,7 @@ namespace RC
                                     // always shows in the marker colour whatever its alarm state.
                                     if ((bool)RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Mark"] )
                                     {
-                                        fsFont_RED = fsNoChineseRed;
+                                        fsReading = fsMarked;
                                     }
 
                                     // The first reading has no predecessor, so its own time is
@@ -936,26 +936,26 @@ namespace RC
                                     {
                                         if ((float)RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Temp"] == Settings.Default.LOW)
                                         {
-                                            FSB = Language.LNG_LOWBA;
+                                            timeText = Language.LNG_LOWBA;
                                         }
                                         else
                                         {
-                                            FSB = cellTimeStr(RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Time"].ToString(), i + yy + LineNum * (B - 1), RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Time"].ToString());
+                                            timeText = cellTimeStr(RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Time"].ToString(), i + yy + LineNum * (B - 1), RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Time"].ToString());
                                         }
                                     }
                                     else
                                     {
                                         if ((float)RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Temp"] == Settings.Default.LOW)
                                         {
-                                            FSB = Language.LNG_LOWBA;
+                                            timeText = Language.LNG_LOWBA;
                                         }
                                         else
                                         {
-                                            FSB = cellTimeStr(RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Time"].ToString(), i + yy + LineNum * (B - 1), RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1) - 1]["Time"].ToString());
+                                            timeText = cellTimeStr(RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Time"].ToString(), i + yy + LineNum * (B - 1), RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1) - 1]["Time"].ToString());
                                         }
                                     }
 
-                                    pdfCell = new PdfPCell(new Paragraph(FSB, fsFont_RED));
+                                    pdfCell = new PdfPCell(new Paragraph(timeText, fsReading));
                                     pdfCell.Padding = 0.5f;
                                     pdfCell.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
                                     pdfCell.FixedHeight = 7.7f;
@@ -981,31 +981,31 @@ namespace RC
 
                                     // The time text is reset here so it cannot carry into the next
                                     // reading's cells.
-                                    FSB = string.Empty;
+                                    timeText = string.Empty;
                                     // Pause is tested before the special temperature values, so a
                                     // paused reading shows the pause text even when its
                                     // temperature matches one of them.
                                     if ((bool)RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Pause"])
                                     {
-                                        pdfCell = new PdfPCell(new Paragraph("   " + Language.LNG_Pause, fsFont_RED));
+                                        pdfCell = new PdfPCell(new Paragraph("   " + Language.LNG_Pause, fsReading));
                                     }
                                     else
                                     {
                                         if ((float)RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Temp"] == Settings.Default.USBTemp)
                                         {
-                                            pdfCell = new PdfPCell(new Paragraph("   " + Language.LNG_USB, fsFont_RED));
+                                            pdfCell = new PdfPCell(new Paragraph("   " + Language.LNG_USB, fsReading));
                                         }
                                         else if ((float)RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Temp"] == Settings.Default.LOW)
                                         {
-                                            pdfCell = new PdfPCell(new Paragraph("   " , fsFont_RED));
+                                            pdfCell = new PdfPCell(new Paragraph("   " , fsReading));
                                         }
                                         else if ((float)RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Temp"] == Settings.Default.ErrorTempNegative)
                                         {
-                                            pdfCell = new PdfPCell(new Paragraph("   " + Language.LNG_NC, fsFont_RED));
+                                            pdfCell = new PdfPCell(new Paragraph("   " + Language.LNG_NC, fsReading));
                                         }
                                         else
                                         {
-                                            pdfCell = new PdfPCell(new Paragraph("   " + RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Temp"].ToString(), fsFont_RED));
+                                            pdfCell = new PdfPCell(new Paragraph("   " + RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Temp"].ToString(), fsReading));
                                         }
                                     }
                                     // Temperature cells carry only the top or bottom edge, so the
@@ -1030,11 +1030,11 @@ namespace RC
                                     // models show the NA text in the humidity column.
                                     if (RcPar.Model == "RC-51H" || RcPar.Model == "MSL-51H")
                                     {
-                                        pdfCell = new PdfPCell(new Paragraph("   " + RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Hum"].ToString(), fsFont_RED));
+                                        pdfCell = new PdfPCell(new Paragraph("   " + RcPar.RecordDT.Rows[i + yy + LineNum * (B - 1)]["Hum"].ToString(), fsReading));
                                     }
                                     else
                                     {
-                                        pdfCell = new PdfPCell(new Paragraph("   " + Language.LNG_NA, fsFont_RED));
+                                        pdfCell = new PdfPCell(new Paragraph("   " + Language.LNG_NA, fsReading));
                                     }
                                     pdfCell.Padding = 0.5f;
                                     // Humidity cells form the right edge: 9 is top and right, 10
