@@ -1171,23 +1171,20 @@ namespace RC
                     HSSFCell cell0 = (HSSFCell)dataRow.CreateCell(0);
                     // The record id is written as text, so the "0" format styles have no effect on
                     // it.
-                    string cellValue0 = dr["Id"].ToString();
-                    cell0.SetCellValue(cellValue0);
+                    cell0.SetCellValue(dr["Id"].ToString());
                     cell0.CellStyle = stylecen;                  
                     // A row whose temperature equals the LOW value shows the localized low-battery
                     // text in place of its time, in the value style instead of the time style.
                     if ((float)dr["Temp"] == RC.Properties.Settings.Default.LOW)
                     {
                         HSSFCell cell1 = (HSSFCell)dataRow.CreateCell(1);
-                        string cellValue1 = Language.LNG_LOWBA;
-                        cell1.SetCellValue(cellValue1);
+                        cell1.SetCellValue(Language.LNG_LOWBA);
                         cell1.CellStyle = stylecen;
                     }
                     else 
                     {
                         HSSFCell cell1 = (HSSFCell)dataRow.CreateCell(1);                        
-                        string cellValue1 = Convert.ToDateTime(dr["Time"]).ToString(datetype+" "+timetype);
-                        cell1.SetCellValue(cellValue1);
+                        cell1.SetCellValue(Convert.ToDateTime(dr["Time"]).ToString(datetype+" "+timetype));
                         cell1.CellStyle = stylecenTime;
                     }
                     // The special values are checked in a fixed order: pause first, then USB, LOW
@@ -1222,8 +1219,7 @@ namespace RC
                         HSSFCell cell2 = (HSSFCell)dataRow.CreateCell(2);
                         // The temperature is written as text using ToString, so the cell keeps the
                         // float's own digits and cannot be used directly in sums.
-                        string cellValue2 = dr["Temp"].ToString();
-                        cell2.SetCellValue(cellValue2);
+                        cell2.SetCellValue(dr["Temp"].ToString());
                         cell2.CellStyle = stylecen;
                     }
                     // Humidity follows the temperature column's special cases, because the
@@ -1253,8 +1249,7 @@ namespace RC
                         }                           
                         else 
                         {                          
-                            string cellValue3 = dr["Hum"].ToString();
-                            cell3.SetCellValue(cellValue3);
+                            cell3.SetCellValue(dr["Hum"].ToString());
                             cell3.CellStyle = stylecen;
                         }
                     }
