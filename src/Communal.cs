@@ -136,14 +136,14 @@ namespace RC
                 {
                     // F = C * 1.8 + 32, rounded to one decimal. For example, 25 °C gives 77.0 and
                     // -40 °C gives -40.0.
-                    float F = (float)Math.Round((double)(32 + C * 1.8), 1);
+                    float F = (float)Math.Round(32 + C * 1.8, 1);
                     return F;
                 }
                 catch
                 {
                     // If the conversion throws, the Celsius value comes back, rounded to one
                     // decimal.
-                    return (float)Math.Round((double)C, 1);
+                    return (float)Math.Round(C, 1);
                 }
             }
             else
@@ -162,7 +162,7 @@ namespace RC
                 {
                     // C = (F - 32) * 5 / 9, rounded to one decimal. For example, 77 °F gives 25.0
                     // and 158 °F gives 70.0.
-                    float C = (float)Math.Round((double)((F - 32) * 5 / 9), 1);
+                    float C = (float)Math.Round((F - 32) * 5 / 9, 1);
                     return C;
                 }
                 catch
@@ -633,12 +633,11 @@ namespace RC
                     smtpcl.Credentials = new NetworkCredential(emailArray[1], emailArray[2]);
                     smtpcl.DeliveryMethod = SmtpDeliveryMethod.Network;
                     mailMessage.From = new MailAddress(emailArray[1]);
-                    foreach (EmailAdd EI in aList)
+                    foreach (EmailAdd recipient in aList)
                     {
-                        EmailAdd EMAIL = EI;
-                        if (EMAIL.chk)
-                            // 注意： emailArray[1]指的是发件人 ， 而 EMAIL.email这个是收件人   ！注意注意
-                            mailMessage.To.Add(EMAIL.email);
+                        if (recipient.chk)
+                            // 注意： emailArray[1]指的是发件人 ， 而 recipient.email这个是收件人   ！注意注意
+                            mailMessage.To.Add(recipient.email);
                     }
                     mailMessage.Subject = "TestEmail";
                     mailMessage.SubjectEncoding = Encoding.UTF8;
@@ -658,11 +657,10 @@ namespace RC
                     smtpcl.Credentials = new NetworkCredential(ep.sende.Trim(), ep.pwd.Trim());
                     smtpcl.DeliveryMethod = SmtpDeliveryMethod.Network;
                     mailMessage.From = new MailAddress(ep.sende.Trim());
-                    foreach (EmailAdd EI in aList)
+                    foreach (EmailAdd recipient in aList)
                     {
-                        EmailAdd EMAIL = EI;
-                        if (EMAIL.chk)
-                            mailMessage.To.Add(EMAIL.email.Trim());
+                        if (recipient.chk)
+                            mailMessage.To.Add(recipient.email.Trim());
                     }
                     // If no recipient is checked, nothing is sent and the sending flag is cleared.
                     if (mailMessage.To.Count == 0)
