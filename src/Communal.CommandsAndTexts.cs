@@ -9,7 +9,8 @@ namespace RC
     public partial class Communal
     {
         /// <summary>
-        /// //cellValue index
+        /// The time cell text of reading number: its date for the first reading and whenever the
+        /// day differs from previousTime's, its time otherwise; " " for an unreadable time.
         /// </summary>
         static string cellTimeStr(string immediateTime, int number, string previousTime) 
         {
@@ -261,9 +262,9 @@ namespace RC
                     // 0x33+0xCC+0x0C+0x03+0x30 = 0x13E, so byte 11 is 0x3E.
                     for (int i = 0; i < 11; i++)
                     {
-                        byteSum += (int)byteP[i];
+                        byteSum += byteP[i];
                     }
-                    byteP[11] = (byte)((short)byteSum);
+                    byteP[11] = (byte)byteSum;
                     for (int j = 12; j <= 63; j++)
                     {
                         byteP[j] = 0x00;
@@ -306,9 +307,9 @@ namespace RC
             // equals the sum of bytes 0 to 10, low byte only, as in the read packets.
             for (int i = 0; i < 12; i++)
             {
-                byteSum += (int)byteW[i];
+                byteSum += byteW[i];
             }
-            byteW[11] = (byte)((short)byteSum);
+            byteW[11] = (byte)byteSum;
             return byteW;
         }
         /// <summary>
@@ -335,10 +336,10 @@ namespace RC
             // and 1 are excluded from this sum.
             for (int i = 2; i < 12; i++)
             {
-                byteSum += (int)byteW[i];
+                byteSum += byteW[i];
             }
             byteW[12] = (byte)((short)byteSum >> 8);
-            byteW[13] = (byte)((short)byteSum);
+            byteW[13] = (byte)byteSum;
             byteW[14] = 0x55;
             byteW[15] = 0xAA;
             for (int i = 16; i < 64;i++ )
@@ -398,7 +399,7 @@ namespace RC
             if (character.Length == 1)
             {
                 ASCIIEncoding asciiEncoding = new ASCIIEncoding();
-                int intAsciiCode = (int)asciiEncoding.GetBytes(character)[0];
+                int intAsciiCode = asciiEncoding.GetBytes(character)[0];
                 return (intAsciiCode);
             }
             else
