@@ -267,7 +267,6 @@ namespace RC
             {
                 int start;
                 int end;
-                int updataNum;
 
                 // parameterDT is the in-memory copy of the Parameter table. Single quotes are
                 // doubled because DataTable.Select takes a filter expression, so a name such as
@@ -285,7 +284,6 @@ namespace RC
                         // device 620 give rows 500 to 619, so 120 rows are appended.
                         start = Convert.ToInt32(rows[0]["ActualNumber"]);   //设备记录开始时间
                         end = DicInformation[0].ActualNumber;
-                        updataNum = end - start;
                         // 32000 is the same value as RecorderCapacity. When both counts sit at it,
                         // the device buffer is full and the ring buffer has overwritten old
                         // records, so the stored run cannot be extended and is replaced whole. A
@@ -382,7 +380,6 @@ namespace RC
             {
                 int start;
                 int end;
-                int updataNum;
                 System.Data.DataRow[] rows = parameterDT.Select( "DataName='" + ( TName ?? "" ).Replace( "'", "''" ) + "'" );
                 #region 如果数据库中已存在
                 if( rows.Length > 0 )
@@ -392,7 +389,6 @@ namespace RC
                     {
                         start = Convert.ToInt32( rows[0]["ActualNumber"] );   //设备记录开始时间
                         end = DicInformation[0].ActualNumber;
-                        updataNum = end - start;
                         if( end > start )
                         {
                             if( MessageBox.Show( Language.LNG_DataCoverageNote1 + TName + Language.LNG_DataCoverageNote2, "", MessageBoxButtons.YesNo ) == DialogResult.Yes )
@@ -969,7 +965,7 @@ namespace RC
         /// Tick count in milliseconds since system start, taken once when Communal is first
         /// initialised. It wraps to a negative value after about 24.9 days of uptime.
         /// </summary>
-        public static int aa = Environment.TickCount;
+        public static int startTickCount = Environment.TickCount;
 
         public static string userIfm = " ";
 
@@ -1097,7 +1093,7 @@ namespace RC
         /// <summary>
         /// 偏移结构体
         /// </summary>
-        public struct K
+        public struct Calibration
         {
             /// <summary>
             /// 温度补偿偏移
