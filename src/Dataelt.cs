@@ -32,11 +32,11 @@ namespace RC
             T.Append(parClass.TravelNum + "#");
             T.Append(parClass.TravelDSC.Trim() + "#");
             T.Append(parClass.StartModeValue + "#");
-            string strStart = "";
-            strStart += parClass.StopModeSet[0].ToString();
-            strStart += parClass.StopModeSet[1].ToString();
-            strStart += parClass.StopModeSet[2].ToString();
-            T.Append(strStart + "#");
+            string stopMode = "";
+            stopMode += parClass.StopModeSet[0].ToString();
+            stopMode += parClass.StopModeSet[1].ToString();
+            stopMode += parClass.StopModeSet[2].ToString();
+            T.Append(stopMode + "#");
             T.Append(parClass.StopModeActualValue + "#");
             T.Append(parClass.ContinuousWorkValue + "#");
             T.Append(parClass.PauseAllowValue + "#");
@@ -166,19 +166,19 @@ namespace RC
                 T.Append(parClass.FirstTiggeredDownH + "#");
             }
 
-            System.Text.StringBuilder pivot = new System.Text.StringBuilder();
+            System.Text.StringBuilder marks = new System.Text.StringBuilder();
             for (int k = 0; k < parClass.MarkRecord.Count; k++)
             {
                 if (k < parClass.MarkRecord.Count - 1)
                 {
-                    pivot.Append(parClass.MarkRecord[k] + "%");
+                    marks.Append(parClass.MarkRecord[k] + "%");
                 }
                 else
                 {
-                    pivot.Append(parClass.MarkRecord[k] + "&" + parClass.MarkCount);
+                    marks.Append(parClass.MarkRecord[k] + "&" + parClass.MarkCount);
                 }
             }
-            T.Append(pivot.ToString() + "#");
+            T.Append(marks.ToString() + "#");
             T.Append("\r\n");
 
             for (int i = 0; i < parClass.RecordDT.Rows.Count; i++)
@@ -225,10 +225,10 @@ namespace RC
         {
             try
             {
-                string tt = TableToTxt(parClass);
-                string tt_Encode = TextEncrypt(tt, "elt");
+                string text = TableToTxt(parClass);
+                string encoded = TextEncrypt(text, "elt");
                 System.IO.StreamWriter sw = File.CreateText(Path);
-                sw.Write(tt_Encode);
+                sw.Write(encoded);
                 sw.Flush();
                 sw.Close();
                 return true;
@@ -249,11 +249,11 @@ namespace RC
             try
             {
                 System.IO.StreamReader sr = new System.IO.StreamReader(filePath);
-                string tt = sr.ReadToEnd();
-                var bytes = tt.ToCharArray();
-                var tt_Decode = TextDecrypt(bytes, "elt");
+                string text = sr.ReadToEnd();
+                var chars = text.ToCharArray();
+                var decoded = TextDecrypt(chars, "elt");
                 sr.Close();
-                txtToClass(tt_Decode);
+                txtToClass(decoded);
                 return true;
             }
             catch (Exception ex)
@@ -263,19 +263,19 @@ namespace RC
         }
         public RCParameter txtToClass(string file)
         {
-            string[] files = file.Trim().Split(new string[] { "\r\n" }, StringSplitOptions.None);
+            string[] lines = file.Trim().Split(new string[] { "\r\n" }, StringSplitOptions.None);
             DataTable dt = CreateTable();
-            for (int i = 1; i < files.Length; i++)
+            for (int i = 1; i < lines.Length; i++)
             {
-                string[] fileStr = files[i].Split('#');
+                string[] fields = lines[i].Split('#');
                 DataRow dr = dt.NewRow();
-                for (int j = 0; j < fileStr.Length; j++)
+                for (int j = 0; j < fields.Length; j++)
                 {
-                    dr[j] = fileStr[j];
+                    dr[j] = fields[j];
                 }
                 dt.Rows.Add(dr);
             }
-            RCParameter parClass = RCParamete(dt, files[0]);
+            RCParameter parClass = RCParamete(dt, lines[0]);
             return parClass;
         }
         public DataTable CreateTable()
@@ -342,10 +342,10 @@ namespace RC
                 parClass.TravelDSC = files[5].Trim();
                 parClass.StartModeValue = Convert.ToInt32(files[6].Trim());
 
-                string start = files[7];
-                parClass.StopModeSet[0] = int.Parse(start[0].ToString());
-                parClass.StopModeSet[1] = int.Parse(start[1].ToString());
-                parClass.StopModeSet[2] = int.Parse(start[2].ToString());
+                string stopMode = files[7];
+                parClass.StopModeSet[0] = int.Parse(stopMode[0].ToString());
+                parClass.StopModeSet[1] = int.Parse(stopMode[1].ToString());
+                parClass.StopModeSet[2] = int.Parse(stopMode[2].ToString());
 
                 parClass.StopModeActualValue = Convert.ToInt32(files[8]);
                 parClass.ContinuousWorkValue = Convert.ToInt32(files[9]);
@@ -505,9 +505,9 @@ namespace RC
         public bool codeingEcfg(string path, RcCfg rcCfg)
         {
             string xmlStr = CreateXML(rcCfg);
-            string tt = TextEncrypt(xmlStr, "ecfg");
+            string encoded = TextEncrypt(xmlStr, "ecfg");
             System.IO.StreamWriter sw = File.CreateText(path);
-            sw.Write(tt);
+            sw.Write(encoded);
             sw.Flush();
             sw.Close();
             return true;
@@ -788,11 +788,11 @@ namespace RC
             try
             {
                 System.IO.StreamReader sr = new System.IO.StreamReader(path, System.Text.Encoding.UTF8);
-                string tt = sr.ReadToEnd();
-                var bytes = tt.ToCharArray();
-                var tt_Decode = TextDecrypt(bytes, "ecfg");
+                string text = sr.ReadToEnd();
+                var chars = text.ToCharArray();
+                var decoded = TextDecrypt(chars, "ecfg");
                 sr.Close();
-                rcCfg = newRcCfg(tt_Decode);
+                rcCfg = newRcCfg(decoded);
                 return rcCfg;
             }
             catch (Exception ex)
