@@ -62,7 +62,7 @@ namespace RC
                 iTextSharp.text.Font fsTitle = new iTextSharp.text.Font(cnfs, 26, iTextSharp.text.Font.NORMAL, new BaseColor(0, 0, 255));
                 iTextSharp.text.Font fsFont_fine = new iTextSharp.text.Font(cnfs, 10, iTextSharp.text.Font.NORMAL, new BaseColor(0, 0, 255));
 
-                Image gif = Image.GetInstance(picPath);
+                Image chart = Image.GetInstance(picPath);
                 // The output file is created or overwritten here, before any content is written. A
                 // failure later on can therefore leave a partial file behind.
                 PdfWriter writer = PdfWriter.GetInstance(document, pdfStream = new FileStream(pdfFile, FileMode.Create));
@@ -106,7 +106,7 @@ namespace RC
                 int alarmCount = 0;
                 // The default icon is replaced in every branch below. Only modes other than single
                 // or multiple alarm end up with noAlarm.png.
-                Image gif1 = Image.GetInstance(Application.StartupPath + "\\alarm.png");
+                Image statusIcon = Image.GetInstance(Application.StartupPath + "\\alarm.png");
                 if (RcPar.AlarmModeTText.Trim() == Language.LNG_MultipleAlarm)
                 {
                     for (temp = 0; temp < 3; temp++)//多种报警 高温报警
@@ -135,9 +135,9 @@ namespace RC
                         alarmCount++;
                     }
                     if (alarmCount > 0)
-                        gif1 = Image.GetInstance(Application.StartupPath + "\\alarm.png");
+                        statusIcon = Image.GetInstance(Application.StartupPath + "\\alarm.png");
                     else
-                        gif1 = Image.GetInstance(Application.StartupPath + "\\ok.png");
+                        statusIcon = Image.GetInstance(Application.StartupPath + "\\ok.png");
                 }
                 else if (RcPar.AlarmModeTText.Trim() == Language.LNG_SingleAlarm)
                 {
@@ -151,21 +151,21 @@ namespace RC
                     }
                     if (alarmCount > 0)
                     {
-                        gif1 = Image.GetInstance(Application.StartupPath + "\\alarm.png");
+                        statusIcon = Image.GetInstance(Application.StartupPath + "\\alarm.png");
                     }
                     else
                     {
-                        gif1 = Image.GetInstance(Application.StartupPath + "\\ok.png");
+                        statusIcon = Image.GetInstance(Application.StartupPath + "\\ok.png");
                     }
                 }
                 else
                 {
-                    gif1 = Image.GetInstance(Application.StartupPath + "\\noAlarm.png");
+                    statusIcon = Image.GetInstance(Application.StartupPath + "\\noAlarm.png");
                 }
                 // The icon spans 2 columns and 3 rows, so it sits beside the three 8-column header
                 // cells that follow. The 10-column widths must keep 8 + 2 per row.
-                gif1.ScaleAbsolute(40, 40);
-                PdfPCell FPc1 = new PdfPCell(gif1);
+                statusIcon.ScaleAbsolute(40, 40);
+                PdfPCell FPc1 = new PdfPCell(statusIcon);
                 FPc1.Border = iTextSharp.text.Rectangle.NO_BORDER;
                 FPc1.BorderWidth = 1;
                 FPc1.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
@@ -1120,11 +1120,11 @@ namespace RC
 
                     // The chart is placed at a fixed position on the first page. It is added after
                     // the tables, and its position does not move with them.
-                    gif.ScaleAbsolute(465, 300);
+                    chart.ScaleAbsolute(465, 300);
                     document.Add(infotable);
                     document.Add(datatable);
-                    gif.SetAbsolutePosition(65, 80);
-                    document.Add(gif);
+                    chart.SetAbsolutePosition(65, 80);
+                    document.Add(chart);
 
                     // The reading grid always starts on a new page, after the summary and the
                     // chart.
@@ -1197,11 +1197,11 @@ namespace RC
                     datatable.AddCell(new Paragraph(string.Empty, fsFont_RED1));
                     datatable.AddCell(new Paragraph(string.Empty, fsFont_RED1));
 
-                    gif.ScaleAbsolute(465, 300);
+                    chart.ScaleAbsolute(465, 300);
                     document.Add(infotable);
                     document.Add(datatable);
-                    gif.SetAbsolutePosition(65, 100);
-                    document.Add(gif);
+                    chart.SetAbsolutePosition(65, 100);
+                    document.Add(chart);
                 }
                 // Closing the document writes the PDF; the file is closed here, since the writer
                 // leaves it open. The success message is shown only after every step has
