@@ -1,554 +1,1404 @@
 using System;
-using System.Globalization;
-using RC.Properties;
-
+using System.Text;
+using System.Windows.Forms;
 namespace RC
 {
     /// <summary>
-    /// Holds every interface text as a static string taken from the resource set of the current
-    /// culture. All fields are filled once, no later than the first access to any member of this
-    /// class. The culture must therefore be set before that access; changing it afterwards leaves
-    /// these strings in the old language.
+    /// Holds every on-screen text as a static string, filled from one language file where each line
+    /// is one text. Because the fields are static but are set by the instance constructor, every
+    /// new Language() reloads the file and overwrites the texts for the whole program.
     /// </summary>
-    public class Language
+    class Language
     {
-
+        #region --------- Basic language description ---
         /// <summary>
-        /// Each field calls Get with its own name as the key. Renaming a field without renaming the
-        /// resource key, or the other way round, makes the lookup miss and leaves the field null.
+        /// Declaration order here does not match the file order. The file order is set only by the
+        /// sequence of ReadLine calls in the constructor. For example, LNG_PID and LNG_VID are
+        /// declared far below but are read as the third and fourth lines.
         /// </summary>
-        public static readonly string LNG_IDS_TrendGraph = Language.Get("LNG_IDS_TrendGraph");
-        public static readonly string LNG_IDS_StartRecord = Language.Get( "LNG_IDS_StartRecord" );
-        public static readonly string LNG_IDS_StopRecord = Language.Get( "LNG_IDS_StopRecord" );
-        public static readonly string LNG_IDS_Tips = Language.Get( "LNG_IDS_Tips" );
-        public static readonly string LNG_IDS_CreateReport = Language.Get("LNG_IDS_CreateReport");
+        public static string LNG_Model;
+        public static string LNG_LOG;
+        public static string LNG_Connect;
+        public static string LNG_ParameterSet;
+        public static string LNG_UploadData;
+        public static string LNG_HistoricalRecord;
+        public static string LNG_ExportData;
+        public static string LNG_SaveToDB;
+        public static string LNG_SystemSettings;
+        public static string LNG_Exit;
+        public static string LNG_SoftWareDescription;
+        public static string LNG_SavingParameter;
+        public static string LNG_ExportingToExcel;
+        public static string LNG_ExportingToWord;
+        public static string LNG_ExportingToTxt;
+        public static string LNG_HorizontalTensile;
+        public static string LNG_HorizontalContraction;
+        public static string LNG_Txt;
+        public static string LNG_CorporationName;
+        public static string LNG_QueuedForConnection;
+        public static string LNG_StationNo;
+        public static string LNG_RecordInterval;
+        public static string LNG_UpperLimit;
+        public static string LNG_LowerLimit;
+        public static string LNG_LastOnlineTime;
+        public static string LNG_WorkStatus;
+        public static string LNG_StartTime;
+        public static string LNG_StopByButton;
+        public static string LNG_RecordedCount;
+        public static string LNG_Save;
+        public static string LNG_SaveParamterWarning;
+        public static string LNG_ClockOfDataLogger;
+        public static string LNG_Permit;
+        public static string LNG_Prohibit;
+        public static string LNG_RecordProperty;
+        public static string LNG_HMS;
+        public static string LNG_StopDisable;
+        public static string LNG_RecordTimeLength;
+        public static string LNG_UserInformation;
+        public static string LNG_InputCharacters;
+        public static string LNG_SetUserInformation;
+        public static string LNG_DataManagement;
+        public static string LNG_SelfSynchronizingClock;
+        public static string LNG_BatteryLevel;
+        public static string LNG_ActualStopTime;
+        public static string LNG_ModelPassword;
+        public static string LNG_TotalSpace;
+        public static string LNG_AlarmSetting;
+        public static string LNG_DataTable;
+        public static string LNG_OrdinaryItem;
+        public static string LNG_AlarmLowerLimit;
+        public static string LNG_AlarmUpperLimit;
+        public static string LNG_DataSum;
+        public static string LNG_Average;
+        public static string LNG_MaximumC;
+        public static string LNG_MinimumC;
+        public static string LNG_DataName;
+        public static string LNG_SearchEndTime;
+        public static string LNG_SearchStartTime;
+        public static string LNG_DataDelete;
+        public static string LNG_TemperatureLowerLimit;
+        public static string LNG_TemperatureUpperLimit;
+        public static string LNG_CurveGraph;
+        public static string LNG_CurveTable;
+        public static string LNG_Enlarge;
+        public static string LNG_Contraction;
+        public static string LNG_Restore;
+        public static string LNG_Fiel;
+        public static string LNG_Tool;
+        public static string LNG_Setting;
+        public static string LNG_View;
+        public static string LNG_Help;
+        public static string LNG_Print;
+        public static string LNG_StopRecording;
+        public static string LNG_HelpTopic;
+        public static string LNG_About;
+        public static string LNG_ParameterInformation;
+        public static string LNG_Toolbar;
+        public static string LNG_Statusbar;
+        public static string LNG_Functionbar;
+        public static string LNG_LoggerNameT;
+        public static string LNG_Description;
+        public static string LNG_CopyRight;
+        public static string LNG_VersionNumber;
+        public static string LNG_VersionDescription;
+        public static string LNG_DeleteRecord;
+        public static string LNG_BeginTime;
+        public static string LNG_EndTime;
+        public static string LNG_OK;
+        public static string LNG_BeingConnecting;
+        public static string LNG_FinishConnecting;
+        public static string LNG_UploadingData;
+        public static string LNG_FinishUpLoading;
+        public static string LNG_SavingHistoricalDa;
+        public static string LNG_ExitSaveWarm;
+        public static string LNG_ConnectDLFirst;
+        public static string LNG_UploadDataProgress;
+        public static string LNG_NoConnected;
+        public static string LNG_Prompts;
+        public static string LNG_InputDatabaseName;
+        public static string LNG_Rename;
+        public static string LNG_SavingData;
+        public static string LNG_FinishSave;
+        public static string LNG_Number;
+        public static string LNG_Time;
+        public static string LNG_Temperature;
+        public static string LNG_NoHistoricalData;
+        public static string LNG_SetUserFailed;
+        public static string LNG_UploadFaild;
+        public static string LNG_SetClockFaild;
+        public static string LNG_ConncetionFaild;
+        public static string LNG_NoFind;
+        public static string LNG_SetPropertyFaild;
+        //! New Language Interfaces //
+        public static string LNG_AlredayExists;
         /// <summary>
-        /// Note1 and Note2 are joined around the table name in the overwrite prompt of ManualSave
-        /// and ManualSave_2, so each half must read correctly with the name between them. A missing
-        /// key yields null, which concatenation treats as empty.
+        /// Entries from here on follow the same rule as those above. Each one needs a matching
+        /// ReadLine and Substring step in the constructor, or it stays null.
         /// </summary>
-        public static readonly string LNG_DataCoverageNote1 = Language.Get("LNG_DataCoverageNote1");
-
-        public static readonly string LNG_DataCoverageNote2 = Language.Get( "LNG_DataCoverageNote2" );
-        public static readonly string LNG_OffLine = Language.Get("LNG_OffLine");
-        public static readonly string LNG_FileSaveFailure = Language.Get( "LNG_FileSaveFailure" );
-        public static readonly string LNG_Export = Language.Get( "LNG_Export" );
-        public static readonly string LNG_PackagingMethod = Language.Get( "LNG_PackagingMethod" );
-        public static readonly string LNG_MaxRecordNote = Language.Get( "LNG_MaxRecordNote" );
-        public static readonly string LNG_CommunicationError = Language.Get( "LNG_CommunicationError" );
-        public static readonly string LNG_ReadSucess = Language.Get( "LNG_ReadSucess" );
-        public static readonly string LNG_ReadFiled = Language.Get( "LNG_ReadFiled" );
-
-
-        public static readonly string LNG_HighAlarm = Language.Get( "LNG_HighAlarm" );
-        public static readonly string LNG_Curve = Language.Get( "LNG_Curve" );
-        public static readonly string LNG_LowAlarm = Language.Get( "LNG_LowAlarm" );
-
-        public static readonly string LNG_DataGridView_Batch = Language.Get("LNG_DataGridView_Batch");
-        public static readonly string LNG_TransferFile = Language.Get( "LNG_TransferFile" );
-        public static readonly string LNG_TransferFileNote = Language.Get( "LNG_TransferFileNote" );
-
-
-        public static readonly string LNG_Ascending = Language.Get( "LNG_Ascending" );
-        public static readonly string LNG_Descending = Language.Get( "LNG_Descending" );
-        public static readonly string LNG_Query = Language.Get( "LNG_Query" );
-        public static readonly string LNG_Print = Language.Get( "LNG_Print" );
-        public static readonly string LNG_Delete = Language.Get( "LNG_Delete" );
-        public static readonly string LNG_DeleteSucess = Language.Get( "LNG_DeleteSucess" );
-        public static readonly string LNG_DeleteOne = Language.Get( "LNG_DeleteOne" );
-        public static readonly string LNG_SelectData = Language.Get( "LNG_SelectData" );
-
-  
-        public static readonly string LNG_AutoNum = Language.Get( "LNG_AutoNum" );
-
-        public static readonly string LNG_StartRecord = Language.Get( "LNG_StartRecord" );
-
-        public static readonly string LNG_DeviceMissing = Language.Get( "LNG_DeviceMissing" );
-
+        public static string LNG_CommunicationAbnormal;
+        public static string LNG_Disconnect;
+        public static string LNG_InconsistentTime;
+        public static string LNG_FinishSetting;
+        public static string LNG_ClockSuccess;
+        public static string LNG_InformationSuccess;
+        public static string LNG_NoData;//< no data
+        public static string LNG_OperationFailed;
+        public static string LNG_NoStart;
+        public static string LNG_Start;
+        public static string LNG_Stop;
+        public static string LNG_WrongStation;
+        public static string LNG_LimitError;
+        public static string LNG_LimitMax;
+        public static string LNG_LimitMin;
+        public static string LNG_ClearDataLogger;
+        public static string LNG_Type;
+        public static string LNG_RecordDate;
+        public static string LNG_SelectedValue;
+        public static string LNG_Unit;
+        public static string LNG_MaximumValue;
+        public static string LNG_MinimumValue;
+        public static string LNG_AverageValue;
+        public static string LNG_StopSuccess;
+        public static string LNG_DeleteSureDB;
+        public static string LNG_Day;
+        public static string LNG_Hour;
+        public static string LNG_Minute;
+        public static string LNG_Second;
+        public static string LNG_TemperatureTable;
+        public static string LNG_NotStarted;
+        public static string LNG_Stopped;
+        public static string LNG_NoExported;
+        public static string LNG_DataType1;
+        public static string LNG_DataType2;
+        public static string LNG_StopFailed;
+        public static string LNG_SensorFailure;
+        public static string LNG_NotStopped;
+        public static string LNG_UploadNoFinshed;
+        public static string LNG_ExcelNoFinish;
+        public static string LNG_WordNoFinsh;
+        public static string LNG_ProcessingData;
+        public static string LNG_PleaseWait;
+        public static string LNG_CloseWindow;
+        public static string LNG_DeleteSure;
+        public static string LNG_SetParameterSuccessful;
+        public static string LNG_SystemError;
+        public static string LNG_SetParameterFailed;
+        public static string LNG_PrintError;
+        public static string LNG_SaveError;
+        public static string LNG_ExportError;
+        public static string LNG_Email;
+        public static string LNG_SendE;
+        public static string LNG_SetE;
+        public static string LNG_SExcel;
+        public static string LNG_SWord;
+        public static string LNG_SPdf;
+        public static string LNG_Export;
+        public static string LNG_DelayTime;
+        public static string LNG_Interval;
+        public static string LNG_DateType;
+        public static string LNG_3Time;
+        public static string LNG_10Time;
+        public static string LNG_VoiceSet;
+        public static string LNG_TemUnit;
+        public static string LNG_Regulate;
+        public static string LNG_SystemSet;
+        public static string LNG_NullData;
+        public static string LNG_IDSetFailed;
+        public static string LNG_IDSetSuccess;
+        public static string LNG_EmailSuccess;
+        public static string LNG_EmailSetError;
+        public static string LNG_NoRecipient;
+        public static string LNG_SearchError;
+        public static string LNG_DateSetError;
+        public static string LNG_Synchronous;
+        public static string LNG_ParameterMiss;
+        public static string LNG_PasswordError;
+        public static string LNG_SetParSuccess;
+        public static string LNG_SmtpNull;
+        public static string LNG_SendAddressNull;
+        public static string LNG_PasswordNull;
+        public static string LNG_MaximumAddress;
+        public static string LNG_EmailFailed;
+        public static string LNG_OpenDateError;
+        public static string LNG_TemChangeError;
+        public static string LNG_EmailParameterSet;
+        public static string LNG_AutoSet;
+        public static string LNG_DateFormat;
+        public static string LNG_TimeFormat;
+        public static string LNG_Default;
+        public static string LNG_Define;
+        public static string LNG_SendEmail;
+        public static string LNG_Password;
+        public static string LNG_TravelInformation;
+        public static string LNG_ReEnter;
+        public static string LNG_Topic;
+        public static string LNG_SendTime;
+        public static string LNG_Attachment;
+        public static string LNG_ReceiverAddress;
+        public static string LNG_ADD;
+        public static string LNG_Delete;
+        public static string LNG_SaveE;
+        public static string LNG_Test;
+        public static string LNG_Report;
+        public static string LNG_SetNumber;
+        public static string LNG_Clock;
+        public static string LNG_DelayStart;
+        public static string LNG_SMTP;
+        public static string LNG_Select;
+        public static string LNG_EmailPrompt;
+        public static string LNG_EAddressError;
+        public static string LNG_FindDevice;
+        public static string LNG_SendEmailSure;
+        public static string LNG_AutoUpLoadError;
+        public static string LNG_EmailSending;
+        public static string LNG_EmailAddressee;
         /// <summary>
-        /// Shown alone, or in ManualSave's catch followed directly by the exception text with no
-        /// separator.
+        /// Declared here but read from the very first line of the file, before LNG_Model.
         /// </summary>
-        public static readonly string LNG_SaveError = Language.Get( "LNG_SaveError" );
-        
-
-
-
-        public static readonly string LNG_FrmImport_Note1 = Language.Get( "LNG_FrmImport_Note1" );
-        public static readonly string LNG_FrmImport_Note2 = Language.Get( "LNG_FrmImport_Note2" );
-        public static readonly string LNG_FrmImport_Note3 = Language.Get( "LNG_FrmImport_Note3" );
-
-        public static readonly string LNG_Recorder = Language.Get( "LNG_Recorder" );
-        public static readonly string LNG_HistorialData = Language.Get( "LNG_HistorialData" );
-        public static readonly string LNG_RecorderData = Language.Get( "LNG_RecorderData" );
-        public static readonly string LNG_FileDoesNotExist = Language.Get( "LNG_FileDoesNotExist" );
-        public static readonly string LNG_CountdownError = Language.Get( "LNG_CountdownError" );
-        public static readonly string LNG_ComputerTime = Language.Get("LNG_ComputerTime");
-
-        public static readonly string LNG_DataCoverage = Language.Get( "LNG_DataCoverage" );
-        public static readonly string LNG_DataCoverageNote = Language.Get( "LNG_DataCoverageNote" );
-
-        public static readonly string LNG_DataTableSelect = Language.Get("LNG_DataTableSelect");
-
-        
-
-        public static readonly string LNG_lblReport = Language.Get( "LNG_lblReport" );
-
-        public static readonly string LNG_label7Temperature = Language.Get("LNG_label7Temperature");
-        public static readonly string LNG_label8Temperature = Language.Get("LNG_label8Temperature");
-
-    
-        public static readonly string LNG_label10Humidity = Language.Get("LNG_label10Humidity");
-        public static readonly string LNG_label13Humidity = Language.Get("LNG_label13Humidity");
-
-
-
-        public static readonly string LNG_btn_cancle = Language.Get( "LNG_btn_cancle" );
-
-
-        public static readonly string LNG_Down = Language.Get( "LNG_Down" );
-        public static readonly string LNG_UpDown = Language.Get( "LNG_UpDown" );
-        public static readonly string LNG_UpAndDown = Language.Get( "LNG_UpAndDown" );
-        public static readonly string LNG_Stop = Language.Get( "LNG_Stop" );
-        public static readonly string LNG_Run = Language.Get( "LNG_Run" );
-        public static readonly string LNG_Set = Language.Get( "LNG_Set" );
-        public static readonly string LNG_Pause = Language.Get( "LNG_Pause" );
-        public static readonly string LNG_Later = Language.Get( "LNG_Later" );
-        public static readonly string LNG_SystemTime = Language.Get( "LNG_SystemTime" );
-        public static readonly string LNG_Test = Language.Get( "LNG_Test" );
-
-        public static readonly string LNG_FrmShowConfig_Note4 = Language.Get( "LNG_FrmShowConfig_Note4" );
-        public static readonly string LNG_FrmShowConfig_Note5 = Language.Get( "LNG_FrmShowConfig_Note5" );
-        public static readonly string LNG_FrmShowConfig_Note6 = Language.Get( "LNG_FrmShowConfig_Note6" );
-
-        public static readonly string LNG_ReportHead = Language.Get( "LNG_ReportHead" );
-        public static readonly string LNG_ReportTime = Language.Get( "LNG_ReportTime" );
-        public static readonly string LNG_SerialNum = Language.Get( "LNG_SerialNum" );
-        public static readonly string LNG_PCSN = Language.Get( "LNG_PCSN" );
-        public static readonly string LNG_PackTime = Language.Get( "LNG_PackTime" );
-
-
-        public static readonly string LNG_MaxTemp = Language.Get("LNG_MaxTemp");
-        public static readonly string LNG_MinTemp = Language.Get("LNG_MinTemp");
-        public static readonly string LNG_MaxHumidity = Language.Get("LNG_MaxHumidity");
-        public static readonly string LNG_MinHumidity = Language.Get("LNG_MinHumidity");
-
-
-
-
-        public static readonly string LNG_CYCLE = Language.Get( "LNG_CYCLE" );
-
-        public static readonly string LNG_FrmProgress_Note1 = Language.Get( "LNG_FrmProgress_Note1" );
-
-
+        public static string LNG_Language;
+        public static string LNG_Humidity;
+        public static string LNG_LoggerNameH;
+        public static string LNG_Backup;
+        public static string LNG_Return;
+        public static string LNG_Search;
+        public static string LNG_BackPrompt;
+        public static string LNG_Success;
+        public static string LNG_Fail;
+        public static string LNG_ProductName;
+        public static string LNG_Veision;
+        public static string LNG_URL;
+        public static string LNG_DataNameErr;
+        public static string LNG_DateFormatErr;
+        public static string LNG_IDLength;
+        public static string LNG_UpLoadError;
+        public static string LNG_Add;
+        public static string LNG_Remove;
+        public static string LNG_6Table;
+        public static string LNG_DiffentTemUnit;
+        public static string LNG_SetColor;
+        public static string LNG_Curve;
+        public static string LNG_AlarmTColor;
+        public static string LNG_Alarm;
+        public static string LNG_WrongColr;
+        public static string LNG_AlarmLineColor;
+        public static string LNG_SelectColor;
+        public static string LNG_InPutBoxPrompt;
+        public static string LNG_AlarmDelay;
+        public static string LNG_Cycle;
+        public static string LNG_AlarmMode;
+        public static string LNG_TimeZone;
+        public static string LNG_ElapsedTime;
+        public static string LNG_StopModeSet;
+        public static string LNG_Max;
+        public static string LNG_Min;
+        public static string LNG_MKT;
+        public static string LNG_Over;
+        public static string LNG_Special;
+        public static string LNG_DeviceName;
+        public static string LNG_DataPoint;
+        public static string LNG_UpTime;
+        public static string LNG_LowerTime;
+        public static string LNG_UpDuration;
+        public static string LNG_LowerDuration;
+        public static string LNG_HighestTem;
+        public static string LNG_LowTemp;
+        public static string LNG_OnlyOne;
+        public static string LNG_SuggestionTitel;
+        public static string LNG_SuggestionArea;
+        public static string LNG_SuggestionImprove;
+        public static string LNG_SuggestionModel1;
+        public static string LNG_SuggestionModel2;
+        public static string LNG_SuggestionFunctions;
+        public static string LNG_SuggestionEmail;
+        public static string LNG_SelectDevice;
+        public static string LNG_SaveSucess1;
+        public static string LNG_HeaderTextID;
+        public static string LNG_HeaderTextTem;
+        public static string LNG_DeviceInfo;
+        public static string LNG_LogSummary;
+        public static string LNG_AlarmEvents;
+        public static string LNG_TotalTime;
+        public static string LNG_FirstTiggered;
+        public static string LNG_AlarmStatus;
+        public static string LNG_ManualStop;
+        public static string LNG_AutoStop;
+        public static string LNG_Cumulative;
+        public static string LNG_Single;
+        public static string LNG_First;
+        public static string LNG_Last;
+        public static string LNG_EasyLog;
+        public static string LNG_LastPrompt;
+        public static string LNG_NextPrompt;
+        public static string LNG_RecordAll;
+        public static string LNG_perPage;
+        public static string LNG_below;
+        public static string LNG_AlarmInterval;
+        public static string LNG_TravelID;
+        public static string LNG_TravelDSC;
+        public static string LNG_ProbeMode;
+        public static string LNG_Up1;
+        public static string LNG_Up2;
+        public static string LNG_Up3;
+        public static string LNG_Below1;
+        public static string LNG_Below2;
+        public static string LNG_Below3;
+        public static string LNG_StartMode;
+        public static string LNG_MultipleSS;
+        public static string LNG_PauseAllow;
+        public static string LNG_StopModeActual;
+        public static string LNG_AlarmSet;
+        public static string LNG_SZ;
+        public static string LNG_DisplayTime;
+        public static string LNG_TemporaryPdf;
+        public static string LNG_SetPassword;
+        public static string LNG_MarkedEvents;
+        public static string LNG_DateTime;
+        public static string LNG_Pause;
+        public static string LNG_USB;
+        public static string LNG_NC;
+        public static string LNG_CommError;
+        public static string LNG_WaitVC;
+        public static string LNG_NotSetCFG;
+        public static string LNG_FactoryTest;
+        public static string LNG_NoParam;
+        public static string LNG_CFGComplete;
+        public static string LNG_WaitManualStart;
+        public static string LNG_StartDelay;
+        public static string LNG_StartTiming;
+        public static string LNG_Recording;
+        public static string LNG_UpLoad;
+        public static string LNG_ReadParameter;
+        public static string LNG_SetParameter;
+        public static string LNG_AlarmMessage;
+        public static string LNG_Modify;
+        public static string LNG_NoAlarm;
+        public static string LNG_SingleAlarm;
+        public static string LNG_MultipleAlarm;
+        public static string LNG_RightNow;
+        public static string LNG_Manual;
+        public static string LNG_Timing;
+        public static string LNG_MaxCapacity;
+        public static string LNG_MaxCapacityEnable;
+        public static string LNG_MaxCapacityDisable;
+        public static string LNG_Enable;
+        public static string LNG_Disable;
+        public static string LNG_NoPassword;
+        public static string LNG_External;
+        public static string LNG_Internal;
+        public static string LNG_Temporary;
+        public static string LNG_Forever;
+        public static string LNG_Error;
+        public static string LNG_Warring;
+        public static string LNG_Empty;
+        public static string LNG_Half;
+        public static string LNG_Full;
+        public static string LNG_AsciiNotValid;
+        public static string LNG_NA;
+        public static string LNG_UTC;
+        public static string LNG_Unlimited;
+        public static string LNG_TitleNote1;
+        public static string LNG_TitleNote2;
+        public static string LNG_CharacterNotValid;
+        public static string LNG_TimeError;
+        public static string LNG_Timelater;
+        public static string LNG_Passwordlength;
+        public static string LNG_SerialNumberWrong;
+        public static string LNG_SerialFormat;
+        public static string LNG_LackElectricity;
+        public static string LNG_LowBattery;
+        public static string LNG_CommunicationError;
+        public static string LNG_decimalDivider;
+        public static string LNG_PDFTitle1;
+        public static string LNG_PDFTitle2;
+        public static string LNG_Mark;
+        public static string LNG_NoMark;
+        public static string LNG_AlarmZone;
+        public static string LNG_CFGMessage1;
+        public static string LNG_CFGMessage2;
+        public static string LNG_CFGMessage3;
+        public static string LNG_SetOneLimit;
+        public static string LNG_RegulateNote1;
+        public static string LNG_RegulateNote2;
+        public static string LNG_RegulateNote3;
+        public static string LNG_RegulateNote4;
+        public static string LNG_RegulateNote5;
+        public static string LNG_ExportFormat;
+        public static string LNG_InsertFormat;
+        public static string LNG_Insert;
+        public static string LNG_ExportOneDT;
+        public static string LNG_DataCoverageNote1;
+        public static string LNG_DataCoverageNote2;
+        public static string LNG_TempUnit;
+        public static string LNG_Unrecognized;
+        public static string LNG_PID;
+        public static string LNG_VID;
+        public static string LNG_Linke;
+        public static string LNG_DataManTitle;
+        public static string LNG_Configuration;
+        public static string LNG_TemperatureInternal;
+        public static string LNG_FileName;
+        public static string LNG_FileCreate;
+        public static string LNG_StopPrompt;
+        public static string LNG_PdfLanguage;
+        public static string LNG_PdfLanguageText;
+        public static string Lng_From;
+        public static string LNG_To;
+        public static string LNG_SoftwareStop;
+        public static string LNG_HOver;
+        public static string LNG_LBelow;
+        public static string LNG_HighestH;
+        public static string LNG_LowH;
+        public static string LNG_AverageH;
+        public static string LNG_HumSetError;
+        public static string LNG_FirstTiggeredH;
+        public static string LNG_UpH;
+        public static string LNG_BelowH;
+        public static string LNG_Software;
+        public static string LNG_BufferRing;
+        public static string LNG_BufferRingError;
+        public static string LNG_LOW;
+        public static string LNG_LOWBA;
+        public static string LNG_Adju;
+        public static string LNG_AlreadyConfigured;
+        public static string LNG_Msg6;
+        public static string LNG_PasswordPrompt;
+        public static string LNG_Cancel;
+        public static string LNG_AssignCy;
+        public static string LNG_xuanStop;
+        #endregion
         /// <summary>
-        /// Shown by savedatabase and savedatabase_2 when the decoded record table is null or has no
-        /// rows; nothing is written in that case.
+        /// Reads the file in two passes. The first pass reads every line in order. The second pass
+        /// strips the label in front of "=". A field is only cleaned once all lines have been read,
+        /// so any failure in the second pass leaves later fields holding their raw "label=text"
+        /// line or null.
         /// </summary>
-        public static readonly string LNG_NullData = Language.Get( "LNG_NullData" );
-
-
-
-
-
-
-        public static readonly string LNG_NotFindDevice = Language.Get( "LNG_NotFindDevice" );
-        public static readonly string LNG_SelectDeviceNote = Language.Get( "LNG_SelectDeviceNote" );
-        public static readonly string LNG_FrmReport_Note05 = Language.Get("LNG_FrmReport_Note05");
-        public static readonly string LNG_ReportHeadText = Language.Get( "LNG_ReportHeadText" );
-        public static readonly string LNG_EquipmentInspectionReport = Language.Get( "LNG_EquipmentInspectionReport" );
-        public static readonly string LNG_InspectionOnThe = Language.Get( "LNG_InspectionOnThe" );
-        public static readonly string LNG_UnderThe = Language.Get( "LNG_UnderThe" );
-        public static readonly string LNG_TheDescription = Language.Get( "LNG_TheDescription" );
-
-        public static readonly string LNG_Date = Language.Get( "LNG_Date" );
-        public static readonly string LNG_BeginTime = Language.Get( "LNG_BeginTime" );
-        public static readonly string LNG_EndTime = Language.Get( "LNG_EndTime" );
-        public static readonly string LNG_StatisticsInfo = Language.Get( "LNG_StatisticsInfo" );
-        public static readonly string LNG_AlarmRecord = Language.Get( "LNG_AlarmRecord" );
-
-        public static readonly string LNG_Start = Language.Get( "LNG_Start" );
-        public static readonly string LNG_Stop1 = Language.Get( "LNG_Stop1" );
-        public static readonly string LNG_Duration = Language.Get( "LNG_Duration" );
-
-        public static readonly string LNG_SoftVersion = Language.Get( "LNG_SoftVersion" );
-        public static readonly string LNG_FirmwareVersion = Language.Get( "LNG_FirmwareVersion" );
-        public static readonly string LNG_BatteryPower = Language.Get( "LNG_BatteryPower" );
-
-        public static readonly string LNG_StartDelayTime = Language.Get( "LNG_StartDelayTime" );
-
-
-
-        public static readonly string LNG_DataRe = Language.Get( "LNG_DataRe" );
-
-
-        public static readonly string LNG_SaveDataDetailsFile = Language.Get( "LNG_SaveDataDetailsFile" );
-        public static readonly string LNG_PackagedFile = Language.Get( "LNG_PackagedFile" );
-
-
-        public static readonly string LNG_StatisticsTemp = Language.Get("LNG_StatisticsTemp");
-        public static readonly string LNG_StatisticsHum = Language.Get( "LNG_StatisticsHum" );
-        public static readonly string LNG_HumDP = Language.Get( "LNG_HumDP" );
-        public static readonly string LNG_pc = Language.Get( "LNG_pc" );
-
-
-
-        public static readonly string LNG_golablCmn_TimeZone = Language.Get( "LNG_golablCmn_TimeZone" );
- 
-
-
-
-
-        public static readonly string LNG_MedianTemp = Language.Get( "LNG_MedianTemp" );
-        public static readonly string LNG_MedianHum = Language.Get( "LNG_MedianHum" );
-
-
-        public static readonly string LNG_EventRecord = Language.Get( "LNG_EventRecord" );
-        public static readonly string LNG_ReportTitle1 = Language.Get( "LNG_ReportTitle1" );
-        public static readonly string LNG_Date1 = Language.Get( "LNG_Date1" );
-        public static readonly string LNG_StartRecording = Language.Get( "LNG_StartRecording" );
-        public static readonly string LNG_SpecialMark = Language.Get( "LNG_SpecialMark" );
-        public static readonly string LNG_AlarmTemperatureRecord = Language.Get( "LNG_AlarmTemperatureRecord" );
-
-
-        public static readonly string LNG_AlarmHumidityRecord = Language.Get( "LNG_AlarmHumidityRecord" );
-        public static readonly string LNG_HumHighAlarm = Language.Get( "LNG_HumHighAlarm" );
-        public static readonly string LNG_HumLowAlarm = Language.Get( "LNG_HumLowAlarm" );
-
-        public static readonly string LNG_TrendGraph = Language.Get( "LNG_TrendGraph" );
-
-
-        public static readonly string LNG_TempAlarmTip = Language.Get( "LNG_TempAlarmTip" );
-        public static readonly string LNG_HumAlarmTip = Language.Get( "LNG_HumAlarmTip" );
-        public static readonly string LNG_AlarmTemper = Language.Get( "LNG_AlarmTemper" );
-        public static readonly string LNG_AlarmHum = Language.Get( "LNG_AlarmHum" );
-
-        
-
-        public static readonly string LNG_FrmRe_Note4 = Language.Get( "LNG_FrmRe_Note4" );
-
-        public static readonly string LNG_Parameter = Language.Get( "LNG_Parameter" );
-
-        public static readonly string LNG_FrmPara_Note0 = Language.Get( "LNG_FrmPara_Note0" );
-     
-        public static readonly string LNG_Temp = Language.Get( "LNG_Temp" );
-        public static readonly string LNG_Humidity = Language.Get( "LNG_Humidity" );
-
-
-
-
-
-        public static readonly string LNG_Sensor = Language.Get( "LNG_Sensor" );
-
-
-        public static readonly string LNG_CountdownIf = Language.Get( "LNG_CountdownIf" );
-        public static readonly string LNG_CountdownTip = Language.Get( "LNG_CountdownTip" );
-        public static readonly string LNG_seconds = Language.Get( "LNG_seconds" );
-        
-
-
-
-        public static readonly string LNG_Delay1 = Language.Get( "LNG_Delay1" );
-        public static readonly string LNG_Delay2 = Language.Get( "LNG_Delay2" );
-        public static readonly string LNG_RecordTime = Language.Get( "LNG_RecordTime" );
-
-        public static readonly string LNG_Stripping = Language.Get( "LNG_Stripping" );
-        public static readonly string LNG_Stripped = Language.Get( "LNG_Stripped" );
-        public static readonly string LNG_Unstripped = Language.Get( "LNG_Unstripped" );
-
-        public static readonly string LNG_FrmRe_Note15 = Language.Get( "LNG_FrmRe_Note15" );
-        public static readonly string LNG_FrmRe_Note16 = Language.Get( "LNG_FrmRe_Note16" );
-
-        public static readonly string LNG_IFStarAlarm = Language.Get( "LNG_IFStarAlarm" );
-        public static readonly string LNG_IfHumAlarm = Language.Get("LNG_IfHumAlarm");
-        public static readonly string LNG_IfTemAlarm = Language.Get("LNG_IfTemAlarm");
-        public static readonly string LNG_rangeAlarm = Language.Get("LNG_rangeAlarm");
-        
-
-        public static readonly string LNG_Parameter_ShowPassword = Language.Get( "LNG_Parameter_ShowPassword" );
-        public static readonly string LNG_Parameter_ProhibitButtons = Language.Get( "LNG_Parameter_ProhibitButtons" );
-        public static readonly string LNG_FrmRe_Note29 = Language.Get( "LNG_FrmRe_Note29" );
-
-        public static readonly string LNG_Setting = Language.Get( "LNG_Setting" );
-        public static readonly string LNG_SystemSetting = Language.Get( "LNG_SystemSetting" );
-        public static readonly string LNG_CreateReport = Language.Get( "LNG_CreateReport" );
-        public static readonly string LNG_SetCyclelimit = Language.Get( "LNG_SetCyclelimit" );
-        public static readonly string LNG_ShowPassword = Language.Get( "LNG_ShowPassword" );
-        public static readonly string LNG_ProhibitButtons = Language.Get( "LNG_ProhibitButtons" );
-
-
-
-
-
-        public static readonly string LNG_FrmSettingAdmin_basic2 = Language.Get( "LNG_FrmSettingAdmin_basic2" );
-        public static readonly string LNG_FrmSettingAdmin_basic3 = Language.Get( "LNG_FrmSettingAdmin_basic3" );
-
-        public static readonly string LNG_AlarmHumidityHigh = Language.Get( "LNG_AlarmHumidityHigh" );
-        public static readonly string LNG_AlarmHumidityLow = Language.Get( "LNG_AlarmHumidityLow" );
-        public static readonly string LNG_SamplingInterval = Language.Get( "LNG_SamplingInterval" );
-
-
-
-
-
-
-
-
-
-        public static readonly string LNG_AskSatetyAndIKonw = Language.Get( "LNG_AskSatetyAndIKonw" );
-
-        public static readonly string LNG_Datamanagement = Language.Get( "LNG_Datamanagement" );
-        public static readonly string LNG_Curveset = Language.Get( "LNG_Curveset" );
-        public static readonly string LNG_Selectfiles = Language.Get( "LNG_Selectfiles" );
-        public static readonly string LNG_RealTime = Language.Get( "LNG_RealTime" );
-        public static readonly string LNG_Realdata = Language.Get( "LNG_Realdata" );
-
-        public static readonly string LNG_Temperatureoffset = Language.Get( "LNG_Temperatureoffset" );
-
-        public static readonly string LNG_HumidityTempOffset = Language.Get("LNG_HumidityTempOffset");
-
-
-
-        public static readonly string LNG_HumidityOffset = Language.Get( "LNG_HumidityOffset" );
-
-
-
-
-
-
-
-
-
-        public static readonly string LNG_Saveindex = Language.Get( "LNG_Saveindex" );
-        public static readonly string LNG_ChartTitle = Language.Get( "LNG_ChartTitle" );
-        public static readonly string LNG_XAxis = Language.Get( "LNG_XAxis" );
-        public static readonly string LNG_YAxis = Language.Get( "LNG_YAxis" );
-
-        public static readonly string LNG_Monitored = Language.Get( "LNG_Monitored" );
-        public static readonly string LNG_Begun = Language.Get( "LNG_Begun" );
-        public static readonly string LNG_Ended = Language.Get( "LNG_Ended" );
-        public static readonly string LNG_Duration1 = Language.Get( "LNG_Duration1" );
-
-        public static readonly string LNG_Unfinished = Language.Get( "LNG_Unfinished" );
-        public static readonly string LNG_Described = Language.Get( "LNG_Described" );
-        public static readonly string LNG_Date_month_year = Language.Get( "LNG_Date_month_year" );
-        public static readonly string LNG_Date_year_month = Language.Get( "LNG_Date_year_month" );
-
-
-        public static readonly string LNG_timesequence = Language.Get( "LNG_timesequence" );  //自动编号的时间表示方式
-        public static readonly string LNG_ComputerRecordUpload = Language.Get( "LNG_ComputerRecordUpload" );  //配置上传提示
-
-        public static readonly string LNG_queryDate = Language.Get( "LNG_queryDate" ); //查询日期界面的标题
-
-
-
-
-        public static readonly string LNG_FrmShowBelsaviaHelp_Note1 = Language.Get( "LNG_FrmShowBelsaviaHelp_Note1" );
-        public static readonly string LNG_FrmShowBelsaviaHelp_Last = Language.Get( "LNG_FrmShowBelsaviaHelp_Last" );
-        public static readonly string LNG_FrmShowBelsaviaHelp_Next = Language.Get( "LNG_FrmShowBelsaviaHelp_Next" );
-
-
-        public static readonly string LNG_FrmShowBelsaviaHelp_Note3 = Language.Get( "LNG_FrmShowBelsaviaHelp_Note3" );
-
-    
-        public static readonly string LNG_CurveChoice = Language.Get( "LNG_CurveChoice" );  //选择曲线
-        public static readonly string LNG_CruveColor = Language.Get( "LNG_CruveColor" );  //选择曲线颜色
-
-        public static readonly string LNG_SelectedRecordDetails = Language.Get( "LNG_SelectedRecordDetails" ); //下载的文件详细保存路径
-
-        public static readonly string LNG_BrowseEventDB = Language.Get( "LNG_BrowseEventDB" ); //查看事件的数据库提示
-        public static readonly string LNG_BrowseEventDB_Title = Language.Get( "LNG_BrowseEventDB_Title" ); //查看事件的数据库提示表头
-
- 
-
-        public static readonly string LNG_RegulationSetting = Language.Get( "LNG_RegulationSetting" );  //调整倒计时设置框的标题
-        public static readonly string LNG_ErrorMessage = Language.Get( "LNG_ErrorMessage" ); //出错时提示
-        public static readonly string LNG_ErrorMessage_DB = Language.Get( "LNG_ErrorMessage_DB" ); //出错时提示 
-
-        public static readonly string LNG_NoRealTimeTipImfo = Language.Get( "LNG_NoRealTimeTipImfo" );  //没有可查看实时数据提示
-
-
-        /// <summary>
-        /// These four are literal texts, not resource lookups. They read the same in every
-        /// language, and the units stay ℃ and %RH whatever TemUnit or HumUnit hold.
-        /// </summary>
-        public static readonly string LNG_Alarm1 = "Alarm1 (℃)";
-        public static readonly string LNG_Alarm1_Unit = "℃";
-        public static readonly string LNG_Alarm2 = "Alarm2 (%RH)";
-        public static readonly string LNG_Alarm2_Unit = "%RH";
-
-        public static readonly string LNG_Alarm_Unit = Language.Get( "LNG_Alarm_Unit" );
-
-  
-
-        public static readonly string LNG_Alm_InUp = Language.Get( "LNG_Alm_InUp" );
-
-        public static readonly string LNG_Alm_InDown = Language.Get( "LNG_Alm_InDown" );
-        public static readonly string LNG_Alm_InStayUp = Language.Get( "LNG_Alm_InStayUp" );
-        public static readonly string LNG_Alm_LmtUp = Language.Get( "LNG_Alm_LmtUp" );
-        public static readonly string LNG_Alm_LmtDown = Language.Get( "LNG_Alm_LmtDown" );
-        public static readonly string LNG_Alm_Minute = Language.Get( "LNG_Alm_Minute" );
-
-
-        public static readonly string LNG_ShowHelpFile = Language.Get( "LNG_ShowHelpFile" );   
-
-        public static readonly string LNG_BrowseEquipment = Language.Get( "LNG_BrowseEquipment" );  //查看数据库的标识
-
-
-        public static readonly string LNG_select = Language.Get( "LNG_select" ); //全选
-        public static readonly string LNG_Statistics = Language.Get( "LNG_Statistics" ); //查看统计信息
-
-        public static readonly string LNG_TipsWord = Language.Get( "LNG_TipsWord" );  //25秒后可运行
-
-
-        public static readonly string LNG_FrmPara_Note1 = Language.Get( "LNG_FrmPara_Note1" ); //实时记录提示框
-
-        public static readonly string LNG_FrmPara_Note2 = Language.Get( "LNG_FrmPara_Note2" ); //没有实时记录提示框
- 
-        public static readonly string LNG_FrmPara_Back = Language.Get( "LNG_FrmPara_Back" ); //返回
-
-        public static readonly string LNG_FrmPara_ChekDT = Language.Get( "LNG_FrmPara_ChekDT" );  //查看数据
-
-        public static readonly string LNG_NoRecordChangeText = Language.Get( "LNG_NoRecordChangeText" ); //下面没有记录是否更改
-
-
-        public static readonly string LNG_DTHandleError = Language.Get( "LNG_DTHandleError" ); //出错提示
-        public static readonly string LNG_FrmExport_export = Language.Get( "LNG_FrmExport_export" );  // 导出数据按钮
-        public static readonly string LNG_FrmExport_Return = Language.Get( "LNG_FrmExport_Return" ); //  返回按钮
-
-        public static readonly string LNG_PCTime = Language.Get( "LNG_PCTime" ); //  验证时间
-
-
-        public static readonly string LNG_Poorly = Language.Get( "LNG_Poorly" ); //  信号不佳
-
-
-        public static readonly string LNG_ShowData = Language.Get( "LNG_ShowData" );  //是否查看数据
-        public static readonly string LNG_ShowParameter = Language.Get( "LNG_ShowParameter" );  //是否设置参数
-
-
-        public static readonly string LNG_ResTempTitle = Language.Get( "LNG_ResTempTitle" );  //查看曲线
-
-        public static readonly string LNG_FrmCurveChart_Note1 = Language.Get( "LNG_FrmCurveChart_Note1" ); //提示信息
-
-
-
-
-        public static readonly string LNG_ReportHeadText1 = Language.Get( "LNG_ReportHeadText1" );  //1号文档的头部
-
-        public static readonly string LNG_SamplingMod = Language.Get( "LNG_SamplingMod" );  //采样模式
-        public static readonly string LNG_TempRegister = Language.Get( "LNG_TempRegister" );  //采样结果1
-        public static readonly string LNG_FHumRegister = Language.Get( "LNG_FHumRegister" );  //采样结果2
-        public static readonly string LNG_ShowThermometricUnits = Language.Get( "LNG_ShowThermometricUnits" );  // 显示温度单位
-        public static readonly string LNG_TMM = Language.Get( "LNG_TMM" ); //  天小时分钟
-        public static readonly string LNG_First = Language.Get( "LNG_First" );//  启动方式
-        public static readonly string LNG_SegmentTemp = Language.Get( "LNG_SegmentTemp" ); //  分段采集温度结果
-        public static readonly string LNG_DeviceStats = Language.Get( "LNG_DeviceStats" ); //  设备状态
-
-        public static readonly string LNG_StopRecordTips = Language.Get( "LNG_StopRecordTips" ); // 独立模式停止录制
-
-   
-
-        public static readonly string LNG_Export_Example = Language.Get( "LNG_Export_Example" );  //数据到出对话框文件名称实例
-
-        public static readonly string LNG_Symbol = Language.Get( "LNG_Symbol" );  // *
-
-
-
-
-        public static readonly string LNG_Alarm_Tips = Language.Get( "LNG_Alarm_Tips" ); //   超高
-
-
-
-        public static readonly string LNG_AmOrPm = Language.Get( "LNG_AmOrPm" );
-        public static readonly string LNG_FrmSettingAdmin_basicAlarmHum = Language.Get( "LNG_FrmSettingAdmin_basicAlarmHum" );
-
-        public static readonly string LNG_k3Mesege = Language.Get( "LNG_k3Mesege" );
-
-
-        public static readonly string LNG_startTimeText = Language.Get( "LNG_startTimeText" ); // 最大值与最小值出现的时间
-        public static readonly string LNG_statisticLegend = Language.Get( "LNG_statisticLegend" ); // 统计图例
-
-        public static readonly string LNG_DetailsFileSave = Language.Get( "LNG_DetailsFileSave" ); // 数据保存路径
-
-        public static readonly string LNG_NoloadData = Language.Get( "LNG_NoloadData" );
-
-        public static readonly string LNG_Abnormal = Language.Get( "LNG_Abnormal" );
-
-        #region 获取指定key的语言翻译
-        /// <summary>
-        /// 获取指定key的语言翻译
-        /// </summary>
-        /// <param name="key"></param>
-        public static string Get(string key )
+        public Language()
         {
-            // The choice rests on CurrentCulture, not CurrentUICulture, and only on the name's
-            // two-letter prefix. Every regional variant of a language, such as zh-CN and zh-TW,
-            // therefore shares one resource set.
-            if( CultureInfo.CurrentCulture.Name.StartsWith( "zh" ) )        //中文模式
+           
+            // The file must sit in the program's start folder under exactly this name. It is not
+            // searched for anywhere else.
+            string strFilePath = Application.StartupPath + "\\Language.lng";
+
+           
+            try
             {
-                // GetString returns null when the key is not found, so callers receive null rather
-                // than an exception.
-                return LngResource_CHN.ResourceManager.GetString( key );
+                // Encoding.Default is the machine's ANSI code page, not UTF-8. A language file
+                // must be saved in the code page of the PC it runs on, or non-ASCII texts come out
+                // garbled. The using block closes the file even when a later step throws.
+                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(strFilePath, System.Text.Encoding.Default))
+                {
+                    
+                    // Position is the only key. The label before "=" is never checked, so a
+                    // missing, extra or swapped line shifts every following text by one. A new
+                    // text must be added at the same position here and in every language file.
+                    // ReadLine drops the line break, so one text cannot span two lines.
+                    LNG_Language= streamReader.ReadLine();
+                    LNG_Model = streamReader.ReadLine();
+                    LNG_PID = streamReader.ReadLine();
+                    LNG_VID = streamReader.ReadLine();
+                    // Past the end of the file, ReadLine returns null instead of throwing. A short
+                    // file therefore gets through this whole read pass, and the failure only shows
+                    // up in the Substring pass below.
+                    LNG_LOG = streamReader.ReadLine();
+                    LNG_Connect = streamReader.ReadLine();
+                    LNG_ParameterSet = streamReader.ReadLine();
+                    LNG_UploadData = streamReader.ReadLine();
+                    LNG_HistoricalRecord = streamReader.ReadLine();
+                    LNG_ExportData = streamReader.ReadLine();
+                    LNG_SaveToDB = streamReader.ReadLine();
+                    LNG_SystemSettings = streamReader.ReadLine();
+                    LNG_Exit = streamReader.ReadLine();
+                    LNG_SoftWareDescription = streamReader.ReadLine();
+                    LNG_SavingParameter = streamReader.ReadLine();
+                    LNG_ExportingToExcel = streamReader.ReadLine();
+                    LNG_ExportingToWord = streamReader.ReadLine();
+                    LNG_ExportingToTxt = streamReader.ReadLine();
+                    LNG_HorizontalTensile = streamReader.ReadLine();
+                    LNG_HorizontalContraction = streamReader.ReadLine();
+                    LNG_Txt = streamReader.ReadLine();
+                   LNG_CorporationName = streamReader.ReadLine();
+                   LNG_QueuedForConnection = streamReader.ReadLine();
+                   LNG_StationNo = streamReader.ReadLine();
+                   LNG_RecordInterval = streamReader.ReadLine();
+                   LNG_UpperLimit = streamReader.ReadLine();
+                   LNG_LowerLimit = streamReader.ReadLine();
+                   LNG_LastOnlineTime = streamReader.ReadLine();
+                   LNG_WorkStatus = streamReader.ReadLine();
+                   LNG_StartTime = streamReader.ReadLine();
+                   LNG_StopByButton = streamReader.ReadLine();
+                   LNG_RecordedCount = streamReader.ReadLine();
+                   LNG_Save = streamReader.ReadLine();
+                   LNG_SaveParamterWarning = streamReader.ReadLine();
+                   LNG_ClockOfDataLogger = streamReader.ReadLine();
+                   LNG_Permit = streamReader.ReadLine();
+                   LNG_Prohibit = streamReader.ReadLine();
+                   LNG_RecordProperty = streamReader.ReadLine();
+                  LNG_HMS = streamReader.ReadLine();
+                  LNG_StopDisable = streamReader.ReadLine();
+                   LNG_RecordTimeLength = streamReader.ReadLine();
+                   LNG_UserInformation = streamReader.ReadLine();
+                   LNG_InputCharacters = streamReader.ReadLine();
+                   LNG_SetUserInformation = streamReader.ReadLine();
+                   LNG_DataManagement = streamReader.ReadLine();
+                 LNG_SelfSynchronizingClock = streamReader.ReadLine();
+                   LNG_BatteryLevel = streamReader.ReadLine();
+                   LNG_ActualStopTime = streamReader.ReadLine();
+                   LNG_ModelPassword = streamReader.ReadLine();
+                   LNG_TotalSpace = streamReader.ReadLine();
+                   LNG_AlarmSetting = streamReader.ReadLine();
+                   LNG_DataTable = streamReader.ReadLine();
+                   LNG_OrdinaryItem = streamReader.ReadLine();
+                   LNG_AlarmLowerLimit = streamReader.ReadLine();
+                   LNG_AlarmUpperLimit = streamReader.ReadLine();
+                   LNG_DataSum = streamReader.ReadLine();
+                   LNG_Average = streamReader.ReadLine();
+                   LNG_MaximumC = streamReader.ReadLine();
+                   LNG_MinimumC = streamReader.ReadLine();
+                   LNG_DataName = streamReader.ReadLine();
+                   LNG_SearchEndTime = streamReader.ReadLine();
+                   LNG_SearchStartTime = streamReader.ReadLine();
+                   LNG_DataDelete = streamReader.ReadLine();
+                   LNG_TemperatureLowerLimit = streamReader.ReadLine();
+                   LNG_TemperatureUpperLimit = streamReader.ReadLine();
+                 LNG_CurveGraph = streamReader.ReadLine();
+                   LNG_CurveTable = streamReader.ReadLine();
+                   LNG_Enlarge = streamReader.ReadLine();
+                   LNG_Contraction = streamReader.ReadLine();
+                   LNG_Restore = streamReader.ReadLine();
+                   LNG_Fiel = streamReader.ReadLine();
+                   LNG_Tool = streamReader.ReadLine();
+                   LNG_Setting = streamReader.ReadLine();
+                   LNG_View = streamReader.ReadLine();
+                   LNG_Help = streamReader.ReadLine();
+                   LNG_Print = streamReader.ReadLine();
+                   LNG_StopRecording = streamReader.ReadLine();
+                   LNG_HelpTopic = streamReader.ReadLine();
+                   LNG_About = streamReader.ReadLine();
+                   LNG_ParameterInformation = streamReader.ReadLine();
+                   LNG_Toolbar = streamReader.ReadLine();
+                   LNG_Statusbar = streamReader.ReadLine();
+                   LNG_Functionbar = streamReader.ReadLine();
+                   LNG_LoggerNameT = streamReader.ReadLine();
+                 LNG_Description = streamReader.ReadLine();
+                   LNG_CopyRight = streamReader.ReadLine();
+                   LNG_VersionNumber = streamReader.ReadLine();
+                   LNG_VersionDescription = streamReader.ReadLine();
+                   LNG_DeleteRecord = streamReader.ReadLine();
+                   LNG_BeginTime = streamReader.ReadLine();
+                   LNG_EndTime = streamReader.ReadLine();
+                   LNG_OK = streamReader.ReadLine();
+                   LNG_BeingConnecting = streamReader.ReadLine();
+                   LNG_FinishConnecting = streamReader.ReadLine();
+                 LNG_UploadingData = streamReader.ReadLine();
+                 LNG_FinishUpLoading = streamReader.ReadLine();
+                   LNG_SavingHistoricalDa = streamReader.ReadLine();
+                   LNG_ExitSaveWarm = streamReader.ReadLine();
+                   LNG_ConnectDLFirst = streamReader.ReadLine();
+                   LNG_UploadDataProgress = streamReader.ReadLine();
+                   LNG_NoConnected = streamReader.ReadLine();
+                   LNG_Prompts = streamReader.ReadLine();
+                   LNG_InputDatabaseName = streamReader.ReadLine();
+                   LNG_Rename = streamReader.ReadLine();
+                   LNG_SavingData = streamReader.ReadLine();
+                   LNG_FinishSave = streamReader.ReadLine();
+                   LNG_Number = streamReader.ReadLine();
+                   LNG_Time = streamReader.ReadLine();
+                   LNG_Temperature = streamReader.ReadLine();
+                   LNG_NoHistoricalData = streamReader.ReadLine();
+                   LNG_SetUserFailed = streamReader.ReadLine();
+                   LNG_UploadFaild = streamReader.ReadLine();
+                   LNG_SetClockFaild = streamReader.ReadLine();
+                   LNG_ConncetionFaild = streamReader.ReadLine();
+                 LNG_NoFind = streamReader.ReadLine();
+                   LNG_SetPropertyFaild = streamReader.ReadLine();
+                   LNG_AlredayExists = streamReader.ReadLine();
+                   LNG_CommunicationAbnormal = streamReader.ReadLine();
+                   LNG_Disconnect = streamReader.ReadLine();
+                   LNG_InconsistentTime = streamReader.ReadLine();
+                   LNG_FinishSetting = streamReader.ReadLine();
+                   LNG_ClockSuccess = streamReader.ReadLine();
+                   LNG_InformationSuccess = streamReader.ReadLine();
+                   LNG_NoData = streamReader.ReadLine();
+                   LNG_OperationFailed = streamReader.ReadLine();
+                   LNG_NoStart = streamReader.ReadLine();
+                   LNG_Start = streamReader.ReadLine();
+                   LNG_Stop = streamReader.ReadLine();
+                   LNG_WrongStation = streamReader.ReadLine();
+                   LNG_LimitError = streamReader.ReadLine();
+                   LNG_LimitMax = streamReader.ReadLine();
+                   LNG_LimitMin = streamReader.ReadLine();
+                   LNG_ClearDataLogger = streamReader.ReadLine();
+                   LNG_Type = streamReader.ReadLine();
+                   LNG_RecordDate = streamReader.ReadLine();
+                   LNG_SelectedValue = streamReader.ReadLine();
+                   LNG_Unit = streamReader.ReadLine();
+                   LNG_MaximumValue = streamReader.ReadLine();
+                   LNG_MinimumValue = streamReader.ReadLine();
+                   LNG_AverageValue = streamReader.ReadLine();
+                   LNG_StopSuccess = streamReader.ReadLine();
+                   LNG_DeleteSureDB = streamReader.ReadLine();
+                   LNG_Day = streamReader.ReadLine();
+                   LNG_Hour = streamReader.ReadLine();
+                   LNG_Minute = streamReader.ReadLine();
+                   LNG_Second = streamReader.ReadLine();
+                   LNG_TemperatureTable = streamReader.ReadLine();
+                   LNG_NotStarted = streamReader.ReadLine();
+                   LNG_Stopped = streamReader.ReadLine();
+                   LNG_NoExported = streamReader.ReadLine();
+                   LNG_DataType1 = streamReader.ReadLine();
+                   LNG_DataType2 = streamReader.ReadLine();
+                   LNG_StopFailed = streamReader.ReadLine();
+                   LNG_SensorFailure = streamReader.ReadLine();
+                   LNG_NotStopped = streamReader.ReadLine();
+                   LNG_UploadNoFinshed = streamReader.ReadLine();
+                   LNG_ExcelNoFinish = streamReader.ReadLine();
+                   LNG_WordNoFinsh = streamReader.ReadLine();
+                   LNG_ProcessingData = streamReader.ReadLine();
+                   LNG_PleaseWait = streamReader.ReadLine();
+                   LNG_CloseWindow = streamReader.ReadLine();
+                   LNG_DeleteSure = streamReader.ReadLine();
+                   LNG_SetParameterSuccessful = streamReader.ReadLine();
+                   LNG_SystemError = streamReader.ReadLine();
+                   LNG_SetParameterFailed = streamReader.ReadLine();
+                   LNG_PrintError = streamReader.ReadLine();
+                   LNG_SaveError = streamReader.ReadLine();
+                   LNG_ExportError = streamReader.ReadLine();
+                   LNG_Email = streamReader.ReadLine();
+                   LNG_SendE = streamReader.ReadLine();
+                   LNG_SetE = streamReader.ReadLine();
+                   LNG_SExcel = streamReader.ReadLine();
+                   LNG_SWord = streamReader.ReadLine();
+                   LNG_SPdf = streamReader.ReadLine();
+                   LNG_Export = streamReader.ReadLine();
+                   LNG_DelayTime = streamReader.ReadLine();
+                 LNG_Interval = streamReader.ReadLine();
+                   LNG_DateType = streamReader.ReadLine();
+                   LNG_3Time = streamReader.ReadLine();
+                   LNG_10Time = streamReader.ReadLine();
+                   LNG_VoiceSet = streamReader.ReadLine();
+                   LNG_TemUnit = streamReader.ReadLine();
+                 LNG_Regulate = streamReader.ReadLine();
+                   LNG_SystemSet = streamReader.ReadLine();
+                   LNG_NullData = streamReader.ReadLine();
+                   LNG_IDSetFailed = streamReader.ReadLine();
+                   LNG_IDSetSuccess = streamReader.ReadLine();
+                   LNG_EmailSuccess = streamReader.ReadLine();
+                   LNG_EmailSetError = streamReader.ReadLine();
+                   LNG_NoRecipient = streamReader.ReadLine();
+                   LNG_SearchError = streamReader.ReadLine();
+                   LNG_DateSetError = streamReader.ReadLine();
+                   LNG_Synchronous = streamReader.ReadLine();
+                   LNG_ParameterMiss = streamReader.ReadLine();
+                   LNG_PasswordError = streamReader.ReadLine();
+                   LNG_SetParSuccess = streamReader.ReadLine();
+                   LNG_SmtpNull = streamReader.ReadLine();
+                   LNG_SendAddressNull = streamReader.ReadLine();
+                   LNG_PasswordNull = streamReader.ReadLine();
+                   LNG_MaximumAddress = streamReader.ReadLine();
+                   LNG_EmailFailed = streamReader.ReadLine();
+                   LNG_OpenDateError = streamReader.ReadLine();
+                   LNG_TemChangeError = streamReader.ReadLine();
+                   LNG_EmailParameterSet = streamReader.ReadLine();
+                   LNG_AutoSet = streamReader.ReadLine();
+                 LNG_DateFormat = streamReader.ReadLine();
+                   LNG_TimeFormat = streamReader.ReadLine();
+                   LNG_Default = streamReader.ReadLine();
+                   LNG_Define = streamReader.ReadLine();
+                   LNG_SendEmail = streamReader.ReadLine();
+                   LNG_Password = streamReader.ReadLine();
+                   LNG_TravelInformation = streamReader.ReadLine();
+                   LNG_ReEnter = streamReader.ReadLine();
+                   LNG_Topic = streamReader.ReadLine();
+                   LNG_SendTime = streamReader.ReadLine();
+                   LNG_Attachment = streamReader.ReadLine();
+                   LNG_ReceiverAddress = streamReader.ReadLine();
+                   LNG_ADD = streamReader.ReadLine();
+                   LNG_Delete = streamReader.ReadLine();
+                   LNG_SaveE = streamReader.ReadLine();
+                   LNG_Test = streamReader.ReadLine();
+                   LNG_Report = streamReader.ReadLine();
+                   LNG_SetNumber = streamReader.ReadLine();
+                   LNG_Clock = streamReader.ReadLine();
+                   LNG_DelayStart = streamReader.ReadLine();
+                   LNG_SMTP = streamReader.ReadLine();
+                   LNG_Select = streamReader.ReadLine();
+                   LNG_EmailPrompt = streamReader.ReadLine();
+                   LNG_EAddressError = streamReader.ReadLine();
+                   LNG_FindDevice = streamReader.ReadLine();
+                   LNG_SendEmailSure = streamReader.ReadLine();
+                   LNG_AutoUpLoadError = streamReader.ReadLine();
+                   LNG_EmailSending = streamReader.ReadLine();
+                   LNG_EmailAddressee = streamReader.ReadLine();
+                   LNG_Humidity = streamReader.ReadLine();
+                   LNG_LoggerNameH = streamReader.ReadLine();
+                   LNG_Backup = streamReader.ReadLine();
+                   LNG_Return = streamReader.ReadLine();
+                   LNG_Search = streamReader.ReadLine();
+                   LNG_BackPrompt = streamReader.ReadLine();
+                   LNG_Success = streamReader.ReadLine();
+                   LNG_Fail = streamReader.ReadLine();
+                   LNG_ProductName = streamReader.ReadLine();
+                   LNG_Veision = streamReader.ReadLine();
+                   LNG_URL = streamReader.ReadLine();
+                   LNG_DataNameErr = streamReader.ReadLine();
+                   LNG_DateFormatErr = streamReader.ReadLine();
+                   LNG_IDLength = streamReader.ReadLine();
+                   LNG_UpLoadError = streamReader.ReadLine();
+                   LNG_Add = streamReader.ReadLine();
+                   LNG_Remove = streamReader.ReadLine();
+                   LNG_6Table = streamReader.ReadLine();
+                   LNG_DiffentTemUnit = streamReader.ReadLine();
+                   LNG_SetColor = streamReader.ReadLine();
+                   LNG_Curve = streamReader.ReadLine();
+                   LNG_AlarmTColor = streamReader.ReadLine();
+                   LNG_Alarm = streamReader.ReadLine();
+                   LNG_WrongColr = streamReader.ReadLine();
+                 LNG_AlarmLineColor = streamReader.ReadLine();
+                   LNG_SelectColor = streamReader.ReadLine();
+                   LNG_InPutBoxPrompt = streamReader.ReadLine();
+                   LNG_AlarmDelay = streamReader.ReadLine();
+                   LNG_Cycle = streamReader.ReadLine();
+                   LNG_AlarmMode = streamReader.ReadLine();
+                   LNG_TimeZone = streamReader.ReadLine();
+                   LNG_ElapsedTime = streamReader.ReadLine();
+                   LNG_StopModeSet = streamReader.ReadLine();
+                 LNG_Max = streamReader.ReadLine();
+                   LNG_Min = streamReader.ReadLine();
+                   LNG_MKT = streamReader.ReadLine();
+                   LNG_Over = streamReader.ReadLine();
+                   LNG_Special = streamReader.ReadLine();
+                   LNG_DeviceName = streamReader.ReadLine();
+                   LNG_DataPoint = streamReader.ReadLine();
+                   LNG_UpTime = streamReader.ReadLine();
+                   LNG_LowerTime = streamReader.ReadLine();
+                   LNG_UpDuration = streamReader.ReadLine();
+                   LNG_LowerDuration = streamReader.ReadLine();
+                   LNG_HighestTem = streamReader.ReadLine();
+                 LNG_LowTemp = streamReader.ReadLine();
+                   LNG_OnlyOne = streamReader.ReadLine();
+                   LNG_SuggestionTitel = streamReader.ReadLine();
+                   LNG_SuggestionArea = streamReader.ReadLine();
+                   LNG_SuggestionImprove = streamReader.ReadLine();
+                   LNG_SuggestionModel1 = streamReader.ReadLine();
+                   LNG_SuggestionModel2 = streamReader.ReadLine();
+                   LNG_SuggestionFunctions = streamReader.ReadLine();
+                   LNG_SuggestionEmail = streamReader.ReadLine();
+                   LNG_SelectDevice = streamReader.ReadLine();
+                   LNG_SaveSucess1 = streamReader.ReadLine();
+                   LNG_HeaderTextID = streamReader.ReadLine();
+                   LNG_HeaderTextTem = streamReader.ReadLine();
+                   LNG_DeviceInfo = streamReader.ReadLine();
+                   LNG_LogSummary = streamReader.ReadLine();
+                   LNG_AlarmEvents = streamReader.ReadLine();
+                   LNG_TotalTime = streamReader.ReadLine();
+                   LNG_FirstTiggered = streamReader.ReadLine();
+                 LNG_AlarmStatus = streamReader.ReadLine();
+                   LNG_ManualStop = streamReader.ReadLine();
+                   LNG_AutoStop = streamReader.ReadLine();
+                   LNG_Cumulative = streamReader.ReadLine();
+                   LNG_Single = streamReader.ReadLine();
+                   LNG_First = streamReader.ReadLine();
+                   LNG_Last = streamReader.ReadLine();
+                   LNG_EasyLog = streamReader.ReadLine();
+                   LNG_LastPrompt = streamReader.ReadLine();
+                   LNG_NextPrompt = streamReader.ReadLine();
+                   LNG_RecordAll = streamReader.ReadLine();
+                   LNG_perPage = streamReader.ReadLine();
+                   LNG_below = streamReader.ReadLine();
+                   LNG_AlarmInterval = streamReader.ReadLine();
+                   LNG_TravelID = streamReader.ReadLine();
+                   LNG_TravelDSC = streamReader.ReadLine();
+                   LNG_ProbeMode = streamReader.ReadLine();
+                   LNG_Up1 = streamReader.ReadLine();
+                   LNG_Up2 = streamReader.ReadLine();
+                   LNG_Up3 = streamReader.ReadLine();
+                   LNG_Below1 = streamReader.ReadLine();
+                   LNG_Below2 = streamReader.ReadLine();
+                   LNG_Below3 = streamReader.ReadLine();
+                   LNG_StartMode = streamReader.ReadLine();
+                 LNG_MultipleSS = streamReader.ReadLine();
+                   LNG_PauseAllow = streamReader.ReadLine();
+                   LNG_StopModeActual = streamReader.ReadLine();
+                   LNG_AlarmSet = streamReader.ReadLine();
+                   LNG_SZ = streamReader.ReadLine();
+                   LNG_DisplayTime = streamReader.ReadLine();
+                   LNG_TemporaryPdf = streamReader.ReadLine();
+                   LNG_SetPassword = streamReader.ReadLine();
+                   LNG_MarkedEvents = streamReader.ReadLine();
+                   LNG_DateTime = streamReader.ReadLine();
+                   LNG_Pause = streamReader.ReadLine();
+                   LNG_USB = streamReader.ReadLine();
+                   LNG_NC = streamReader.ReadLine();
+                   LNG_CommError = streamReader.ReadLine();
+                   LNG_WaitVC = streamReader.ReadLine();
+                   LNG_NotSetCFG = streamReader.ReadLine();
+                   LNG_FactoryTest = streamReader.ReadLine();
+                   LNG_NoParam = streamReader.ReadLine();
+                   LNG_CFGComplete = streamReader.ReadLine();
+                   LNG_WaitManualStart = streamReader.ReadLine();
+                   LNG_StartDelay = streamReader.ReadLine();
+                   LNG_StartTiming = streamReader.ReadLine();
+                   LNG_Recording = streamReader.ReadLine();
+                   LNG_UpLoad = streamReader.ReadLine();
+                   LNG_ReadParameter = streamReader.ReadLine();
+                 LNG_SetParameter = streamReader.ReadLine();
+                   LNG_AlarmMessage = streamReader.ReadLine();
+                   LNG_Modify = streamReader.ReadLine();
+                   LNG_NoAlarm = streamReader.ReadLine();
+                   LNG_SingleAlarm = streamReader.ReadLine();
+                   LNG_MultipleAlarm = streamReader.ReadLine();
+                 LNG_RightNow = streamReader.ReadLine();
+                   LNG_Manual = streamReader.ReadLine();
+                   LNG_Timing = streamReader.ReadLine();
+                   LNG_MaxCapacity = streamReader.ReadLine();
+                   LNG_MaxCapacityEnable = streamReader.ReadLine();
+                   LNG_MaxCapacityDisable = streamReader.ReadLine();
+                   LNG_Enable = streamReader.ReadLine();
+                   LNG_Disable = streamReader.ReadLine();
+                   LNG_NoPassword = streamReader.ReadLine();
+                   LNG_External = streamReader.ReadLine();
+                   LNG_Internal = streamReader.ReadLine();
+                   LNG_Temporary = streamReader.ReadLine();
+                   LNG_Forever = streamReader.ReadLine();
+                   LNG_Error = streamReader.ReadLine();
+                   LNG_Warring = streamReader.ReadLine();
+                 LNG_Empty = streamReader.ReadLine();
+                   LNG_Half = streamReader.ReadLine();
+                   LNG_Full = streamReader.ReadLine();
+                   LNG_AsciiNotValid = streamReader.ReadLine();
+                   LNG_NA = streamReader.ReadLine();
+                   LNG_UTC = streamReader.ReadLine();
+                   LNG_Unlimited = streamReader.ReadLine();
+                   LNG_TitleNote1 = streamReader.ReadLine();
+                   LNG_TitleNote2 = streamReader.ReadLine();
+                   LNG_CharacterNotValid = streamReader.ReadLine();
+                   LNG_TimeError = streamReader.ReadLine();
+                   LNG_Timelater = streamReader.ReadLine();
+                   LNG_Passwordlength = streamReader.ReadLine();
+                   LNG_SerialNumberWrong = streamReader.ReadLine();
+                 LNG_SerialFormat = streamReader.ReadLine();
+                   LNG_LackElectricity = streamReader.ReadLine();
+                   LNG_LowBattery = streamReader.ReadLine();
+                 LNG_CommunicationError = streamReader.ReadLine();
+                 LNG_decimalDivider = streamReader.ReadLine();
+                   LNG_PDFTitle1 = streamReader.ReadLine();
+                   LNG_PDFTitle2 = streamReader.ReadLine();
+                   LNG_Mark = streamReader.ReadLine();
+                   LNG_NoMark = streamReader.ReadLine();
+                   LNG_AlarmZone = streamReader.ReadLine();
+                   LNG_CFGMessage1 = streamReader.ReadLine();
+                   LNG_CFGMessage2 = streamReader.ReadLine();
+                   LNG_CFGMessage3 = streamReader.ReadLine();
+                   LNG_SetOneLimit = streamReader.ReadLine();
+                   LNG_RegulateNote1 = streamReader.ReadLine();
+                   LNG_RegulateNote2 = streamReader.ReadLine();
+                   LNG_RegulateNote3 = streamReader.ReadLine();
+                 LNG_RegulateNote4 = streamReader.ReadLine();
+                   LNG_RegulateNote5 = streamReader.ReadLine();
+                   LNG_ExportFormat = streamReader.ReadLine();
+                 LNG_InsertFormat = streamReader.ReadLine();
+                   LNG_Insert = streamReader.ReadLine();
+                   LNG_ExportOneDT = streamReader.ReadLine();
+                   LNG_DataCoverageNote1 = streamReader.ReadLine();
+                   LNG_DataCoverageNote2 = streamReader.ReadLine();
+                   LNG_TempUnit = streamReader.ReadLine();
+                   LNG_Unrecognized = streamReader.ReadLine();
+                   // Read right after LNG_Unrecognized. LNG_PID and LNG_VID, which sit next to it
+                   // in the declarations, are taken from the top of the file instead.
+                   LNG_Linke = streamReader.ReadLine();
+                   LNG_DataManTitle = streamReader.ReadLine();
+                   LNG_Configuration = streamReader.ReadLine();
+                   LNG_TemperatureInternal = streamReader.ReadLine();
+                   LNG_FileName = streamReader.ReadLine();
+                   LNG_FileCreate = streamReader.ReadLine();
+                   LNG_StopPrompt = streamReader.ReadLine();
+                   LNG_PdfLanguage = streamReader.ReadLine();
+                   LNG_PdfLanguageText = streamReader.ReadLine();
+                 Lng_From = streamReader.ReadLine();
+                   LNG_To = streamReader.ReadLine();
+                   LNG_SoftwareStop = streamReader.ReadLine();
+                   LNG_HOver = streamReader.ReadLine();
+                   LNG_LBelow = streamReader.ReadLine();
+                   LNG_HighestH = streamReader.ReadLine();
+                   LNG_LowH = streamReader.ReadLine();
+                   LNG_AverageH = streamReader.ReadLine();
+                   LNG_HumSetError = streamReader.ReadLine();
+                   LNG_FirstTiggeredH = streamReader.ReadLine();
+                   LNG_UpH = streamReader.ReadLine();
+                   LNG_BelowH = streamReader.ReadLine();
+                   LNG_Software = streamReader.ReadLine();
+                   LNG_BufferRing = streamReader.ReadLine();
+                   LNG_BufferRingError = streamReader.ReadLine();
+                   LNG_LOW = streamReader.ReadLine();
+                   LNG_LOWBA = streamReader.ReadLine();
+                   LNG_Adju = streamReader.ReadLine();
+                   LNG_AlreadyConfigured = streamReader.ReadLine();
+                   LNG_Msg6 = streamReader.ReadLine();
+                   LNG_PasswordPrompt = streamReader.ReadLine();
+                   LNG_Cancel = streamReader.ReadLine();
+                 LNG_AssignCy = streamReader.ReadLine();
+                   // This is the last line used. Any lines after it in the file are ignored.
+                   LNG_xuanStop = streamReader.ReadLine();
+                 // Keeps everything after the first "=". For example, "Exit=Quit" gives IndexOf 4,
+                 // so the result is Substring(5), which is "Quit". "A=b=c" gives "b=c", so texts
+                 // may contain "=". A line without "=" gives IndexOf -1 and then Substring(0), so
+                 // the whole line is kept, and an empty line stays "". Spaces are not trimmed, so
+                 // "Exit = Quit" gives " Quit". A null from a short file throws here, which jumps
+                 // to the catch block.
+                 LNG_Language = LNG_Language.Substring(LNG_Language.IndexOf("=") + 1);
+                   LNG_Model = LNG_Model.Substring(LNG_Model.IndexOf("=") + 1);
+                 LNG_PID = LNG_PID.Substring(LNG_PID.IndexOf("=") + 1);
+                LNG_VID = LNG_VID.Substring(LNG_VID.IndexOf("=") + 1);
+                    LNG_LOG = LNG_LOG.Substring(LNG_LOG.IndexOf("=") + 1);
+                    LNG_Connect = LNG_Connect.Substring(LNG_Connect.IndexOf("=") + 1);
+                    LNG_ParameterSet = LNG_ParameterSet.Substring(LNG_ParameterSet.IndexOf("=") + 1);
+                    LNG_UploadData = LNG_UploadData.Substring(LNG_UploadData.IndexOf("=") + 1);
+                    LNG_HistoricalRecord = LNG_HistoricalRecord.Substring(LNG_HistoricalRecord.IndexOf("=") + 1);
+                    LNG_ExportData = LNG_ExportData.Substring(LNG_ExportData.IndexOf("=") + 1);
+                    LNG_SaveToDB = LNG_SaveToDB.Substring(LNG_SaveToDB.IndexOf("=") + 1);
+                    LNG_SystemSettings = LNG_SystemSettings.Substring(LNG_SystemSettings.IndexOf("=") + 1);
+                    LNG_Exit = LNG_Exit.Substring(LNG_Exit.IndexOf("=") + 1);
+                    LNG_SoftWareDescription = LNG_SoftWareDescription.Substring(LNG_SoftWareDescription.IndexOf("=") + 1);
+                    LNG_SavingParameter = LNG_SavingParameter.Substring(LNG_SavingParameter.IndexOf("=") + 1);
+                    LNG_ExportingToExcel = LNG_ExportingToExcel.Substring(LNG_ExportingToExcel.IndexOf("=") + 1);
+                    LNG_ExportingToWord = LNG_ExportingToWord.Substring(LNG_ExportingToWord.IndexOf("=") + 1);
+                    LNG_ExportingToTxt = LNG_ExportingToTxt.Substring(LNG_ExportingToTxt.IndexOf("=") + 1);
+                    LNG_HorizontalTensile = LNG_HorizontalTensile.Substring(LNG_HorizontalTensile.IndexOf("=") + 1);
+                    LNG_HorizontalContraction = LNG_HorizontalContraction.Substring(LNG_HorizontalContraction.IndexOf("=") + 1);
+                    LNG_Txt = LNG_Txt.Substring(LNG_Txt.IndexOf("=") + 1);
+                    LNG_CorporationName = LNG_CorporationName.Substring(LNG_CorporationName.IndexOf("=") + 1);
+                    LNG_QueuedForConnection = LNG_QueuedForConnection.Substring(LNG_QueuedForConnection.IndexOf("=") + 1);
+                    LNG_StationNo = LNG_StationNo.Substring(LNG_StationNo.IndexOf("=") + 1);
+                    LNG_RecordInterval = LNG_RecordInterval.Substring(LNG_RecordInterval.IndexOf("=") + 1);
+                    LNG_UpperLimit = LNG_UpperLimit.Substring(LNG_UpperLimit.IndexOf("=") + 1);
+                    LNG_LowerLimit = LNG_LowerLimit.Substring(LNG_LowerLimit.IndexOf("=") + 1);
+                    LNG_LastOnlineTime = LNG_LastOnlineTime.Substring(LNG_LastOnlineTime.IndexOf("=") + 1);
+                    LNG_WorkStatus = LNG_WorkStatus.Substring(LNG_WorkStatus.IndexOf("=") + 1);
+                    LNG_StartTime = LNG_StartTime.Substring(LNG_StartTime.IndexOf("=") + 1);
+                    LNG_StopByButton = LNG_StopByButton.Substring(LNG_StopByButton.IndexOf("=") + 1);
+                    LNG_RecordedCount = LNG_RecordedCount.Substring(LNG_RecordedCount.IndexOf("=") + 1);
+                    LNG_Save = LNG_Save.Substring(LNG_Save.IndexOf("=") + 1);
+                    LNG_SaveParamterWarning = LNG_SaveParamterWarning.Substring(LNG_SaveParamterWarning.IndexOf("=") + 1);
+                    LNG_ClockOfDataLogger = LNG_ClockOfDataLogger.Substring(LNG_ClockOfDataLogger.IndexOf("=") + 1);
+                    LNG_Permit = LNG_Permit.Substring(LNG_Permit.IndexOf("=") + 1);
+                    LNG_Prohibit = LNG_Prohibit.Substring(LNG_Prohibit.IndexOf("=") + 1);
+                    LNG_RecordProperty = LNG_RecordProperty.Substring(LNG_RecordProperty.IndexOf("=") + 1);
+                    LNG_HMS = LNG_HMS.Substring(LNG_HMS.IndexOf("=") + 1);
+                    LNG_StopDisable = LNG_StopDisable.Substring(LNG_StopDisable.IndexOf("=") + 1);
+                    LNG_RecordTimeLength = LNG_RecordTimeLength.Substring(LNG_RecordTimeLength.IndexOf("=") + 1);
+                    LNG_UserInformation = LNG_UserInformation.Substring(LNG_UserInformation.IndexOf("=") + 1);
+                    LNG_InputCharacters = LNG_InputCharacters.Substring(LNG_InputCharacters.IndexOf("=") + 1);
+                    LNG_SetUserInformation = LNG_SetUserInformation.Substring(LNG_SetUserInformation.IndexOf("=") + 1);
+                    LNG_DataManagement = LNG_DataManagement.Substring(LNG_DataManagement.IndexOf("=") + 1);
+                    LNG_SelfSynchronizingClock = LNG_SelfSynchronizingClock.Substring(LNG_SelfSynchronizingClock.IndexOf("=") + 1);
+                    LNG_BatteryLevel = LNG_BatteryLevel.Substring(LNG_BatteryLevel.IndexOf("=") + 1);
+                    LNG_ActualStopTime = LNG_ActualStopTime.Substring(LNG_ActualStopTime.IndexOf("=") + 1);
+                    LNG_ModelPassword = LNG_ModelPassword.Substring(LNG_ModelPassword.IndexOf("=") + 1);
+                    LNG_TotalSpace = LNG_TotalSpace.Substring(LNG_TotalSpace.IndexOf("=") + 1);
+                    LNG_AlarmSetting = LNG_AlarmSetting.Substring(LNG_AlarmSetting.IndexOf("=") + 1);
+                    LNG_DataTable = LNG_DataTable.Substring(LNG_DataTable.IndexOf("=") + 1);
+                    LNG_OrdinaryItem = LNG_OrdinaryItem.Substring(LNG_OrdinaryItem.IndexOf("=") + 1);
+                    LNG_AlarmLowerLimit = LNG_AlarmLowerLimit.Substring(LNG_AlarmLowerLimit.IndexOf("=") + 1);
+                    LNG_AlarmUpperLimit = LNG_AlarmUpperLimit.Substring(LNG_AlarmUpperLimit.IndexOf("=") + 1);
+                    LNG_DataSum = LNG_DataSum.Substring(LNG_DataSum.IndexOf("=") + 1);
+                    LNG_Average = LNG_Average.Substring(LNG_Average.IndexOf("=") + 1);
+                    LNG_MaximumC = LNG_MaximumC.Substring(LNG_MaximumC.IndexOf("=") + 1);
+                    LNG_MinimumC = LNG_MinimumC.Substring(LNG_MinimumC.IndexOf("=") + 1);
+                    LNG_DataName = LNG_DataName.Substring(LNG_DataName.IndexOf("=") + 1);
+                    LNG_SearchEndTime = LNG_SearchEndTime.Substring(LNG_SearchEndTime.IndexOf("=") + 1);
+                    LNG_SearchStartTime = LNG_SearchStartTime.Substring(LNG_SearchStartTime.IndexOf("=") + 1);
+                    LNG_DataDelete = LNG_DataDelete.Substring(LNG_DataDelete.IndexOf("=") + 1);
+                    LNG_TemperatureLowerLimit = LNG_TemperatureLowerLimit.Substring(LNG_TemperatureLowerLimit.IndexOf("=") + 1);
+                    LNG_TemperatureUpperLimit = LNG_TemperatureUpperLimit.Substring(LNG_TemperatureUpperLimit.IndexOf("=") + 1);
+                    LNG_CurveGraph = LNG_CurveGraph.Substring(LNG_CurveGraph.IndexOf("=") + 1);
+                    LNG_CurveTable = LNG_CurveTable.Substring(LNG_CurveTable.IndexOf("=") + 1);
+                    LNG_Enlarge = LNG_Enlarge.Substring(LNG_Enlarge.IndexOf("=") + 1);
+                    LNG_Contraction = LNG_Contraction.Substring(LNG_Contraction.IndexOf("=") + 1);
+                    LNG_Restore = LNG_Restore.Substring(LNG_Restore.IndexOf("=") + 1);
+                    LNG_Fiel = LNG_Fiel.Substring(LNG_Fiel.IndexOf("=") + 1);
+                    LNG_Tool = LNG_Tool.Substring(LNG_Tool.IndexOf("=") + 1);
+                    LNG_Setting = LNG_Setting.Substring(LNG_Setting.IndexOf("=") + 1);
+                    LNG_View = LNG_View.Substring(LNG_View.IndexOf("=") + 1);
+                    LNG_Help = LNG_Help.Substring(LNG_Help.IndexOf("=") + 1);
+                    LNG_Print = LNG_Print.Substring(LNG_Print.IndexOf("=") + 1);
+                    LNG_StopRecording = LNG_StopRecording.Substring(LNG_StopRecording.IndexOf("=") + 1);
+                    LNG_HelpTopic = LNG_HelpTopic.Substring(LNG_HelpTopic.IndexOf("=") + 1);
+                    LNG_About = LNG_About.Substring(LNG_About.IndexOf("=") + 1);
+                    LNG_ParameterInformation = LNG_ParameterInformation.Substring(LNG_ParameterInformation.IndexOf("=") + 1);
+                    LNG_Toolbar = LNG_Toolbar.Substring(LNG_Toolbar.IndexOf("=") + 1);
+                    LNG_Statusbar = LNG_Statusbar.Substring(LNG_Statusbar.IndexOf("=") + 1);
+                    LNG_Functionbar = LNG_Functionbar.Substring(LNG_Functionbar.IndexOf("=") + 1);
+                    LNG_LoggerNameT = LNG_LoggerNameT.Substring(LNG_LoggerNameT.IndexOf("=") + 1);
+                    LNG_Description = LNG_Description.Substring(LNG_Description.IndexOf("=") + 1);
+                    LNG_CopyRight = LNG_CopyRight.Substring(LNG_CopyRight.IndexOf("=") + 1);
+                    LNG_VersionNumber = LNG_VersionNumber.Substring(LNG_VersionNumber.IndexOf("=") + 1);
+                    LNG_VersionDescription = LNG_VersionDescription.Substring(LNG_VersionDescription.IndexOf("=") + 1);
+                    LNG_DeleteRecord = LNG_DeleteRecord.Substring(LNG_DeleteRecord.IndexOf("=") + 1);
+                    LNG_BeginTime = LNG_BeginTime.Substring(LNG_BeginTime.IndexOf("=") + 1);
+                    LNG_EndTime = LNG_EndTime.Substring(LNG_EndTime.IndexOf("=") + 1);
+                    LNG_OK = LNG_OK.Substring(LNG_OK.IndexOf("=") + 1);
+                    LNG_BeingConnecting = LNG_BeingConnecting.Substring(LNG_BeingConnecting.IndexOf("=") + 1);
+                    LNG_FinishConnecting = LNG_FinishConnecting.Substring(LNG_FinishConnecting.IndexOf("=") + 1);
+                    LNG_UploadingData = LNG_UploadingData.Substring(LNG_UploadingData.IndexOf("=") + 1);
+                    LNG_FinishUpLoading = LNG_FinishUpLoading.Substring(LNG_FinishUpLoading.IndexOf("=") + 1);
+                    LNG_SavingHistoricalDa = LNG_SavingHistoricalDa.Substring(LNG_SavingHistoricalDa.IndexOf("=") + 1);
+                    LNG_ExitSaveWarm = LNG_ExitSaveWarm.Substring(LNG_ExitSaveWarm.IndexOf("=") + 1);
+                    LNG_ConnectDLFirst = LNG_ConnectDLFirst.Substring(LNG_ConnectDLFirst.IndexOf("=") + 1);
+                    LNG_UploadDataProgress = LNG_UploadDataProgress.Substring(LNG_UploadDataProgress.IndexOf("=") + 1);
+                    LNG_NoConnected = LNG_NoConnected.Substring(LNG_NoConnected.IndexOf("=") + 1);
+                    LNG_Prompts = LNG_Prompts.Substring(LNG_Prompts.IndexOf("=") + 1);
+                    LNG_InputDatabaseName = LNG_InputDatabaseName.Substring(LNG_InputDatabaseName.IndexOf("=") + 1);
+                    LNG_Rename = LNG_Rename.Substring(LNG_Rename.IndexOf("=") + 1);
+                    LNG_SavingData = LNG_SavingData.Substring(LNG_SavingData.IndexOf("=") + 1);
+                    LNG_FinishSave = LNG_FinishSave.Substring(LNG_FinishSave.IndexOf("=") + 1);
+                    LNG_Number = LNG_Number.Substring(LNG_Number.IndexOf("=") + 1);
+                    LNG_Time = LNG_Time.Substring(LNG_Time.IndexOf("=") + 1);
+                    LNG_Temperature = LNG_Temperature.Substring(LNG_Temperature.IndexOf("=") + 1);
+                    LNG_NoHistoricalData = LNG_NoHistoricalData.Substring(LNG_NoHistoricalData.IndexOf("=") + 1);
+                    LNG_SetUserFailed = LNG_SetUserFailed.Substring(LNG_SetUserFailed.IndexOf("=") + 1);
+                    LNG_UploadFaild = LNG_UploadFaild.Substring(LNG_UploadFaild.IndexOf("=") + 1);
+                    LNG_SetClockFaild = LNG_SetClockFaild.Substring(LNG_SetClockFaild.IndexOf("=") + 1);
+                    LNG_ConncetionFaild = LNG_ConncetionFaild.Substring(LNG_ConncetionFaild.IndexOf("=") + 1);
+                    LNG_NoFind = LNG_NoFind.Substring(LNG_NoFind.IndexOf("=") + 1);
+                    LNG_SetPropertyFaild = LNG_SetPropertyFaild.Substring(LNG_SetPropertyFaild.IndexOf("=") + 1);
+                    LNG_AlredayExists = LNG_AlredayExists.Substring(LNG_AlredayExists.IndexOf("=") + 1);
+                    LNG_CommunicationAbnormal = LNG_CommunicationAbnormal.Substring(LNG_CommunicationAbnormal.IndexOf("=") + 1);
+                    LNG_Disconnect = LNG_Disconnect.Substring(LNG_Disconnect.IndexOf("=") + 1);
+                    LNG_InconsistentTime = LNG_InconsistentTime.Substring(LNG_InconsistentTime.IndexOf("=") + 1);
+                    LNG_FinishSetting = LNG_FinishSetting.Substring(LNG_FinishSetting.IndexOf("=") + 1);
+                    LNG_ClockSuccess = LNG_ClockSuccess.Substring(LNG_ClockSuccess.IndexOf("=") + 1);
+                    LNG_InformationSuccess = LNG_InformationSuccess.Substring(LNG_InformationSuccess.IndexOf("=") + 1);
+                    LNG_NoData = LNG_NoData.Substring(LNG_NoData.IndexOf("=") + 1);
+                    LNG_OperationFailed = LNG_OperationFailed.Substring(LNG_OperationFailed.IndexOf("=") + 1);
+                    LNG_NoStart = LNG_NoStart.Substring(LNG_NoStart.IndexOf("=") + 1);
+                    LNG_Start = LNG_Start.Substring(LNG_Start.IndexOf("=") + 1);
+                    LNG_Stop = LNG_Stop.Substring(LNG_Stop.IndexOf("=") + 1);
+                    LNG_WrongStation = LNG_WrongStation.Substring(LNG_WrongStation.IndexOf("=") + 1);
+                    LNG_LimitError = LNG_LimitError.Substring(LNG_LimitError.IndexOf("=") + 1);
+                    LNG_LimitMax = LNG_LimitMax.Substring(LNG_LimitMax.IndexOf("=") + 1);
+                    LNG_LimitMin = LNG_LimitMin.Substring(LNG_LimitMin.IndexOf("=") + 1);
+                    LNG_ClearDataLogger = LNG_ClearDataLogger.Substring(LNG_ClearDataLogger.IndexOf("=") + 1);
+                    LNG_Type = LNG_Type.Substring(LNG_Type.IndexOf("=") + 1);
+                    LNG_RecordDate = LNG_RecordDate.Substring(LNG_RecordDate.IndexOf("=") + 1);
+                    LNG_SelectedValue = LNG_SelectedValue.Substring(LNG_SelectedValue.IndexOf("=") + 1);
+                    LNG_Unit = LNG_Unit.Substring(LNG_Unit.IndexOf("=") + 1);
+                    LNG_MaximumValue = LNG_MaximumValue.Substring(LNG_MaximumValue.IndexOf("=") + 1);
+                    LNG_MinimumValue = LNG_MinimumValue.Substring(LNG_MinimumValue.IndexOf("=") + 1);
+                    LNG_AverageValue = LNG_AverageValue.Substring(LNG_AverageValue.IndexOf("=") + 1);
+                    LNG_StopSuccess = LNG_StopSuccess.Substring(LNG_StopSuccess.IndexOf("=") + 1);
+                    LNG_DeleteSureDB = LNG_DeleteSureDB.Substring(LNG_DeleteSureDB.IndexOf("=") + 1);
+                    LNG_Day = LNG_Day.Substring(LNG_Day.IndexOf("=") + 1);
+                    LNG_Hour = LNG_Hour.Substring(LNG_Hour.IndexOf("=") + 1);
+                    LNG_Minute = LNG_Minute.Substring(LNG_Minute.IndexOf("=") + 1);
+                    LNG_Second = LNG_Second.Substring(LNG_Second.IndexOf("=") + 1);
+                    LNG_TemperatureTable = LNG_TemperatureTable.Substring(LNG_TemperatureTable.IndexOf("=") + 1);
+                    LNG_NotStarted = LNG_NotStarted.Substring(LNG_NotStarted.IndexOf("=") + 1);
+                    LNG_Stopped = LNG_Stopped.Substring(LNG_Stopped.IndexOf("=") + 1);
+                    LNG_NoExported = LNG_NoExported.Substring(LNG_NoExported.IndexOf("=") + 1);
+                    LNG_DataType1 = LNG_DataType1.Substring(LNG_DataType1.IndexOf("=") + 1);
+                    LNG_DataType2 = LNG_DataType2.Substring(LNG_DataType2.IndexOf("=") + 1);
+                    LNG_StopFailed = LNG_StopFailed.Substring(LNG_StopFailed.IndexOf("=") + 1);
+                    LNG_SensorFailure = LNG_SensorFailure.Substring(LNG_SensorFailure.IndexOf("=") + 1);
+                    LNG_NotStopped = LNG_NotStopped.Substring(LNG_NotStopped.IndexOf("=") + 1);
+                    LNG_UploadNoFinshed = LNG_UploadNoFinshed.Substring(LNG_UploadNoFinshed.IndexOf("=") + 1);
+                    LNG_ExcelNoFinish = LNG_ExcelNoFinish.Substring(LNG_ExcelNoFinish.IndexOf("=") + 1);
+                    LNG_WordNoFinsh = LNG_WordNoFinsh.Substring(LNG_WordNoFinsh.IndexOf("=") + 1);
+                    LNG_ProcessingData = LNG_ProcessingData.Substring(LNG_ProcessingData.IndexOf("=") + 1);
+                    LNG_PleaseWait = LNG_PleaseWait.Substring(LNG_PleaseWait.IndexOf("=") + 1);
+                    LNG_CloseWindow = LNG_CloseWindow.Substring(LNG_CloseWindow.IndexOf("=") + 1);
+                    LNG_DeleteSure = LNG_DeleteSure.Substring(LNG_DeleteSure.IndexOf("=") + 1);
+                    LNG_SetParameterSuccessful = LNG_SetParameterSuccessful.Substring(LNG_SetParameterSuccessful.IndexOf("=") + 1);
+                    LNG_SystemError = LNG_SystemError.Substring(LNG_SystemError.IndexOf("=") + 1);
+                    LNG_SetParameterFailed = LNG_SetParameterFailed.Substring(LNG_SetParameterFailed.IndexOf("=") + 1);
+                    LNG_PrintError = LNG_PrintError.Substring(LNG_PrintError.IndexOf("=") + 1);
+                    LNG_SaveError = LNG_SaveError.Substring(LNG_SaveError.IndexOf("=") + 1);
+                    LNG_ExportError = LNG_ExportError.Substring(LNG_ExportError.IndexOf("=") + 1);
+                    LNG_Email = LNG_Email.Substring(LNG_Email.IndexOf("=") + 1);
+                    LNG_SendE = LNG_SendE.Substring(LNG_SendE.IndexOf("=") + 1);
+                    LNG_SetE = LNG_SetE.Substring(LNG_SetE.IndexOf("=") + 1);
+                    LNG_SExcel = LNG_SExcel.Substring(LNG_SExcel.IndexOf("=") + 1);
+                    LNG_SWord = LNG_SWord.Substring(LNG_SWord.IndexOf("=") + 1);
+                    LNG_SPdf = LNG_SPdf.Substring(LNG_SPdf.IndexOf("=") + 1);
+                    LNG_Export = LNG_Export.Substring(LNG_Export.IndexOf("=") + 1);
+                    LNG_DelayTime = LNG_DelayTime.Substring(LNG_DelayTime.IndexOf("=") + 1);
+                    LNG_Interval = LNG_Interval.Substring(LNG_Interval.IndexOf("=") + 1);
+                    LNG_DateType = LNG_DateType.Substring(LNG_DateType.IndexOf("=") + 1);
+                    LNG_3Time = LNG_3Time.Substring(LNG_3Time.IndexOf("=") + 1);
+                    LNG_10Time = LNG_10Time.Substring(LNG_10Time.IndexOf("=") + 1);
+                    LNG_VoiceSet = LNG_VoiceSet.Substring(LNG_VoiceSet.IndexOf("=") + 1);
+                    LNG_TemUnit = LNG_TemUnit.Substring(LNG_TemUnit.IndexOf("=") + 1);
+                    LNG_Regulate = LNG_Regulate.Substring(LNG_Regulate.IndexOf("=") + 1);
+                    LNG_SystemSet = LNG_SystemSet.Substring(LNG_SystemSet.IndexOf("=") + 1);
+                    LNG_NullData = LNG_NullData.Substring(LNG_NullData.IndexOf("=") + 1);
+                    LNG_IDSetFailed = LNG_IDSetFailed.Substring(LNG_IDSetFailed.IndexOf("=") + 1);
+                    LNG_IDSetSuccess = LNG_IDSetSuccess.Substring(LNG_IDSetSuccess.IndexOf("=") + 1);
+                    LNG_EmailSuccess = LNG_EmailSuccess.Substring(LNG_EmailSuccess.IndexOf("=") + 1);
+                    LNG_EmailSetError = LNG_EmailSetError.Substring(LNG_EmailSetError.IndexOf("=") + 1);
+                    LNG_NoRecipient = LNG_NoRecipient.Substring(LNG_NoRecipient.IndexOf("=") + 1);
+                    LNG_SearchError = LNG_SearchError.Substring(LNG_SearchError.IndexOf("=") + 1);
+                    LNG_DateSetError = LNG_DateSetError.Substring(LNG_DateSetError.IndexOf("=") + 1);
+                    LNG_Synchronous = LNG_Synchronous.Substring(LNG_Synchronous.IndexOf("=") + 1);
+                    LNG_ParameterMiss = LNG_ParameterMiss.Substring(LNG_ParameterMiss.IndexOf("=") + 1);
+                    LNG_PasswordError = LNG_PasswordError.Substring(LNG_PasswordError.IndexOf("=") + 1);
+                    LNG_SetParSuccess = LNG_SetParSuccess.Substring(LNG_SetParSuccess.IndexOf("=") + 1);
+                    LNG_SmtpNull = LNG_SmtpNull.Substring(LNG_SmtpNull.IndexOf("=") + 1);
+                    LNG_SendAddressNull = LNG_SendAddressNull.Substring(LNG_SendAddressNull.IndexOf("=") + 1);
+                    LNG_PasswordNull = LNG_PasswordNull.Substring(LNG_PasswordNull.IndexOf("=") + 1);
+                    LNG_MaximumAddress = LNG_MaximumAddress.Substring(LNG_MaximumAddress.IndexOf("=") + 1);
+                    LNG_EmailFailed = LNG_EmailFailed.Substring(LNG_EmailFailed.IndexOf("=") + 1);
+                    LNG_OpenDateError = LNG_OpenDateError.Substring(LNG_OpenDateError.IndexOf("=") + 1);
+                    LNG_TemChangeError = LNG_TemChangeError.Substring(LNG_TemChangeError.IndexOf("=") + 1);
+                    LNG_EmailParameterSet = LNG_EmailParameterSet.Substring(LNG_EmailParameterSet.IndexOf("=") + 1);
+                    LNG_AutoSet = LNG_AutoSet.Substring(LNG_AutoSet.IndexOf("=") + 1);
+                    LNG_DateFormat = LNG_DateFormat.Substring(LNG_DateFormat.IndexOf("=") + 1);
+                    LNG_TimeFormat = LNG_TimeFormat.Substring(LNG_TimeFormat.IndexOf("=") + 1);
+                    LNG_Default = LNG_Default.Substring(LNG_Default.IndexOf("=") + 1);
+                    LNG_Define = LNG_Define.Substring(LNG_Define.IndexOf("=") + 1);
+                    LNG_SendEmail = LNG_SendEmail.Substring(LNG_SendEmail.IndexOf("=") + 1);
+                    LNG_Password = LNG_Password.Substring(LNG_Password.IndexOf("=") + 1);
+                    LNG_TravelInformation = LNG_TravelInformation.Substring(LNG_TravelInformation.IndexOf("=") + 1);
+                    LNG_ReEnter = LNG_ReEnter.Substring(LNG_ReEnter.IndexOf("=") + 1);
+                    LNG_Topic = LNG_Topic.Substring(LNG_Topic.IndexOf("=") + 1);
+                    LNG_SendTime = LNG_SendTime.Substring(LNG_SendTime.IndexOf("=") + 1);
+                    LNG_Attachment = LNG_Attachment.Substring(LNG_Attachment.IndexOf("=") + 1);
+                    LNG_ReceiverAddress = LNG_ReceiverAddress.Substring(LNG_ReceiverAddress.IndexOf("=") + 1);
+                    LNG_ADD = LNG_ADD.Substring(LNG_ADD.IndexOf("=") + 1);
+                    LNG_Delete = LNG_Delete.Substring(LNG_Delete.IndexOf("=") + 1);
+                    LNG_SaveE = LNG_SaveE.Substring(LNG_SaveE.IndexOf("=") + 1);
+                    LNG_Test = LNG_Test.Substring(LNG_Test.IndexOf("=") + 1);
+                    LNG_Report = LNG_Report.Substring(LNG_Report.IndexOf("=") + 1);
+                    LNG_SetNumber = LNG_SetNumber.Substring(LNG_SetNumber.IndexOf("=") + 1);
+                    LNG_Clock = LNG_Clock.Substring(LNG_Clock.IndexOf("=") + 1);
+                    LNG_DelayStart = LNG_DelayStart.Substring(LNG_DelayStart.IndexOf("=") + 1);
+                    LNG_SMTP = LNG_SMTP.Substring(LNG_SMTP.IndexOf("=") + 1);
+                    LNG_Select = LNG_Select.Substring(LNG_Select.IndexOf("=") + 1);
+                    LNG_EmailPrompt = LNG_EmailPrompt.Substring(LNG_EmailPrompt.IndexOf("=") + 1);
+                    LNG_EAddressError = LNG_EAddressError.Substring(LNG_EAddressError.IndexOf("=") + 1);
+                    LNG_FindDevice = LNG_FindDevice.Substring(LNG_FindDevice.IndexOf("=") + 1);
+                    LNG_SendEmailSure = LNG_SendEmailSure.Substring(LNG_SendEmailSure.IndexOf("=") + 1);
+                    LNG_AutoUpLoadError = LNG_AutoUpLoadError.Substring(LNG_AutoUpLoadError.IndexOf("=") + 1);
+                    LNG_EmailSending = LNG_EmailSending.Substring(LNG_EmailSending.IndexOf("=") + 1);
+                    LNG_EmailAddressee = LNG_EmailAddressee.Substring(LNG_EmailAddressee.IndexOf("=") + 1);
+                    LNG_Humidity = LNG_Humidity.Substring(LNG_Humidity.IndexOf("=") + 1);
+                    LNG_LoggerNameH = LNG_LoggerNameH.Substring(LNG_LoggerNameH.IndexOf("=") + 1);
+                    LNG_Backup = LNG_Backup.Substring(LNG_Backup.IndexOf("=") + 1);
+                    LNG_Return = LNG_Return.Substring(LNG_Return.IndexOf("=") + 1);
+                    LNG_Search = LNG_Search.Substring(LNG_Search.IndexOf("=") + 1);
+                    LNG_BackPrompt = LNG_BackPrompt.Substring(LNG_BackPrompt.IndexOf("=") + 1);
+                    LNG_Success = LNG_Success.Substring(LNG_Success.IndexOf("=") + 1);
+                    LNG_Fail = LNG_Fail.Substring(LNG_Fail.IndexOf("=") + 1);
+                    LNG_ProductName = LNG_ProductName.Substring(LNG_ProductName.IndexOf("=") + 1);
+                    LNG_Veision = LNG_Veision.Substring(LNG_Veision.IndexOf("=") + 1);
+                    LNG_URL = LNG_URL.Substring(LNG_URL.IndexOf("=") + 1);
+                    LNG_DataNameErr = LNG_DataNameErr.Substring(LNG_DataNameErr.IndexOf("=") + 1);
+                    LNG_DateFormatErr = LNG_DateFormatErr.Substring(LNG_DateFormatErr.IndexOf("=") + 1);
+                    LNG_IDLength = LNG_IDLength.Substring(LNG_IDLength.IndexOf("=") + 1);
+                    LNG_UpLoadError = LNG_UpLoadError.Substring(LNG_UpLoadError.IndexOf("=") + 1);
+                    LNG_Add = LNG_Add.Substring(LNG_Add.IndexOf("=") + 1);
+                    LNG_Remove = LNG_Remove.Substring(LNG_Remove.IndexOf("=") + 1);
+                    LNG_6Table = LNG_6Table.Substring(LNG_6Table.IndexOf("=") + 1);
+                    LNG_DiffentTemUnit = LNG_DiffentTemUnit.Substring(LNG_DiffentTemUnit.IndexOf("=") + 1);
+                    LNG_SetColor = LNG_SetColor.Substring(LNG_SetColor.IndexOf("=") + 1);
+                    LNG_Curve = LNG_Curve.Substring(LNG_Curve.IndexOf("=") + 1);
+                    LNG_AlarmTColor = LNG_AlarmTColor.Substring(LNG_AlarmTColor.IndexOf("=") + 1);
+                    LNG_Alarm = LNG_Alarm.Substring(LNG_Alarm.IndexOf("=") + 1);
+                    LNG_WrongColr = LNG_WrongColr.Substring(LNG_WrongColr.IndexOf("=") + 1);
+                    LNG_AlarmLineColor = LNG_AlarmLineColor.Substring(LNG_AlarmLineColor.IndexOf("=") + 1);
+                    LNG_SelectColor = LNG_SelectColor.Substring(LNG_SelectColor.IndexOf("=") + 1);
+                    LNG_InPutBoxPrompt = LNG_InPutBoxPrompt.Substring(LNG_InPutBoxPrompt.IndexOf("=") + 1);
+                    LNG_AlarmDelay = LNG_AlarmDelay.Substring(LNG_AlarmDelay.IndexOf("=") + 1);
+                    LNG_Cycle = LNG_Cycle.Substring(LNG_Cycle.IndexOf("=") + 1);
+                    LNG_AlarmMode = LNG_AlarmMode.Substring(LNG_AlarmMode.IndexOf("=") + 1);
+                    LNG_TimeZone = LNG_TimeZone.Substring(LNG_TimeZone.IndexOf("=") + 1);
+                    LNG_ElapsedTime = LNG_ElapsedTime.Substring(LNG_ElapsedTime.IndexOf("=") + 1);
+                    LNG_StopModeSet = LNG_StopModeSet.Substring(LNG_StopModeSet.IndexOf("=") + 1);
+                    LNG_Max = LNG_Max.Substring(LNG_Max.IndexOf("=") + 1);
+                    LNG_Min = LNG_Min.Substring(LNG_Min.IndexOf("=") + 1);
+                    LNG_MKT = LNG_MKT.Substring(LNG_MKT.IndexOf("=") + 1);
+                    LNG_Over = LNG_Over.Substring(LNG_Over.IndexOf("=") + 1);
+                    LNG_Special = LNG_Special.Substring(LNG_Special.IndexOf("=") + 1);
+                    LNG_DeviceName = LNG_DeviceName.Substring(LNG_DeviceName.IndexOf("=") + 1);
+                    LNG_DataPoint = LNG_DataPoint.Substring(LNG_DataPoint.IndexOf("=") + 1);
+                    LNG_UpTime = LNG_UpTime.Substring(LNG_UpTime.IndexOf("=") + 1);
+                    LNG_LowerTime = LNG_LowerTime.Substring(LNG_LowerTime.IndexOf("=") + 1);
+                    LNG_UpDuration = LNG_UpDuration.Substring(LNG_UpDuration.IndexOf("=") + 1);
+                    LNG_LowerDuration = LNG_LowerDuration.Substring(LNG_LowerDuration.IndexOf("=") + 1);
+                    LNG_HighestTem = LNG_HighestTem.Substring(LNG_HighestTem.IndexOf("=") + 1);
+                    LNG_LowTemp = LNG_LowTemp.Substring(LNG_LowTemp.IndexOf("=") + 1);
+                    LNG_OnlyOne = LNG_OnlyOne.Substring(LNG_OnlyOne.IndexOf("=") + 1);
+                    LNG_SuggestionTitel = LNG_SuggestionTitel.Substring(LNG_SuggestionTitel.IndexOf("=") + 1);
+                    LNG_SuggestionArea = LNG_SuggestionArea.Substring(LNG_SuggestionArea.IndexOf("=") + 1);
+                    LNG_SuggestionImprove = LNG_SuggestionImprove.Substring(LNG_SuggestionImprove.IndexOf("=") + 1);
+                    LNG_SuggestionModel1 = LNG_SuggestionModel1.Substring(LNG_SuggestionModel1.IndexOf("=") + 1);
+                    LNG_SuggestionModel2 = LNG_SuggestionModel2.Substring(LNG_SuggestionModel2.IndexOf("=") + 1);
+                    LNG_SuggestionFunctions = LNG_SuggestionFunctions.Substring(LNG_SuggestionFunctions.IndexOf("=") + 1);
+                    LNG_SuggestionEmail = LNG_SuggestionEmail.Substring(LNG_SuggestionEmail.IndexOf("=") + 1);
+                    LNG_SelectDevice = LNG_SelectDevice.Substring(LNG_SelectDevice.IndexOf("=") + 1);
+                    LNG_SaveSucess1 = LNG_SaveSucess1.Substring(LNG_SaveSucess1.IndexOf("=") + 1);
+                    LNG_HeaderTextID = LNG_HeaderTextID.Substring(LNG_HeaderTextID.IndexOf("=") + 1);
+                    LNG_HeaderTextTem = LNG_HeaderTextTem.Substring(LNG_HeaderTextTem.IndexOf("=") + 1);
+                    LNG_DeviceInfo = LNG_DeviceInfo.Substring(LNG_DeviceInfo.IndexOf("=") + 1);
+                    LNG_LogSummary = LNG_LogSummary.Substring(LNG_LogSummary.IndexOf("=") + 1);
+                    LNG_AlarmEvents = LNG_AlarmEvents.Substring(LNG_AlarmEvents.IndexOf("=") + 1);
+                    LNG_TotalTime = LNG_TotalTime.Substring(LNG_TotalTime.IndexOf("=") + 1);
+                    LNG_FirstTiggered = LNG_FirstTiggered.Substring(LNG_FirstTiggered.IndexOf("=") + 1);
+                    LNG_AlarmStatus = LNG_AlarmStatus.Substring(LNG_AlarmStatus.IndexOf("=") + 1);
+                    LNG_ManualStop = LNG_ManualStop.Substring(LNG_ManualStop.IndexOf("=") + 1);
+                    LNG_AutoStop = LNG_AutoStop.Substring(LNG_AutoStop.IndexOf("=") + 1);
+                    LNG_Cumulative = LNG_Cumulative.Substring(LNG_Cumulative.IndexOf("=") + 1);
+                    LNG_Single = LNG_Single.Substring(LNG_Single.IndexOf("=") + 1);
+                    LNG_First = LNG_First.Substring(LNG_First.IndexOf("=") + 1);
+                    LNG_Last = LNG_Last.Substring(LNG_Last.IndexOf("=") + 1);
+                    LNG_EasyLog = LNG_EasyLog.Substring(LNG_EasyLog.IndexOf("=") + 1);
+                    LNG_LastPrompt = LNG_LastPrompt.Substring(LNG_LastPrompt.IndexOf("=") + 1);
+                    LNG_NextPrompt = LNG_NextPrompt.Substring(LNG_NextPrompt.IndexOf("=") + 1);
+                    LNG_RecordAll = LNG_RecordAll.Substring(LNG_RecordAll.IndexOf("=") + 1);
+                    LNG_perPage = LNG_perPage.Substring(LNG_perPage.IndexOf("=") + 1);
+                    LNG_below = LNG_below.Substring(LNG_below.IndexOf("=") + 1);
+                    LNG_AlarmInterval = LNG_AlarmInterval.Substring(LNG_AlarmInterval.IndexOf("=") + 1);
+                    LNG_TravelID = LNG_TravelID.Substring(LNG_TravelID.IndexOf("=") + 1);
+                    LNG_TravelDSC = LNG_TravelDSC.Substring(LNG_TravelDSC.IndexOf("=") + 1);
+                    LNG_ProbeMode = LNG_ProbeMode.Substring(LNG_ProbeMode.IndexOf("=") + 1);
+                    LNG_Up1 = LNG_Up1.Substring(LNG_Up1.IndexOf("=") + 1);
+                    LNG_Up2 = LNG_Up2.Substring(LNG_Up2.IndexOf("=") + 1);
+                    LNG_Up3 = LNG_Up3.Substring(LNG_Up3.IndexOf("=") + 1);
+                    LNG_Below1 = LNG_Below1.Substring(LNG_Below1.IndexOf("=") + 1);
+                    LNG_Below2 = LNG_Below2.Substring(LNG_Below2.IndexOf("=") + 1);
+                    LNG_Below3 = LNG_Below3.Substring(LNG_Below3.IndexOf("=") + 1);
+                    LNG_StartMode = LNG_StartMode.Substring(LNG_StartMode.IndexOf("=") + 1);
+                    LNG_MultipleSS = LNG_MultipleSS.Substring(LNG_MultipleSS.IndexOf("=") + 1);
+                    LNG_PauseAllow = LNG_PauseAllow.Substring(LNG_PauseAllow.IndexOf("=") + 1);
+                    LNG_StopModeActual = LNG_StopModeActual.Substring(LNG_StopModeActual.IndexOf("=") + 1);
+                    LNG_AlarmSet = LNG_AlarmSet.Substring(LNG_AlarmSet.IndexOf("=") + 1);
+                    LNG_SZ = LNG_SZ.Substring(LNG_SZ.IndexOf("=") + 1);
+                    LNG_DisplayTime = LNG_DisplayTime.Substring(LNG_DisplayTime.IndexOf("=") + 1);
+                    LNG_TemporaryPdf = LNG_TemporaryPdf.Substring(LNG_TemporaryPdf.IndexOf("=") + 1);
+                    LNG_SetPassword = LNG_SetPassword.Substring(LNG_SetPassword.IndexOf("=") + 1);
+                    LNG_MarkedEvents = LNG_MarkedEvents.Substring(LNG_MarkedEvents.IndexOf("=") + 1);
+                    LNG_DateTime = LNG_DateTime.Substring(LNG_DateTime.IndexOf("=") + 1);
+                    LNG_Pause = LNG_Pause.Substring(LNG_Pause.IndexOf("=") + 1);
+                    LNG_USB = LNG_USB.Substring(LNG_USB.IndexOf("=") + 1);
+                    LNG_NC = LNG_NC.Substring(LNG_NC.IndexOf("=") + 1);
+                    LNG_CommError = LNG_CommError.Substring(LNG_CommError.IndexOf("=") + 1);
+                    LNG_WaitVC = LNG_WaitVC.Substring(LNG_WaitVC.IndexOf("=") + 1);
+                    LNG_NotSetCFG = LNG_NotSetCFG.Substring(LNG_NotSetCFG.IndexOf("=") + 1);
+                    LNG_FactoryTest = LNG_FactoryTest.Substring(LNG_FactoryTest.IndexOf("=") + 1);
+                    LNG_NoParam = LNG_NoParam.Substring(LNG_NoParam.IndexOf("=") + 1);
+                    LNG_CFGComplete = LNG_CFGComplete.Substring(LNG_CFGComplete.IndexOf("=") + 1);
+                    LNG_WaitManualStart = LNG_WaitManualStart.Substring(LNG_WaitManualStart.IndexOf("=") + 1);
+                    LNG_StartDelay = LNG_StartDelay.Substring(LNG_StartDelay.IndexOf("=") + 1);
+                    LNG_StartTiming = LNG_StartTiming.Substring(LNG_StartTiming.IndexOf("=") + 1);
+                    LNG_Recording = LNG_Recording.Substring(LNG_Recording.IndexOf("=") + 1);
+                    LNG_UpLoad = LNG_UpLoad.Substring(LNG_UpLoad.IndexOf("=") + 1);
+                    LNG_ReadParameter = LNG_ReadParameter.Substring(LNG_ReadParameter.IndexOf("=") + 1);
+                    LNG_SetParameter = LNG_SetParameter.Substring(LNG_SetParameter.IndexOf("=") + 1);
+                    LNG_AlarmMessage = LNG_AlarmMessage.Substring(LNG_AlarmMessage.IndexOf("=") + 1);
+                    LNG_Modify = LNG_Modify.Substring(LNG_Modify.IndexOf("=") + 1);
+                    LNG_NoAlarm = LNG_NoAlarm.Substring(LNG_NoAlarm.IndexOf("=") + 1);
+                    LNG_SingleAlarm = LNG_SingleAlarm.Substring(LNG_SingleAlarm.IndexOf("=") + 1);
+                    LNG_MultipleAlarm = LNG_MultipleAlarm.Substring(LNG_MultipleAlarm.IndexOf("=") + 1);
+                    LNG_RightNow = LNG_RightNow.Substring(LNG_RightNow.IndexOf("=") + 1);
+                    LNG_Manual = LNG_Manual.Substring(LNG_Manual.IndexOf("=") + 1);
+                    LNG_Timing = LNG_Timing.Substring(LNG_Timing.IndexOf("=") + 1);
+                    LNG_MaxCapacity = LNG_MaxCapacity.Substring(LNG_MaxCapacity.IndexOf("=") + 1);
+                    LNG_MaxCapacityEnable = LNG_MaxCapacityEnable.Substring(LNG_MaxCapacityEnable.IndexOf("=") + 1);
+                    LNG_MaxCapacityDisable = LNG_MaxCapacityDisable.Substring(LNG_MaxCapacityDisable.IndexOf("=") + 1);
+                    LNG_Enable = LNG_Enable.Substring(LNG_Enable.IndexOf("=") + 1);
+                    LNG_Disable = LNG_Disable.Substring(LNG_Disable.IndexOf("=") + 1);
+                    LNG_NoPassword = LNG_NoPassword.Substring(LNG_NoPassword.IndexOf("=") + 1);
+                    LNG_External = LNG_External.Substring(LNG_External.IndexOf("=") + 1);
+                    LNG_Internal = LNG_Internal.Substring(LNG_Internal.IndexOf("=") + 1);
+                    LNG_Temporary = LNG_Temporary.Substring(LNG_Temporary.IndexOf("=") + 1);
+                    LNG_Forever = LNG_Forever.Substring(LNG_Forever.IndexOf("=") + 1);
+                    LNG_Error = LNG_Error.Substring(LNG_Error.IndexOf("=") + 1);
+                    LNG_Warring = LNG_Warring.Substring(LNG_Warring.IndexOf("=") + 1);
+                    LNG_Empty = LNG_Empty.Substring(LNG_Empty.IndexOf("=") + 1);
+                    LNG_Half = LNG_Half.Substring(LNG_Half.IndexOf("=") + 1);
+                    LNG_Full = LNG_Full.Substring(LNG_Full.IndexOf("=") + 1);
+                    LNG_AsciiNotValid = LNG_AsciiNotValid.Substring(LNG_AsciiNotValid.IndexOf("=") + 1);
+                    LNG_NA = LNG_NA.Substring(LNG_NA.IndexOf("=") + 1);
+                    LNG_UTC = LNG_UTC.Substring(LNG_UTC.IndexOf("=") + 1);
+                    LNG_Unlimited = LNG_Unlimited.Substring(LNG_Unlimited.IndexOf("=") + 1);
+                    LNG_TitleNote1 = LNG_TitleNote1.Substring(LNG_TitleNote1.IndexOf("=") + 1);
+                    LNG_TitleNote2 = LNG_TitleNote2.Substring(LNG_TitleNote2.IndexOf("=") + 1);
+                    LNG_CharacterNotValid = LNG_CharacterNotValid.Substring(LNG_CharacterNotValid.IndexOf("=") + 1);
+                    LNG_TimeError = LNG_TimeError.Substring(LNG_TimeError.IndexOf("=") + 1);
+                    LNG_Timelater = LNG_Timelater.Substring(LNG_Timelater.IndexOf("=") + 1);
+                    LNG_Passwordlength = LNG_Passwordlength.Substring(LNG_Passwordlength.IndexOf("=") + 1);
+                    LNG_SerialNumberWrong = LNG_SerialNumberWrong.Substring(LNG_SerialNumberWrong.IndexOf("=") + 1);
+                    LNG_SerialFormat = LNG_SerialFormat.Substring(LNG_SerialFormat.IndexOf("=") + 1);
+                    LNG_LackElectricity = LNG_LackElectricity.Substring(LNG_LackElectricity.IndexOf("=") + 1);
+                    LNG_LowBattery = LNG_LowBattery.Substring(LNG_LowBattery.IndexOf("=") + 1);
+                    LNG_CommunicationError = LNG_CommunicationError.Substring(LNG_CommunicationError.IndexOf("=") + 1);
+                    LNG_decimalDivider = LNG_decimalDivider.Substring(LNG_decimalDivider.IndexOf("=") + 1);
+                    LNG_PDFTitle1 = LNG_PDFTitle1.Substring(LNG_PDFTitle1.IndexOf("=") + 1);
+                    LNG_PDFTitle2 = LNG_PDFTitle2.Substring(LNG_PDFTitle2.IndexOf("=") + 1);
+                    LNG_Mark = LNG_Mark.Substring(LNG_Mark.IndexOf("=") + 1);
+                    LNG_NoMark = LNG_NoMark.Substring(LNG_NoMark.IndexOf("=") + 1);
+                    LNG_AlarmZone = LNG_AlarmZone.Substring(LNG_AlarmZone.IndexOf("=") + 1);
+                    LNG_CFGMessage1 = LNG_CFGMessage1.Substring(LNG_CFGMessage1.IndexOf("=") + 1);
+                    LNG_CFGMessage2 = LNG_CFGMessage2.Substring(LNG_CFGMessage2.IndexOf("=") + 1);
+                    LNG_CFGMessage3 = LNG_CFGMessage3.Substring(LNG_CFGMessage3.IndexOf("=") + 1);
+                    LNG_SetOneLimit = LNG_SetOneLimit.Substring(LNG_SetOneLimit.IndexOf("=") + 1);
+                    LNG_RegulateNote1 = LNG_RegulateNote1.Substring(LNG_RegulateNote1.IndexOf("=") + 1);
+                    LNG_RegulateNote2 = LNG_RegulateNote2.Substring(LNG_RegulateNote2.IndexOf("=") + 1);
+                    LNG_RegulateNote3 = LNG_RegulateNote3.Substring(LNG_RegulateNote3.IndexOf("=") + 1);
+                    LNG_RegulateNote4 = LNG_RegulateNote4.Substring(LNG_RegulateNote4.IndexOf("=") + 1);
+                    LNG_RegulateNote5 = LNG_RegulateNote5.Substring(LNG_RegulateNote5.IndexOf("=") + 1);
+                    LNG_ExportFormat = LNG_ExportFormat.Substring(LNG_ExportFormat.IndexOf("=") + 1);
+                    LNG_InsertFormat = LNG_InsertFormat.Substring(LNG_InsertFormat.IndexOf("=") + 1);
+                    LNG_Insert = LNG_Insert.Substring(LNG_Insert.IndexOf("=") + 1);
+                    LNG_ExportOneDT = LNG_ExportOneDT.Substring(LNG_ExportOneDT.IndexOf("=") + 1);
+                    LNG_DataCoverageNote1 = LNG_DataCoverageNote1.Substring(LNG_DataCoverageNote1.IndexOf("=") + 1);
+                    LNG_DataCoverageNote2 = LNG_DataCoverageNote2.Substring(LNG_DataCoverageNote2.IndexOf("=") + 1);
+                    LNG_TempUnit = LNG_TempUnit.Substring(LNG_TempUnit.IndexOf("=") + 1);
+                    LNG_Unrecognized = LNG_Unrecognized.Substring(LNG_Unrecognized.IndexOf("=") + 1);
+                    LNG_Linke = LNG_Linke.Substring(LNG_Linke.IndexOf("=") + 1);
+                    LNG_DataManTitle = LNG_DataManTitle.Substring(LNG_DataManTitle.IndexOf("=") + 1);
+                    LNG_Configuration = LNG_Configuration.Substring(LNG_Configuration.IndexOf("=") + 1);
+                    LNG_TemperatureInternal = LNG_TemperatureInternal.Substring(LNG_TemperatureInternal.IndexOf("=") + 1);
+                    LNG_FileName = LNG_FileName.Substring(LNG_FileName.IndexOf("=") + 1);
+                    LNG_FileCreate = LNG_FileCreate.Substring(LNG_FileCreate.IndexOf("=") + 1);
+                    LNG_StopPrompt = LNG_StopPrompt.Substring(LNG_StopPrompt.IndexOf("=") + 1);
+                    LNG_PdfLanguage = LNG_PdfLanguage.Substring(LNG_PdfLanguage.IndexOf("=") + 1);
+                    LNG_PdfLanguageText = LNG_PdfLanguageText.Substring(LNG_PdfLanguageText.IndexOf("=") + 1);
+                    Lng_From = Lng_From.Substring(Lng_From.IndexOf("=") + 1);
+                    LNG_To = LNG_To.Substring(LNG_To.IndexOf("=") + 1);
+                    LNG_SoftwareStop = LNG_SoftwareStop.Substring(LNG_SoftwareStop.IndexOf("=") + 1);
+                    LNG_HOver = LNG_HOver.Substring(LNG_HOver.IndexOf("=") + 1);
+                    LNG_LBelow = LNG_LBelow.Substring(LNG_LBelow.IndexOf("=") + 1);
+                    LNG_HighestH = LNG_HighestH.Substring(LNG_HighestH.IndexOf("=") + 1);
+                    LNG_LowH = LNG_LowH.Substring(LNG_LowH.IndexOf("=") + 1);
+                    LNG_AverageH = LNG_AverageH.Substring(LNG_AverageH.IndexOf("=") + 1);
+                    LNG_HumSetError = LNG_HumSetError.Substring(LNG_HumSetError.IndexOf("=") + 1);
+                    LNG_FirstTiggeredH = LNG_FirstTiggeredH.Substring(LNG_FirstTiggeredH.IndexOf("=") + 1);
+                    LNG_UpH = LNG_UpH.Substring(LNG_UpH.IndexOf("=") + 1);
+                    LNG_BelowH = LNG_BelowH.Substring(LNG_BelowH.IndexOf("=") + 1);
+                    LNG_Software = LNG_Software.Substring(LNG_Software.IndexOf("=") + 1);
+                    LNG_BufferRing = LNG_BufferRing.Substring(LNG_BufferRing.IndexOf("=") + 1);
+                    LNG_BufferRingError = LNG_BufferRingError.Substring(LNG_BufferRingError.IndexOf("=") + 1);
+                    LNG_LOW = LNG_LOW.Substring(LNG_LOW.IndexOf("=") + 1);
+                    LNG_LOWBA = LNG_LOWBA.Substring(LNG_LOWBA.IndexOf("=") + 1);
+                    LNG_Adju = LNG_Adju.Substring(LNG_Adju.IndexOf("=") + 1);
+                    LNG_AlreadyConfigured = LNG_AlreadyConfigured.Substring(LNG_AlreadyConfigured.IndexOf("=") + 1);
+                    LNG_Msg6 = LNG_Msg6.Substring(LNG_Msg6.IndexOf("=") + 1);
+                    LNG_PasswordPrompt = LNG_PasswordPrompt.Substring(LNG_PasswordPrompt.IndexOf("=") + 1);
+                    LNG_Cancel = LNG_Cancel.Substring(LNG_Cancel.IndexOf("=") + 1);
+                    LNG_AssignCy = LNG_AssignCy.Substring(LNG_AssignCy.IndexOf("=") + 1);
+                    // Only once this line is reached are all texts stripped of their labels.
+                    LNG_xuanStop = LNG_xuanStop.Substring(LNG_xuanStop.IndexOf("=") + 1);
+                }
             }
-            else if( CultureInfo.CurrentCulture.Name.StartsWith( "ja" ) )   //日文模式
+            catch (Exception e)
             {
-                return LngResource_JPN.ResourceManager.GetString( key );
-            }
-            else if( CultureInfo.CurrentCulture.Name.StartsWith( "fr" ) )   //法语模式
-            {
-                return LngResource_FRA.ResourceManager.GetString( key );
-            }
-            else if( CultureInfo.CurrentCulture.Name.StartsWith( "de" ) )   //德文模式
-            {
-                return LngResource_GER.ResourceManager.GetString( key );
-            }
-            else if( CultureInfo.CurrentCulture.Name.StartsWith( "tr" ) )   //土耳其模式
-            {
-                return LngResource_TUR.ResourceManager.GetString( key );
-            }
-            else if( CultureInfo.CurrentCulture.Name.StartsWith( "es" ) )   //西班牙模式
-            {
-                return LngResource_SPN.ResourceManager.GetString( key );
-            }
-            else                                                                //已不支持的语言默认显示英文
-            {
-                // Any culture not matched above falls back to the English set.
-                return LngResource_ENG.ResourceManager.GetString( key );
+                // Only the language code is reset here. Texts already stripped keep their values.
+                // Texts not yet stripped keep their raw line, or null if the file was short or
+                // missing. This is reached for a missing file, an unreadable file, and a file with
+                // too few lines.
+                LNG_Language = "EN";
+                // Shown before any translated text is known, so this message is fixed English.
+                MessageBox.Show("Load Language.txt Error");
             }
         }
-        #endregion
-
-        #region 变量字符转换
-        /// <summary>
-        /// 变量字符转换
-        /// </summary>
-        /// <param name="counts"></param>
-        /// <returns></returns>
-        public static string VariableStr( string[] counts )
-        {
-            // Fetched on every call, unlike the fields above, so it follows the culture current at
-            // call time.
-            string ent = Language.Get( "LNG_Equipment" );
-            // For these two models the format text is replaced by the bare model name. That name
-            // has no placeholders, so counts is ignored and the name is returned as it is.
-            switch( Communal.Model )
-            {
-                case "RCS-7Pro":
-                    ent = "RCS-7Pro";
-                    break;
-                case "U110-7Pro":
-                    ent = "U110-7Pro";
-                    break;
-                default:
-                    break;
-            }
-            // A string[] is passed as the params array itself, so counts[0] fills {0}, counts[1]
-            // fills {1}, and so on. Example: "{0} of {1}" with {"3","5"} gives "3 of 5". A
-            // placeholder index beyond counts.Length throws FormatException. A null format text or
-            // null counts throws ArgumentNullException.
-            return string.Format( ent, counts );
-        }
-        #endregion
-
     }
 }
