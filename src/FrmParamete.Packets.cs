@@ -157,7 +157,7 @@ namespace RC
         private void txt_Password_Leave(object sender, EventArgs e)
         {
             // Reset so that the next click into the box selects all of its text again.
-            SID = false;
+            serialPasswordSelected = false;
         }
         /// <summary>
         /// 点击时改变状态
@@ -168,9 +168,9 @@ namespace RC
         {
             // Only the first click after entering selects everything, so later clicks can still
             // place the caret.
-            if (SID == false)
+            if (serialPasswordSelected == false)
             {
-                SID = true;
+                serialPasswordSelected = true;
                 txt_Password.SelectAll();
             }
         }

@@ -264,10 +264,10 @@ namespace RC
         private void txt_Serial_Click(object sender, EventArgs e)
         {
             // Text is selected on the first click only. Later clicks place the caret until the box
-            // loses focus and the flag is reset. The Leave handler for this box is not shown here.
-            if (!this.SID)
+            // loses focus and the flag is reset by txt_Password_Leave, its Leave handler too.
+            if (!this.serialPasswordSelected)
             {
-                this.SID = true;
+                this.serialPasswordSelected = true;
                 this.txt_Serial.SelectAll();
             }
         }
@@ -308,16 +308,16 @@ namespace RC
 
         private void txt_lb_travelDSCV_Click(object sender, EventArgs e)
         {
-            if (!this.sUser)
+            if (!this.travelDscSelected)
             {
-                this.sUser = true;
+                this.travelDscSelected = true;
                 this.txt_lb_travelDSCV.SelectAll();
             }
         }
 
         private void txt_lb_travelDSCV_Leave(object sender, EventArgs e)
         {
-            this.sUser = false;
+            this.travelDscSelected = false;
         }
 
         private void pic_Min_Click(object sender, EventArgs e)
@@ -347,16 +347,16 @@ namespace RC
 
         private void txt_trvalIDV_Click(object sender, EventArgs e)
         {
-            if (!this.travelID)
+            if (!this.travelIdSelected)
             {
-                this.travelID = true;
+                this.travelIdSelected = true;
                 this.txt_trvalIDV.SelectAll();
             }
         }
 
         private void txt_trvalIDV_Leave(object sender, EventArgs e)
         {
-            this.travelID = false;
+            this.travelIdSelected = false;
         }
 
         private void cbo_TimeZone_SelectedIndexChanged(object sender, EventArgs e)
@@ -489,7 +489,7 @@ namespace RC
             }
         }
 
-        private void cbo_CheckedChanged(object sender, EventArgs e)
+        private void chk_CheckedChanged(object sender, EventArgs e)
         {
             CheckBox box = sender as CheckBox;
             if (box.Name != null)
@@ -561,7 +561,7 @@ namespace RC
             }
         }
 
-        private void thisFocus(float returnRegulate)
+        private void regulateReturned(float returnRegulate)
         {
             // This is the callback from the calibration form. It reattaches the receive handler
             // removed before the dialog opened, shows the returned offset and restarts USB
@@ -723,7 +723,7 @@ namespace RC
             par.Value = this.Num_RegulateT.Value;
             par.timeZone = this.cbo_TimeZone.SelectedIndex;
             // The receive handler is detached and polling stops while the calibration dialog owns
-            // the device. thisFocus restores both afterwards.
+            // the device. regulateReturned restores both afterwards.
             Comm.usbHid.DataReceived -= new EventHandler<report>(this.Parameter_DataReceived);
             FrmRegulate regulate = null;
             // RC-51 and MSL-51 get no humidity calibration value. Other models pass the current
@@ -736,7 +736,7 @@ namespace RC
             {
                 regulate = new FrmRegulate(par, this.CFFPar.RegulateH);
             }
-            regulate.frmRegReturn += new FrmRegulate.regulateReturn(this.thisFocus);
+            regulate.frmRegReturn += new FrmRegulate.regulateReturn(this.regulateReturned);
             this.tim_USB.Enabled = false;
             regulate.StartPosition = FormStartPosition.CenterScreen;
             if (regulate.ShowDialog() == DialogResult.OK)

@@ -40,15 +40,15 @@ namespace RC
 
 
         //---------parameter
-        private bool SID;                   //Stay logged in
+        private bool serialPasswordSelected; //Serial or password text selected since the box was entered
         private bool RegulateAllow = false; //Ready for Adjust
         private int readParNow;             //Current read command
         private bool readComplete;//Read complete
         private RCParameter CFFPar;         //读取的装置参数
-        private bool sUser;//Use personality
+        private bool travelDscSelected;//Description text selected since the box was entered
         private DataElt dataElt = new DataElt();
         private string commandT;//與裝置通訊否則台錯
-        private bool travelID;
+        private bool travelIdSelected;
         private float maxTemp;//溫度最高值
         private float minTemp;//溫度最小值
 
@@ -310,12 +310,12 @@ namespace RC
             cbo_IntervalMin.SelectedIndexChanged += new EventHandler(cboInvertalChanged);
             cbo_IntervalS.SelectedIndexChanged += new EventHandler(cboInvertalChanged);
 
-            chk_H3.CheckedChanged += new EventHandler(cbo_CheckedChanged);
-            chk_H4.CheckedChanged += new EventHandler(cbo_CheckedChanged);
-            chk_L3.CheckedChanged += new EventHandler(cbo_CheckedChanged);
+            chk_H3.CheckedChanged += new EventHandler(chk_CheckedChanged);
+            chk_H4.CheckedChanged += new EventHandler(chk_CheckedChanged);
+            chk_L3.CheckedChanged += new EventHandler(chk_CheckedChanged);
 
             // Setting these after the CheckedChanged handlers are attached makes
-            // cbo_CheckedChanged run once for each box.
+            // chk_CheckedChanged run once for each box.
             chk_H3.Checked = true;
             chk_H4.Checked = true;
             chk_L3.Checked = true;
