@@ -335,22 +335,22 @@ namespace RC
         /// </summary>
         private void pic_Export_MouseDown(object sender, MouseEventArgs e)
         {
-            this.pic_Export.Image = (System.Drawing.Image)picExportSource2;
+            this.pic_Export.Image = picExportSource2;
         }
 
         private void pic_Export_MouseUp(object sender, MouseEventArgs e)
         {
-            this.pic_Export.Image = (System.Drawing.Image)picExportSource1;
+            this.pic_Export.Image = picExportSource1;
         }
 
         private void pic_Insert_MouseDown(object sender, MouseEventArgs e)
         {
-            this.pic_Insert.Image = (System.Drawing.Image)picInsertSource2;
+            this.pic_Insert.Image = picInsertSource2;
         }
 
         private void pic_Insert_MouseUp(object sender, MouseEventArgs e)
         {
-            this.pic_Insert.Image = (System.Drawing.Image)picInsertSource1;
+            this.pic_Insert.Image = picInsertSource1;
         }
 
         /// <summary>

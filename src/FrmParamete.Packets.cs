@@ -391,7 +391,7 @@ namespace RC
                 // Sunday = 0, day, hour, minute, second.
                 Par1[49] = (byte)(DT.Year % 100);
                 Par1[50] = (byte)DT.Month;
-                Par1[51] = (byte)((int)DT.DayOfWeek);
+                Par1[51] = (byte)DT.DayOfWeek;
                 Par1[52] = (byte)DT.Day;
                 Par1[53] = (byte)DT.Hour;
                 Par1[54] = (byte)DT.Minute;
@@ -455,7 +455,7 @@ namespace RC
                     }
                     Par2[11] = (byte)(StartTime.Year % 100);
                     Par2[12] = (byte)(StartTime.Month);
-                    Par2[13] = (byte)((int)StartTime.DayOfWeek);
+                    Par2[13] = (byte)StartTime.DayOfWeek;
                     Par2[14] = (byte)StartTime.Day;
                     Par2[15] = (byte)StartTime.Hour;
                     Par2[16] = (byte)StartTime.Minute;
@@ -919,7 +919,7 @@ namespace RC
         /// <returns></returns>
         private byte[] timeCommandByte()
         {
-            byte[] Com = new byte[64]; ;
+            byte[] Com = new byte[64];
             try
             {
                 Int16 check = 0;
@@ -949,7 +949,7 @@ namespace RC
                 
                 Com[11] = (byte)(DT.Year % 100);
                 Com[12] = (byte)(DT.Month);
-                Com[13] = (byte)((int)DT.DayOfWeek);
+                Com[13] = (byte)DT.DayOfWeek;
                 Com[14] = (byte)(DT.Day);
                 Com[15] = (byte)(DT.Hour);
                 Com[16] = (byte)(DT.Minute);

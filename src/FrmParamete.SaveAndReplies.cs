@@ -295,9 +295,7 @@ namespace RC
             {
                 if (InvokeRequired)
                 {
-                    EventHandler dd = Parameter_DataReceived;
-                    object[] ff = new object[] { sender, e };
-                    Invoke(dd, ff);
+                    Invoke(new EventHandler(Parameter_DataReceived), sender, e);
                 }
                 else
                 {
@@ -306,7 +304,7 @@ namespace RC
                     report eventReport = (report)e;
                     if (commandT == Language.LNG_SetParameter)
                     {
-                        setState.Add((short)eventReport.reportBuff[11]);    //保存命令状态
+                        setState.Add(eventReport.reportBuff[11]);    //保存命令状态
                         setParNow++;    //写参数下标+1
                         // Packets are sent one at a time from this handler: each reply triggers
                         // the write of the next, so the sequence stops at the first packet whose

@@ -60,11 +60,11 @@ namespace RC
             this.txt_Serial.Text = this.CFFPar.SerialNum;
             this.txt_trvalIDV.Text = this.CFFPar.TravelNum;
             this.txt_lb_travelDSCV.Text = this.CFFPar.TravelDSC;
-            // Interval is stored in seconds and split into hours, minutes and seconds; 0xe10 is
-            // 3600. For example, 5430 s gives 1 h, 30 min and 30 s.
-            this.cbo_IntervalH.Text = Convert.ToString((int)(this.CFFPar.Interval / 0xe10));
-            this.cbo_IntervalMin.Text = Convert.ToString((int)((this.CFFPar.Interval % 0xe10) / 60));
-            this.cbo_IntervalS.Text = Convert.ToString((int)((this.CFFPar.Interval % 0xe10) % 60));
+            // Interval is stored in seconds and split into hours, minutes and seconds. For
+            // example, 5430 s gives 1 h, 30 min and 30 s.
+            this.cbo_IntervalH.Text = Convert.ToString(this.CFFPar.Interval / 3600);
+            this.cbo_IntervalMin.Text = Convert.ToString((this.CFFPar.Interval % 3600) / 60);
+            this.cbo_IntervalS.Text = Convert.ToString((this.CFFPar.Interval % 3600) % 60);
             this.Num_RegulateT.Value = (decimal)this.CFFPar.RegulateT;
             this.cbo_temType.Text = this.tempType;
             this.cbo_StartMode.Text = this.CFFPar.StartModeText;
@@ -75,8 +75,8 @@ namespace RC
             this.allowRefreshStartTime = true;
             if (this.cbo_StartMode.Text == Language.LNG_Manual)
             {
-                this.cbo_StartDelayH.Text = Convert.ToString((int)(this.CFFPar.DelayTime / 0xe10));
-                this.cbo_StartDelayM.Text = Convert.ToString((int)((this.CFFPar.DelayTime % 0xe10) / 60));
+                this.cbo_StartDelayH.Text = Convert.ToString(this.CFFPar.DelayTime / 3600);
+                this.cbo_StartDelayM.Text = Convert.ToString((this.CFFPar.DelayTime % 3600) / 60);
                 this.initialTime = DateTime.Now.ToUniversalTime();
             }
             else if (this.cbo_StartMode.Text == Language.LNG_Timing)
@@ -157,21 +157,21 @@ namespace RC
                 this.cbo_AlarmTypeUp2.Text = this.CFFPar.AlarmTypeUpTText[0];
                 this.cbo_AlarmTypeDown2.Text = this.CFFPar.AlarmTypeDownTText[0];
                 this.cbo_AlarmTypeDown3.Text = this.CFFPar.AlarmTypeDownTText[1];
-                this.cbo_AlarmDelayUpH2.Text = Convert.ToString((int)(this.CFFPar.UpDelayAlarmT[0] / 0xe10));
-                this.cbo_AlarmDelayUpM2.Text = Convert.ToString((int)((this.CFFPar.UpDelayAlarmT[0] % 0xe10) / 60));
-                this.cbo_AlarmDelayUpS2.Text = Convert.ToString((int)((this.CFFPar.UpDelayAlarmT[0] % 0xe10) % 60));
-                this.cbo_AlarmDelayUpH3.Text = Convert.ToString((int)(this.CFFPar.UpDelayAlarmT[1] / 0xe10));
-                this.cbo_AlarmDelayUpM3.Text = Convert.ToString((int)((this.CFFPar.UpDelayAlarmT[1] % 0xe10) / 60));
-                this.cbo_AlarmDelayUpS3.Text = Convert.ToString((int)((this.CFFPar.UpDelayAlarmT[1] % 0xe10) % 60));
-                this.cbo_AlarmDelayUpH4.Text = Convert.ToString((int)(this.CFFPar.UpDelayAlarmT[2] / 0xe10));
-                this.cbo_AlarmDelayUpM4.Text = Convert.ToString((int)((this.CFFPar.UpDelayAlarmT[2] % 0xe10) / 60));
-                this.cbo_AlarmDelayUpS4.Text = Convert.ToString((int)((this.CFFPar.UpDelayAlarmT[2] % 0xe10) % 60));
-                this.cbo_AlarmDelayDownH2.Text = Convert.ToString((int)(this.CFFPar.DownDelayAlarmT[0] / 0xe10));
-                this.cbo_AlarmDelayDownM2.Text = Convert.ToString((int)((this.CFFPar.DownDelayAlarmT[0] % 0xe10) / 60));
-                this.cbo_AlarmDelayDownS2.Text = Convert.ToString((int)((this.CFFPar.DownDelayAlarmT[0] % 0xe10) % 60));
-                this.cbo_AlarmDelayDownH3.Text = Convert.ToString((int)(this.CFFPar.DownDelayAlarmT[1] / 0xe10));
-                this.cbo_AlarmDelayDownM3.Text = Convert.ToString((int)((this.CFFPar.DownDelayAlarmT[1] % 0xe10) / 60));
-                this.cbo_AlarmDelayDownS3.Text = Convert.ToString((int)((this.CFFPar.DownDelayAlarmT[1] % 0xe10) % 60));
+                this.cbo_AlarmDelayUpH2.Text = Convert.ToString(this.CFFPar.UpDelayAlarmT[0] / 3600);
+                this.cbo_AlarmDelayUpM2.Text = Convert.ToString((this.CFFPar.UpDelayAlarmT[0] % 3600) / 60);
+                this.cbo_AlarmDelayUpS2.Text = Convert.ToString((this.CFFPar.UpDelayAlarmT[0] % 3600) % 60);
+                this.cbo_AlarmDelayUpH3.Text = Convert.ToString(this.CFFPar.UpDelayAlarmT[1] / 3600);
+                this.cbo_AlarmDelayUpM3.Text = Convert.ToString((this.CFFPar.UpDelayAlarmT[1] % 3600) / 60);
+                this.cbo_AlarmDelayUpS3.Text = Convert.ToString((this.CFFPar.UpDelayAlarmT[1] % 3600) % 60);
+                this.cbo_AlarmDelayUpH4.Text = Convert.ToString(this.CFFPar.UpDelayAlarmT[2] / 3600);
+                this.cbo_AlarmDelayUpM4.Text = Convert.ToString((this.CFFPar.UpDelayAlarmT[2] % 3600) / 60);
+                this.cbo_AlarmDelayUpS4.Text = Convert.ToString((this.CFFPar.UpDelayAlarmT[2] % 3600) % 60);
+                this.cbo_AlarmDelayDownH2.Text = Convert.ToString(this.CFFPar.DownDelayAlarmT[0] / 3600);
+                this.cbo_AlarmDelayDownM2.Text = Convert.ToString((this.CFFPar.DownDelayAlarmT[0] % 3600) / 60);
+                this.cbo_AlarmDelayDownS2.Text = Convert.ToString((this.CFFPar.DownDelayAlarmT[0] % 3600) % 60);
+                this.cbo_AlarmDelayDownH3.Text = Convert.ToString(this.CFFPar.DownDelayAlarmT[1] / 3600);
+                this.cbo_AlarmDelayDownM3.Text = Convert.ToString((this.CFFPar.DownDelayAlarmT[1] % 3600) / 60);
+                this.cbo_AlarmDelayDownS3.Text = Convert.ToString((this.CFFPar.DownDelayAlarmT[1] % 3600) % 60);
                 // Humidity alarms exist only on RC-51H and MSL-51H. On other models their
                 // checkboxes are cleared and locked.
                 if ((this.CFFPar.Model == "RC-51H") || (this.CFFPar.Model == "MSL-51H"))
@@ -196,12 +196,12 @@ namespace RC
                     }
                     this.cbo_AlarmTypeUp1H.Text = (this.CFFPar.AlarmUpTypeH == 0) ? Language.LNG_Single : Language.LNG_Cumulative;
                     this.cbo_AlarmTypeDown1H.Text = (this.CFFPar.AlarmDownTypeH == 0) ? Language.LNG_Single : Language.LNG_Cumulative;
-                    this.cbo_AlarmDelayUpH1H.Text = Convert.ToString((int)(this.CFFPar.DelayAlarmUpH / 0xe10));
-                    this.cbo_AlarmDelayUpM1H.Text = Convert.ToString((int)((this.CFFPar.DelayAlarmUpH % 0xe10) / 60));
-                    this.cbo_AlarmDelayUpS1H.Text = Convert.ToString((int)((this.CFFPar.DelayAlarmUpH % 0xe10) % 60));
-                    this.cbo_AlarmDelayDownH1H.Text = Convert.ToString((int)(this.CFFPar.DelayAlarmDownH / 0xe10));
-                    this.cbo_AlarmDelayDownM1H.Text = Convert.ToString((int)((this.CFFPar.DelayAlarmDownH % 0xe10) / 60));
-                    this.cbo_AlarmDelayDownS1H.Text = Convert.ToString((int)((this.CFFPar.DelayAlarmDownH % 0xe10) % 60));
+                    this.cbo_AlarmDelayUpH1H.Text = Convert.ToString(this.CFFPar.DelayAlarmUpH / 3600);
+                    this.cbo_AlarmDelayUpM1H.Text = Convert.ToString((this.CFFPar.DelayAlarmUpH % 3600) / 60);
+                    this.cbo_AlarmDelayUpS1H.Text = Convert.ToString((this.CFFPar.DelayAlarmUpH % 3600) % 60);
+                    this.cbo_AlarmDelayDownH1H.Text = Convert.ToString(this.CFFPar.DelayAlarmDownH / 3600);
+                    this.cbo_AlarmDelayDownM1H.Text = Convert.ToString((this.CFFPar.DelayAlarmDownH % 3600) / 60);
+                    this.cbo_AlarmDelayDownS1H.Text = Convert.ToString((this.CFFPar.DelayAlarmDownH % 3600) % 60);
                 }
                 else
                 {
@@ -369,7 +369,7 @@ namespace RC
                 // so index 13 is UTC-11 and index 23 is UTC-1.
                 if (this.cbo_TimeZone.SelectedIndex < 13)
                 {
-                    time = this.initialTime.AddHours((double)this.cbo_TimeZone.SelectedIndex);
+                    time = this.initialTime.AddHours(this.cbo_TimeZone.SelectedIndex);
                 }
                 else
                 {
@@ -415,8 +415,8 @@ namespace RC
             {
                 // This builds the 64-byte format command. The checksum is placed in byte 12 and
                 // the remaining bytes are zero.
-                byte[] writeBuffer = new byte[0x40];
-                short num = 0;
+                byte[] writeBuffer = new byte[64];
+                short check = 0;
                 writeBuffer[0] = 0x33;
                 writeBuffer[1] = 0xcc;
                 writeBuffer[2] = 0;
@@ -433,10 +433,10 @@ namespace RC
                 {
                     // The checksum is the sum of bytes 0 to 11, truncated to one byte at each step
                     // so it wraps modulo 256.
-                    num = (byte)(num + writeBuffer[i]);
+                    check = (byte)(check + writeBuffer[i]);
                 }
-                writeBuffer[12] = (byte)num;
-                for (int j = 13; j < 0x40; j++)
+                writeBuffer[12] = (byte)check;
+                for (int j = 13; j < 64; j++)
                 {
                     writeBuffer[j] = 0;
                 }
@@ -584,42 +584,42 @@ namespace RC
         {
             try
             {
-                double num;
-                double num2;
+                double offset;
+                double converted;
                 if (this.cbo_temType.SelectedIndex == 0)
                 {
                     this.tempType = "°C";
                     this.ChangeTemp(this.tempType);
                     if (this.CFFPar.TemType == "°F")
                     {
-                        num = (double)this.Num_RegulateT.Value;
-                        if (num < 0.0)
+                        offset = (double)this.Num_RegulateT.Value;
+                        if (offset < 0.0)
                         {
                             // Negative offsets are shifted by 25.6 before rounding. This follows
                             // the device's signed offset encoding. A result below -5 resets the
                             // offset to 0.
-                            num2 = Math.Round((double)(num - 25.6), 1);
-                            if (((decimal)num2) < -5M)
+                            converted = Math.Round(offset - 25.6, 1);
+                            if (((decimal)converted) < -5M)
                             {
                                 this.Num_RegulateT.Value = 0M;
                             }
                             else
                             {
-                                this.Num_RegulateT.Value = (decimal)num2;
+                                this.Num_RegulateT.Value = (decimal)converted;
                             }
                         }
                         else
                         {
-                            num2 = Math.Round(num, 1);
+                            converted = Math.Round(offset, 1);
                             // A non-negative °F offset is kept at the same value for °C. Anything
                             // above the ±5 °C range resets to 0.
-                            if (((decimal)num2) > 5M)
+                            if (((decimal)converted) > 5M)
                             {
                                 this.Num_RegulateT.Value = 0M;
                             }
                             else
                             {
-                                this.Num_RegulateT.Value = (decimal)num2;
+                                this.Num_RegulateT.Value = (decimal)converted;
                             }
                         }
                         return;
@@ -633,32 +633,32 @@ namespace RC
                 this.ChangeTemp(this.tempType);
                 if (this.CFFPar.TemType == "°C")
                 {
-                    num = (double)this.Num_RegulateT.Value;
+                    offset = (double)this.Num_RegulateT.Value;
                     if ((double)this.Num_RegulateT.Value < 0.0)
                     {
                         // Going from °C to °F divides by 0.5, so the magnitude doubles. For
                         // example, 2.0 becomes 4.0. Negative values get the same 25.6 shift first,
                         // and anything beyond ±10 resets to 0.
-                        num2 = Math.Round((double)(((double)(num - 25.6)) / 0.5), 1);
-                        if (((decimal)num2) < -10M)
+                        converted = Math.Round((offset - 25.6) / 0.5, 1);
+                        if (((decimal)converted) < -10M)
                         {
                             this.Num_RegulateT.Value = 0M;
                         }
                         else
                         {
-                            this.Num_RegulateT.Value = (decimal)num2;
+                            this.Num_RegulateT.Value = (decimal)converted;
                         }
                     }
                     else
                     {
-                        num2 = Math.Round((double)(num / 0.5), 1);
-                        if (((decimal)num2) > 10M)
+                        converted = Math.Round(offset / 0.5, 1);
+                        if (((decimal)converted) > 10M)
                         {
                             this.Num_RegulateT.Value = 0M;
                         }
                         else
                         {
-                            this.Num_RegulateT.Value = (decimal)num2;
+                            this.Num_RegulateT.Value = (decimal)converted;
                         }
                     }
                 }

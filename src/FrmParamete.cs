@@ -522,7 +522,6 @@ namespace RC
             {
                 cbo_StartTimeY.Items.Add(i);
             }
-            TimeZoneInfo local = TimeZoneInfo.Local;
             // The start time boxes are filled with local now, the time of the PC's zone selected
             // below; comboxSelectedIndexChanged later parses them as local time and calls
             // ToUniversalTime on the parsed value.
