@@ -70,7 +70,7 @@ namespace RC
 
 		private bool readParAgain = false;
 
-		private byte[] redRegulateComm = new byte[64];
+		private byte[] regulateCommand = new byte[64];
 
 		private int packCount = 0;
 
@@ -97,7 +97,7 @@ namespace RC
 			this.TZone = reg.timeZone;
 			// Num_RegulateH only allows ±20. A value outside that would throw when Load assigns
 			// it, so it is replaced with 0.
-			if ((double)hum > 20.0 || (double)hum < -20.0)
+			if (hum > 20.0 || hum < -20.0)
 			{
 				this.regulateH = 0f;
 			}
@@ -112,25 +112,25 @@ namespace RC
 		/// Starts the chain of writes: temperature offset, then humidity offset, then clock, then
 		/// format. packCount is reset so a second click starts over.
 		/// </summary>
-		private void button1_Click(object sender, EventArgs e)
+		private void btn_Set_Click(object sender, EventArgs e)
 		{
 			this.packCount = 0;
 			try
 			{
 				short cs = 0;
-				this.redRegulateComm[0] = 51;
-				this.redRegulateComm[1] = 204;
-				this.redRegulateComm[2] = 0;
-				this.redRegulateComm[3] = 14;
-				this.redRegulateComm[4] = 4;
-				this.redRegulateComm[5] = 0;
-				this.redRegulateComm[6] = 0;
-				this.redRegulateComm[7] = 0;
-				this.redRegulateComm[8] = 78;
-				this.redRegulateComm[9] = 0;
-				this.redRegulateComm[10] = 2;
-				this.redRegulateComm[11] = (byte)((short)this.TemValue(this.Num_RegulateT.Text) >> 8);
-				this.redRegulateComm[12] = (byte)((short)this.TemValue(this.Num_RegulateT.Text) & 255);
+				this.regulateCommand[0] = 51;
+				this.regulateCommand[1] = 204;
+				this.regulateCommand[2] = 0;
+				this.regulateCommand[3] = 14;
+				this.regulateCommand[4] = 4;
+				this.regulateCommand[5] = 0;
+				this.regulateCommand[6] = 0;
+				this.regulateCommand[7] = 0;
+				this.regulateCommand[8] = 78;
+				this.regulateCommand[9] = 0;
+				this.regulateCommand[10] = 2;
+				this.regulateCommand[11] = (byte)((short)this.TemValue(this.Num_RegulateT.Text) >> 8);
+				this.regulateCommand[12] = (byte)((short)this.TemValue(this.Num_RegulateT.Text) & 255);
 				cs = 0;
 				int num = 0;
 				// The checksum is the low byte of the sum of every byte before it. For the read
@@ -138,20 +138,20 @@ namespace RC
 				// to and including the checksum.
 				while (num <= 12)
 				{
-					cs += (short)this.redRegulateComm[num];
+					cs += this.regulateCommand[num];
 					num++;
 				}
-				this.redRegulateComm[13] = (byte)cs;
+				this.regulateCommand[13] = (byte)cs;
 				int num2 = 14;
 				while (num2 <= 63)
 				{
-					this.redRegulateComm[num2] = 0;
+					this.regulateCommand[num2] = 0;
 					num2++;
 				}
 				base.Cursor = Cursors.WaitCursor;
 				if (Comm.usbHid.InsertedDevice())
 				{
-					this.myReport = new report(0, this.redRegulateComm);
+					this.myReport = new report(0, this.regulateCommand);
 					this.commandT = Language.LNG_SetParameter;
 					Comm.usbHid.Write(this.myReport, Language.LNG_SetParameter);
 				}
@@ -178,12 +178,12 @@ namespace RC
 			float result = 0f;
 			result = Convert.ToSingle(inputValue.Trim());
 			float result2 = 0f;
-			if ((double)result >= 0.0)
+			if (result >= 0.0)
 			{
 				result2 = result * 10f;
 				return result2;
 			}
-			result2 = (float)Math.Abs(result * 10f);
+			result2 = Math.Abs(result * 10f);
 			result2 += 32768f;
 			return result2;
 		}
@@ -226,12 +226,7 @@ namespace RC
 				// through Invoke before any control is touched.
 				if (this.InvokeRequired)
 				{
-					object[] args = new object[]
-					{
-						sender,
-						e
-					};
-					base.Invoke(new EventHandler(this.USB_DataReceived), args);
+					base.Invoke(new EventHandler(this.USB_DataReceived), sender, e);
 				}
 				else
 				{
@@ -239,15 +234,15 @@ namespace RC
 					{
 						// The read reply holds the temperature offset at bytes 11-12 and the
 						// humidity offset at 27-28, high byte first.
-						this.regulateT = (float)this.byteToSingle((int)(unchecked(report.reportBuff[11] * 256) + report.reportBuff[12]));
-						this.regulateH = (float)this.byteToSingle((int)(unchecked(report.reportBuff[27] * 256) + report.reportBuff[28]));
+						this.regulateT = this.byteToSingle(report.reportBuff[11] * 256 + report.reportBuff[12]);
+						this.regulateH = this.byteToSingle(report.reportBuff[27] * 256 + report.reportBuff[28]);
 						this.Num_RegulateT.Value = (decimal)this.regulateT;
 						this.Num_RegulateH.Value = (decimal)this.regulateH;
 					}
 					else if (this.commandT == Language.LNG_SetParameter)
 					{
 						// Byte 11 equal to 1 means the device accepted the write.
-						if ((int)report.reportBuff[11] == 1)
+						if (report.reportBuff[11] == 1)
 						{
 							// Both offset writes use the same tag, so packCount tells the replies
 							// apart. 0 means the temperature write was accepted and humidity goes
@@ -257,37 +252,37 @@ namespace RC
 								try
 								{
 									short cs = 0;
-									this.redRegulateComm[0] = 51;
-									this.redRegulateComm[1] = 204;
-									this.redRegulateComm[2] = 0;
-									this.redRegulateComm[3] = 14;
-									this.redRegulateComm[4] = 4;
-									this.redRegulateComm[5] = 0;
-									this.redRegulateComm[6] = 0;
-									this.redRegulateComm[7] = 0;
-									this.redRegulateComm[8] = 94;
-									this.redRegulateComm[9] = 0;
-									this.redRegulateComm[10] = 2;
-									this.redRegulateComm[11] = (byte)((short)this.TemValue(this.Num_RegulateH.Text) >> 8);
-									this.redRegulateComm[12] = (byte)((short)this.TemValue(this.Num_RegulateH.Text) & 255);
+									this.regulateCommand[0] = 51;
+									this.regulateCommand[1] = 204;
+									this.regulateCommand[2] = 0;
+									this.regulateCommand[3] = 14;
+									this.regulateCommand[4] = 4;
+									this.regulateCommand[5] = 0;
+									this.regulateCommand[6] = 0;
+									this.regulateCommand[7] = 0;
+									this.regulateCommand[8] = 94;
+									this.regulateCommand[9] = 0;
+									this.regulateCommand[10] = 2;
+									this.regulateCommand[11] = (byte)((short)this.TemValue(this.Num_RegulateH.Text) >> 8);
+									this.regulateCommand[12] = (byte)((short)this.TemValue(this.Num_RegulateH.Text) & 255);
 									cs = 0;
 									int num = 0;
 									while (num <= 12)
 									{
-										cs += (short)this.redRegulateComm[num];
+										cs += this.regulateCommand[num];
 										num++;
 									}
-									this.redRegulateComm[13] = (byte)cs;
+									this.regulateCommand[13] = (byte)cs;
 									int num2 = 14;
 									while (num2 <= 63)
 									{
-										this.redRegulateComm[num2] = 0;
+										this.regulateCommand[num2] = 0;
 										num2++;
 									}
 									base.Cursor = Cursors.WaitCursor;
 									if (Comm.usbHid.InsertedDevice())
 									{
-										this.myReport = new report(0, this.redRegulateComm);
+										this.myReport = new report(0, this.regulateCommand);
 										this.commandT = Language.LNG_SetParameter;
 										this.packCount++;
 										Comm.usbHid.Write(this.myReport, Language.LNG_SetParameter);
@@ -373,7 +368,7 @@ namespace RC
 				int num = 0;
 				while (num <= 11)
 				{
-					cs += (short)array[num];
+					cs += array[num];
 					num++;
 				}
 				array[12] = (byte)cs;
@@ -415,11 +410,11 @@ namespace RC
 				// hours.
 				if (this.TZone < 13)
 				{
-					dateTime = t.AddHours((double)this.TZone);
+					dateTime = t.AddHours(this.TZone);
 				}
 				else
 				{
-					dateTime = t.AddHours((double)(this.TZone - 24));
+					dateTime = t.AddHours(this.TZone - 24);
 				}
 				// Only the last two digits of the year are sent. DayOfWeek counts Sunday as 0.
 				array[11] = (byte)(dateTime.Year % 100);
@@ -433,7 +428,7 @@ namespace RC
 				int num = 0;
 				while (num <= 17)
 				{
-					cs += (short)array[num];
+					cs += array[num];
 					num++;
 				}
 				array[18] = (byte)cs;
@@ -457,7 +452,7 @@ namespace RC
 		/// recreates it and subscribes again. A found device, or Up_Timer_Enable, triggers a
 		/// parameter read.
 		/// </summary>
-		private void timer1_Tick(object sender, EventArgs e)
+		private void tim_Connect_Tick(object sender, EventArgs e)
 		{
 			try
 			{
@@ -528,7 +523,7 @@ namespace RC
 				int num = 0;
 				while (num <= 10)
 				{
-					cs += (short)array[num];
+					cs += array[num];
 					num++;
 				}
 				array[11] = (byte)cs;
@@ -559,13 +554,13 @@ namespace RC
 				{
 					result = 0f;
 				}
-				else if ((float)byteValue < 32768f)
+				else if (byteValue < 32768f)
 				{
-					result = (float)byteValue / 10f;
+					result = byteValue / 10f;
 				}
 				else
 				{
-					result = -((float)byteValue - 32768f) / 10f;
+					result = -(byteValue - 32768f) / 10f;
 				}
 			}
 			catch (Exception)
@@ -639,7 +634,7 @@ namespace RC
 			this.btn_Set.TabIndex = 267;
 			this.btn_Set.Text = "Set";
 			this.btn_Set.UseVisualStyleBackColor = true;
-			this.btn_Set.Click += new EventHandler(this.button1_Click);
+			this.btn_Set.Click += new EventHandler(this.btn_Set_Click);
 			this.lb_Resulate.AutoSize = true;
 			this.lb_Resulate.Font = new Font("Arial", 14.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.lb_Resulate.Location = new Point(115, 71);
@@ -681,7 +676,7 @@ namespace RC
 			this.pic_Log1.TabStop = false;
 			this.tim_Connect.Enabled = true;
 			this.tim_Connect.Interval = 1000;
-			this.tim_Connect.Tick += new EventHandler(this.timer1_Tick);
+			this.tim_Connect.Tick += new EventHandler(this.tim_Connect_Tick);
 			this.lb_TemUnit.AutoSize = true;
 			this.lb_TemUnit.Font = new Font("Arial", 14.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.lb_TemUnit.Location = new Point(409, 72);
