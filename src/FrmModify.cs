@@ -65,8 +65,6 @@ namespace RC
 
         private TextBox txt_AlarmUp4_1;
 
-        private AlarmModify s;
-
         private IContainer components = null;
 
         /// <summary>
@@ -83,35 +81,7 @@ namespace RC
 
         private float down1;
 
-        public event AlarmModify eventAlarmModify
-        {
-            add
-            {
-                AlarmModify alarmModify = s;
-                AlarmModify alarmModify2;
-                // Lock-free add: retry if another thread replaced s between the read and the
-                // CompareExchange, so no concurrent subscription is lost.
-                do
-                {
-                    alarmModify2 = alarmModify;
-                    AlarmModify value2 = (AlarmModify)Delegate.Combine((Delegate)alarmModify2, (Delegate)value);
-                    alarmModify = System.Threading.Interlocked.CompareExchange<AlarmModify>(ref s, value2, alarmModify2);
-                }
-                while ((object)alarmModify != alarmModify2);
-            }
-            remove
-            {
-                AlarmModify alarmModify = s;
-                AlarmModify alarmModify2;
-                do
-                {
-                    alarmModify2 = alarmModify;
-                    AlarmModify value2 = (AlarmModify)Delegate.Remove((Delegate)alarmModify2, (Delegate)value);
-                    alarmModify = System.Threading.Interlocked.CompareExchange<AlarmModify>(ref s, value2, alarmModify2);
-                }
-                while ((object)alarmModify != alarmModify2);
-            }
-        }
+        public event AlarmModify eventAlarmModify;
 
         public FrmModify()
         {
@@ -439,7 +409,7 @@ namespace RC
             MinimizeBox = false;
             Name = "FrmModify";
             Text = "ThresholdMod";
-            Load += FrmModification_Load;
+            Load += FrmModify_Load;
             panel1.ResumeLayout(false);
             panel1.PerformLayout();
             ResumeLayout(false);
@@ -449,7 +419,7 @@ namespace RC
         /// With no loaded record the dialog stays disabled. This also keeps btn_Save_Click from
         /// indexing an empty collection.
         /// </summary>
-        private void FrmModification_Load(object sender, EventArgs e)
+        private void FrmModify_Load(object sender, EventArgs e)
         {
             Icon = Resources.DataRecord;
             if (Communal.DicInformation.Count == 0)
@@ -596,7 +566,7 @@ namespace RC
                 Communal.nowWork = Language.LNG_Modify;
                 // The owner must subscribe to eventAlarmModify before the dialog is shown, since
                 // the delegate is invoked without a null check.
-                s();
+                eventAlarmModify();
                 Close();
             }
             catch (Exception)
