@@ -364,7 +364,7 @@ namespace RC
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FrmSystemSet";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmSystemSet_FormClosed);
-            this.Load += new System.EventHandler(this.FrmSystemSer_Load);
+            this.Load += new System.EventHandler(this.FrmSystemSet_Load);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FrmSystemSet_MouseDown);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FrmSystemSet_MouseMove);
             this.baseConfiguration.ResumeLayout(false);

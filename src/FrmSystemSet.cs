@@ -73,7 +73,7 @@ namespace RC
             
         }
 
-        private void FrmSystemSer_Load(object sender, EventArgs e)
+        private void FrmSystemSet_Load(object sender, EventArgs e)
         {
             // The logo is optional. A missing or unreadable logo.png is ignored, and the finally
             // block fills the controls either way.
