@@ -10,7 +10,7 @@ namespace RC
     /// Exports the data set on screen (Communal.DicInformation[Communal.frmDataSelectdDgv]) to an
     /// Excel (.xls) or PDF report, with the picture at picPath in it. The curve export
     /// (refreshCurve) first has the main window write the full curve picture through
-    /// evetRefresh with Communal.export set, and reloads the main window through evetLoad
+    /// eventRefresh with Communal.export set, and reloads the main window through eventLoad
     /// afterwards; the mark export (mark) takes the marked picture as drawn.
     /// </summary>
     public class FrmExport : Form
@@ -29,9 +29,9 @@ namespace RC
 
         private bool refreshCurve;
 
-        public event dgLoad evetLoad;
+        public event dgLoad eventLoad;
 
-        public event dgExport evetRefresh;
+        public event dgExport eventRefresh;
 
         public FrmExport(string picPath, bool refreshCurve, bool mark)
         {
@@ -136,11 +136,11 @@ namespace RC
                 return;
             }
             Cursor = Cursors.WaitCursor;
-            if (refreshCurve && evetRefresh != null)
+            if (refreshCurve && eventRefresh != null)
             {
                 // With export set the curve is drawn in full, whatever is zoomed or hidden.
                 Communal.export = true;
-                evetRefresh();
+                eventRefresh();
             }
             Communal.export = false;
             Communal.savePath = sfd.FileName;
@@ -164,9 +164,9 @@ namespace RC
                 }
             }
             Cursor = Cursors.Default;
-            if (evetLoad != null)
+            if (eventLoad != null)
             {
-                evetLoad();
+                eventLoad();
             }
             Close();
         }

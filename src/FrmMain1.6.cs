@@ -609,8 +609,8 @@ namespace RC
             isMark = true;           //初始状态下标记块不标记
             // The export dialog is given the path of the curve bitmap in the program folder.
             FrmExport frmE = new FrmExport(Application.StartupPath + "\\tmp.bmp", true, false);
-            frmE.evetLoad += new dgLoad(loadData);
-            frmE.evetRefresh += new dgExport(refreshData);
+            frmE.eventLoad += new dgLoad(loadData);
+            frmE.eventRefresh += new dgExport(refreshData);
             frmE.StartPosition = FormStartPosition.CenterScreen;
             frmE.ShowDialog();
 

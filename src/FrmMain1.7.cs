@@ -279,7 +279,7 @@ namespace RC
             //弹出打印选择对话框
             FrmExport frm = new FrmExport(Application.StartupPath + "\\mark.bmp", false, true);
             // refreshData runs when the export dialog asks for a refresh.
-            frm.evetRefresh += new dgExport(refreshData);
+            frm.eventRefresh += new dgExport(refreshData);
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.ShowDialog();
         }

@@ -71,7 +71,7 @@ namespace RC.Tests
 
         /// <summary>
         /// As the curve export runs it: the main window writes the full curve to tmp.bmp when the
-        /// dialog asks (evetRefresh) and reloads after it (evetLoad).
+        /// dialog asks (eventRefresh) and reloads after it (eventLoad).
         /// </summary>
         [Theory]
         [InlineData("rb_Excel", "X1.xls")]
@@ -84,8 +84,8 @@ namespace RC.Tests
             File.Delete(file);
             var events = new List<string>();
             var frm = new FrmExport(pic, true, false);
-            frm.evetRefresh += () => { events.Add("refresh " + Communal.export); using (var b = new Bitmap(40, 30)) b.Save(pic, ImageFormat.Jpeg); };
-            frm.evetLoad += () => events.Add("load");
+            frm.eventRefresh += () => { events.Add("refresh " + Communal.export); using (var b = new Bitmap(40, 30)) b.Save(pic, ImageFormat.Jpeg); };
+            frm.eventLoad += () => events.Add("load");
             TestEnv.OnModal = Later(f =>
             {
                 if (f == frm) { Find<RadioButton>(f, format).Checked = true; Find<Button>(f, "btn_Export").PerformClick(); }
