@@ -135,7 +135,7 @@ namespace RC
             }
         }
 
-        private void drawMark(List<markControl.mrakControlCFG> markCFGCollection)
+        private void drawMark(List<markControl.markControlCFG> markCFGCollection)
         {
             AdjustableArrowCap lineCap = new AdjustableArrowCap(4, 4, false);
             Pen arrowPen = new Pen(Color.Red, 2);
@@ -153,7 +153,7 @@ namespace RC
             Point startPoint2 = new Point(), stopPoint2 = new Point();
             Point startPoint3 = new Point(), stopPoint3 = new Point();
             Point float_start = new Point();
-            foreach (markControl.mrakControlCFG cfg in markCFGCollection)
+            foreach (markControl.markControlCFG cfg in markCFGCollection)
             {
                 // One null entry ends the whole method, so mark.bmp is not rewritten and the
                 // export shows whatever file was written before.

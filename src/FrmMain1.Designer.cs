@@ -97,7 +97,7 @@ namespace RC
         private int direction;
         private int markCount;
         private markControl markObject;
-        private List<markControl.mrakControlCFG> markCollection = new List<markControl.mrakControlCFG>();
+        private List<markControl.markControlCFG> markCollection = new List<markControl.markControlCFG>();
 
         // Table: dgvPaging has totalRow rows and totalColumn blocks of four columns (Id, Time,
         // Temp, Hum), so one page shows pageSize records.

@@ -20,7 +20,7 @@ namespace MarkControl
         /// Geometry of one mark for drawMark: parentPoint is the mark's corner in the panel,
         /// arrStart (the note box corner) and arrStop (the arrow head) are relative to it.
         /// </summary>
-        public class mrakControlCFG
+        public class markControlCFG
         {
             public Point parentPoint;
             public Point arrStart;
@@ -48,11 +48,11 @@ namespace MarkControl
         /// </summary>
         public event delDeleteMark eventDelete;
 
-        public mrakControlCFG CFG
+        public markControlCFG CFG
         {
             get
             {
-                mrakControlCFG cfg = new mrakControlCFG();
+                markControlCFG cfg = new markControlCFG();
                 cfg.parentPoint = corner;
                 cfg.arrStart = arrStart;
                 cfg.arrStop = arrStop;
