@@ -98,7 +98,7 @@ namespace RC.Tests
             Save(Run("S2", 1f, 2f, 3f, 4f));
             DateTime? start = Begin.AddMinutes(1), end = Begin.AddMinutes(2);
 
-            // As the main window builds it (FrmMain1.4.cs): the dates in the current culture's text.
+            // As the main window builds it (FrmMain1.QueryAndPolling.cs): the dates in the current culture's text.
             DataTable rec = Read("select * from [S2_7] where time between '" + start + "' and '" + end + "' order by time");
 
             Assert.Equal(new[] { 2f, 3f }, rec.Rows.Cast<DataRow>().Select(r => (float)r["Temp"]));
