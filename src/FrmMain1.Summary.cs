@@ -22,8 +22,7 @@ namespace RC
 				{
 					// On an RC-51 with firmware "1.0" or "0.0" the buffer-ring labels are hidden.
 					// Nothing in this method shows them again.
-					bool flag = Communal.RCParUpLoad.Model == "RC-51" && (Communal.RCParUpLoad.FirmVersion == "1.0" || Communal.RCParUpLoad.FirmVersion == "0.0");
-					if (flag)
+					if (Communal.RCParUpLoad.Model == "RC-51" && (Communal.RCParUpLoad.FirmVersion == "1.0" || Communal.RCParUpLoad.FirmVersion == "0.0"))
 					{
 						this.Lb_BufferRing.Visible = false;
 						this.lbBufferRingV.Visible = false;
@@ -43,15 +42,13 @@ namespace RC
 				this.lb_Mark10.Text = "";
 				// With no loggers loaded only the logo is reset, and every other label keeps its
 				// old text.
-				bool flag2 = Communal.DicInformation.Count == 0;
-				if (flag2)
+				if (Communal.DicInformation.Count == 0)
 				{
 					this.pic_Belsavia.Image = global::RC.Properties.Resources.LOGO02;
 				}
 				else
 				{
-					bool flag3 = Communal.DicInformation.Count == 1;
-					if (flag3)
+					if (Communal.DicInformation.Count == 1)
 					{
 						Color forecolor;
 						int num = 0;
@@ -60,8 +57,7 @@ namespace RC
 							// The last MarkCount entries of MarkRecord are drawn green and the
 							// older ones grey. For example, with 7 records and MarkCount 3,
 							// indexes 0 to 3 are grey and 4 to 6 are green.
-							bool flag4 = num < Communal.DicInformation[key].MarkRecord.Count - Communal.DicInformation[key].MarkCount;
-							if (flag4)
+							if (num < Communal.DicInformation[key].MarkRecord.Count - Communal.DicInformation[key].MarkCount)
 							{
 								forecolor = Color.FromArgb(255, 155, 155, 155);
 							}
@@ -123,14 +119,12 @@ namespace RC
 						// (Record_*) are shown; once a query range is set, the DT_* values for
 						// that range are used instead. Every paired branch below makes the same
 						// choice.
-						bool flag5 = !FrmQuery.dtStart.HasValue;
-						if (flag5)
+						if (!FrmQuery.dtStart.HasValue)
 						{
 							// A value of exactly 300 or -300 means no reading, and "--" is shown
 							// instead of a number. The same check is used for every min, max and
 							// average below.
-							bool flag6 = Communal.DicInformation[key].Record_MaxT == 300f | Communal.DicInformation[key].Record_MaxT == -300f;
-							if (flag6)
+							if (Communal.DicInformation[key].Record_MaxT == 300f | Communal.DicInformation[key].Record_MaxT == -300f)
 							{
 								this.Lb_MaxVT.Text = "--";
 							}
@@ -141,8 +135,7 @@ namespace RC
 						}
 						else
 						{
-							bool flag7 = Communal.DicInformation[key].DT_MaxT == 300f | Communal.DicInformation[key].DT_MaxT == -300f;
-							if (flag7)
+							if (Communal.DicInformation[key].DT_MaxT == 300f | Communal.DicInformation[key].DT_MaxT == -300f)
 							{
 								this.Lb_MaxVT.Text = "--";
 							}
@@ -151,11 +144,9 @@ namespace RC
 								this.Lb_MaxVT.Text = Communal.DicInformation[key].DT_MaxT.ToString("0.0") + " " + Communal.DicInformation[key].TemType;
 							}
 						}
-						bool flag8 = !FrmQuery.dtStart.HasValue;
-						if (flag8)
+						if (!FrmQuery.dtStart.HasValue)
 						{
-							bool flag9 = Communal.DicInformation[key].Record_MinT == 300f | Communal.DicInformation[key].Record_MinT == -300f;
-							if (flag9)
+							if (Communal.DicInformation[key].Record_MinT == 300f | Communal.DicInformation[key].Record_MinT == -300f)
 							{
 								this.Lb_MinVT.Text = "--";
 							}
@@ -166,8 +157,7 @@ namespace RC
 						}
 						else
 						{
-							bool flag10 = Communal.DicInformation[key].DT_MinT == 300f | Communal.DicInformation[key].DT_MinT == -300f;
-							if (flag10)
+							if (Communal.DicInformation[key].DT_MinT == 300f | Communal.DicInformation[key].DT_MinT == -300f)
 							{
 								this.Lb_MinVT.Text = "--";
 							}
@@ -176,8 +166,7 @@ namespace RC
 								this.Lb_MinVT.Text = Communal.DicInformation[key].DT_MinT.ToString("0.0") + " " + Communal.DicInformation[key].TemType;
 							}
 						}
-						bool flag11 = Communal.DicInformation[key].Model == "MSL-51H" || Communal.DicInformation[key].Model == "MSL-51";
-						if (flag11)
+						if (Communal.DicInformation[key].Model == "MSL-51H" || Communal.DicInformation[key].Model == "MSL-51")
 						{
 							this.picYM.Visible = true;
 						}
@@ -185,11 +174,9 @@ namespace RC
 						{
 							this.picYM.Visible = false;
 						}
-						bool flag12 = !FrmQuery.dtStart.HasValue;
-						if (flag12)
+						if (!FrmQuery.dtStart.HasValue)
 						{
-							bool flag13 = Communal.DicInformation[key].Record_maxH == 300f | Communal.DicInformation[key].Record_maxH == -300f;
-							if (flag13)
+							if (Communal.DicInformation[key].Record_maxH == 300f | Communal.DicInformation[key].Record_maxH == -300f)
 							{
 								this.Lb_MaxVH.Text = "--";
 							}
@@ -200,8 +187,7 @@ namespace RC
 						}
 						else
 						{
-							bool flag14 = Communal.DicInformation[key].DT_MaxH == 300f | Communal.DicInformation[key].DT_MaxH == -300f;
-							if (flag14)
+							if (Communal.DicInformation[key].DT_MaxH == 300f | Communal.DicInformation[key].DT_MaxH == -300f)
 							{
 								this.Lb_MaxVH.Text = "--";
 							}
@@ -210,11 +196,9 @@ namespace RC
 								this.Lb_MaxVH.Text = Communal.DicInformation[key].DT_MaxH.ToString("0.0") + " " + Communal.DicInformation[key].HumType;
 							}
 						}
-						bool flag15 = !FrmQuery.dtStart.HasValue;
-						if (flag15)
+						if (!FrmQuery.dtStart.HasValue)
 						{
-							bool flag16 = Communal.DicInformation[key].Record_minH == 300f | Communal.DicInformation[key].Record_minH == -300f;
-							if (flag16)
+							if (Communal.DicInformation[key].Record_minH == 300f | Communal.DicInformation[key].Record_minH == -300f)
 							{
 								this.Lb_MinVH.Text = "--";
 							}
@@ -225,8 +209,7 @@ namespace RC
 						}
 						else
 						{
-							bool flag17 = Communal.DicInformation[key].DT_MinH == 300f | Communal.DicInformation[key].DT_MinH == -300f;
-							if (flag17)
+							if (Communal.DicInformation[key].DT_MinH == 300f | Communal.DicInformation[key].DT_MinH == -300f)
 							{
 								this.Lb_MinVH.Text = "--";
 							}
@@ -235,11 +218,9 @@ namespace RC
 								this.Lb_MinVH.Text = Communal.DicInformation[key].DT_MinH.ToString("0.0") + " " + Communal.DicInformation[key].HumType;
 							}
 						}
-						bool flag18 = !FrmQuery.dtStart.HasValue;
-						if (flag18)
+						if (!FrmQuery.dtStart.HasValue)
 						{
-							bool flag19 = Communal.DicInformation[key].Record_averageH == 300f | Communal.DicInformation[key].Record_averageH == -300f;
-							if (flag19)
+							if (Communal.DicInformation[key].Record_averageH == 300f | Communal.DicInformation[key].Record_averageH == -300f)
 							{
 								this.Lb_AverageVH.Text = "--";
 							}
@@ -250,8 +231,7 @@ namespace RC
 						}
 						else
 						{
-							bool flag20 = Communal.DicInformation[key].DT_AverageH == 300f | Communal.DicInformation[key].DT_AverageH == -300f;
-							if (flag20)
+							if (Communal.DicInformation[key].DT_AverageH == 300f | Communal.DicInformation[key].DT_AverageH == -300f)
 							{
 								this.Lb_AverageVH.Text = "--";
 							}
@@ -260,8 +240,7 @@ namespace RC
 								this.Lb_AverageVH.Text = Communal.DicInformation[key].DT_AverageH.ToString("0.0") + " " + Communal.DicInformation[key].HumType;
 							}
 						}
-						bool flag21 = !FrmQuery.dtStart.HasValue;
-						if (flag21)
+						if (!FrmQuery.dtStart.HasValue)
 						{
 							this.Lb_BeginV.Text = Communal.DicInformation[key].RecordBeginTime.ToString(Communal.datetype + " " + Communal.timetype);
 						}
@@ -271,15 +250,13 @@ namespace RC
 						}
 						// A RecordEndTime equal to this fixed timestamp means no end time, so the
 						// end label is blanked and neither end time is shown.
-						bool flag22 = Communal.DicInformation[key].RecordEndTime == new DateTime(2001, 1, 1, 1, 1, 1);
-						if (flag22)
+						if (Communal.DicInformation[key].RecordEndTime == new DateTime(2001, 1, 1, 1, 1, 1))
 						{
 							this.Lb_EndV.Text = string.Empty;
 						}
 						else
 						{
-							bool flag23 = !FrmQuery.dtStart.HasValue;
-							if (flag23)
+							if (!FrmQuery.dtStart.HasValue)
 							{
 								this.Lb_EndV.Text = Communal.DicInformation[key].RecordEndTime.ToString(Communal.datetype + " " + Communal.timetype);
 							}
@@ -288,11 +265,9 @@ namespace RC
 								this.Lb_EndV.Text = Communal.DicInformation[key].Dt_LastTime.ToString(Communal.datetype + " " + Communal.timetype);
 							}
 						}
-						bool flag24 = !FrmQuery.dtStart.HasValue;
-						if (flag24)
+						if (!FrmQuery.dtStart.HasValue)
 						{
-							bool flag25 = Communal.DicInformation[key].Record_averageT == 300f | Communal.DicInformation[key].Record_averageT == -300f;
-							if (flag25)
+							if (Communal.DicInformation[key].Record_averageT == 300f | Communal.DicInformation[key].Record_averageT == -300f)
 							{
 								this.Lb_AverageVT.Text = "--";
 							}
@@ -303,8 +278,7 @@ namespace RC
 						}
 						else
 						{
-							bool flag26 = Communal.DicInformation[key].DT_AverageT == 300f | Communal.DicInformation[key].DT_AverageT == -300f;
-							if (flag26)
+							if (Communal.DicInformation[key].DT_AverageT == 300f | Communal.DicInformation[key].DT_AverageT == -300f)
 							{
 								this.Lb_AverageVT.Text = "--";
 							}
@@ -313,8 +287,7 @@ namespace RC
 								this.Lb_AverageVT.Text = Communal.DicInformation[key].DT_AverageT.ToString("0.0") + " " + Communal.DicInformation[key].TemType;
 							}
 						}
-						bool flag27 = !FrmQuery.dtStart.HasValue;
-						if (flag27)
+						if (!FrmQuery.dtStart.HasValue)
 						{
 							this.Lb_ElapsedTimeV.Text = Communal.DicInformation[key].ElapsedTime;
 						}
@@ -336,13 +309,11 @@ namespace RC
 						this.lb_TravelIDV.Text = Communal.DicInformation[key].TravelNum;
 						this.lb_TravelDSCV.Text = Communal.DicInformation[key].TravelDSC;
 						this.Lb_ProbeModeTV.Text = Communal.DicInformation[key].ProbeModeTText.Trim();
-						bool flag28 = !FrmQuery.dtStart.HasValue;
-						if (flag28)
+						if (!FrmQuery.dtStart.HasValue)
 						{
 							// MKT only checks for +300, not for -300. The query-range value is a
 							// double, so it is compared with 300.0.
-							bool flag29 = Communal.DicInformation[key].MKT == 300f;
-							if (flag29)
+							if (Communal.DicInformation[key].MKT == 300f)
 							{
 								this.lb_MTKV.Text = "--";
 							}
@@ -353,8 +324,7 @@ namespace RC
 						}
 						else
 						{
-							bool flag30 = Communal.DicInformation[key].MKTcalculate == 300.0;
-							if (flag30)
+							if (Communal.DicInformation[key].MKTcalculate == 300.0)
 							{
 								this.lb_MTKV.Text = "--";
 							}
@@ -365,8 +335,7 @@ namespace RC
 						}
 						// When there is no alarm mode, the second upper-limit panel and the
 						// humidity panel are hidden and both first-alarm times show N/A.
-						bool flag31 = Communal.DicInformation[key].AlarmModeTText == Language.LNG_NoAlarm;
-						if (flag31)
+						if (Communal.DicInformation[key].AlarmModeTText == Language.LNG_NoAlarm)
 						{
 							this.pic_Belsavia.Image = global::RC.Properties.Resources.LOGO02;
 							this.pnl_AlarmUp2.Visible = false;
@@ -379,15 +348,13 @@ namespace RC
 							// In single alarm mode only slot 0 of the up and down alarm status is
 							// checked. Neither panel's visibility changes here, and the
 							// first-alarm labels keep their old text.
-							bool flag32 = Communal.DicInformation[key].AlarmModeTText == Language.LNG_SingleAlarm;
-							if (flag32)
+							if (Communal.DicInformation[key].AlarmModeTText == Language.LNG_SingleAlarm)
 							{
 								// Both the English "Alarm" and the Chinese "报警" count as an alarm,
 								// because the status text is held in the display language. If a
 								// new language is added, its alarm word must be added to every one
 								// of these checks.
-								bool flag33 = Communal.DicInformation[key].AlarmStatusUp[0] == "Alarm" || Communal.DicInformation[key].AlarmStatusDown[0] == "Alarm" || Communal.DicInformation[key].AlarmStatusUp[0] == "报警" || Communal.DicInformation[key].AlarmStatusDown[0] == "报警";
-								if (flag33)
+								if (Communal.DicInformation[key].AlarmStatusUp[0] == "Alarm" || Communal.DicInformation[key].AlarmStatusDown[0] == "Alarm" || Communal.DicInformation[key].AlarmStatusUp[0] == "报警" || Communal.DicInformation[key].AlarmStatusDown[0] == "报警")
 								{
 									this.pic_Belsavia.Image = global::RC.Properties.Resources.LOGO01;
 								}
@@ -402,15 +369,13 @@ namespace RC
 								// Only the RC-51H and MSL-51H models show the humidity panel and
 								// add the humidity alarm states to the logo test. Other models
 								// check the temperature slots only: up 0 to 2 and down 0 to 1.
-								bool flag34 = Communal.DicInformation[key].Model == "RC-51H" || Communal.DicInformation[key].Model == "MSL-51H";
-								if (flag34)
+								if (Communal.DicInformation[key].Model == "RC-51H" || Communal.DicInformation[key].Model == "MSL-51H")
 								{
 									this.pnl_AlarmH.Visible = true;
 									// Any slot in alarm makes the logo LOGO01, otherwise it is
 									// LOGO03. The values are trimmed here and in the next check,
 									// but not in the single alarm check above.
-									bool flag35 = Communal.DicInformation[key].AlarmStatusUp[2].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusUp[1].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusUp[0].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusDown[1].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusDown[0].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusUp[2].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusUp[1].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusUp[0].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusDown[1].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusDown[0].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusUpH.Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusUpH.Trim() == "报警" || Communal.DicInformation[key].AlarmStatusDownH.Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusDownH.Trim() == "报警";
-									if (flag35)
+									if (Communal.DicInformation[key].AlarmStatusUp[2].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusUp[1].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusUp[0].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusDown[1].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusDown[0].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusUp[2].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusUp[1].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusUp[0].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusDown[1].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusDown[0].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusUpH.Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusUpH.Trim() == "报警" || Communal.DicInformation[key].AlarmStatusDownH.Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusDownH.Trim() == "报警")
 									{
 										this.pic_Belsavia.Image = global::RC.Properties.Resources.LOGO01;
 									}
@@ -422,8 +387,7 @@ namespace RC
 								else
 								{
 									this.pnl_AlarmH.Visible = false;
-									bool flag36 = Communal.DicInformation[key].AlarmStatusUp[2].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusUp[1].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusUp[0].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusDown[1].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusDown[0].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusUp[2].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusUp[1].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusUp[0].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusDown[1].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusDown[0].Trim() == "报警";
-									if (flag36)
+									if (Communal.DicInformation[key].AlarmStatusUp[2].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusUp[1].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusUp[0].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusDown[1].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusDown[0].Trim() == "Alarm" || Communal.DicInformation[key].AlarmStatusUp[2].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusUp[1].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusUp[0].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusDown[1].Trim() == "报警" || Communal.DicInformation[key].AlarmStatusDown[0].Trim() == "报警")
 									{
 										this.pic_Belsavia.Image = global::RC.Properties.Resources.LOGO01;
 									}
@@ -439,8 +403,7 @@ namespace RC
 						// An upper limit of 300 means that slot is unused; its row keeps the plain
 						// caption and all value cells are cleared. Lower limits use -300 in the
 						// same way, and the humidity limits accept either value.
-						bool flag37 = Communal.DicInformation[key].UpLimitT[2] == 300f;
-						if (flag37)
+						if (Communal.DicInformation[key].UpLimitT[2] == 300f)
 						{
 							this.Lb_LimtUpT3.Text = Language.LNG_Up3;
 							this.Lb_LimtUpTV3.Text = string.Empty;
@@ -462,8 +425,7 @@ namespace RC
 							this.lb_AlarmEventUp3.Text = Communal.DicInformation[key].AlarmEventUp[2].ToString();
 							this.lb_AlarmStatusUp3.Text = Communal.DicInformation[key].AlarmStatusUp[2];
 						}
-						bool flag38 = Communal.DicInformation[key].UpLimitT[1] == 300f;
-						if (flag38)
+						if (Communal.DicInformation[key].UpLimitT[1] == 300f)
 						{
 							this.Lb_LimtUpT2.Text = Language.LNG_Up2;
 							this.Lb_LimtUpTV2.Text = string.Empty;
@@ -483,8 +445,7 @@ namespace RC
 							this.lb_AlarmEventUp2.Text = Communal.DicInformation[key].AlarmEventUp[1].ToString();
 							this.lb_AlarmStatusUp2.Text = Communal.DicInformation[key].AlarmStatusUp[1];
 						}
-						bool flag39 = Communal.DicInformation[key].UpLimitT[0] == 300f;
-						if (flag39)
+						if (Communal.DicInformation[key].UpLimitT[0] == 300f)
 						{
 							this.Lb_LimtUpT1.Text = Language.LNG_Up1;
 							this.Lb_LimtUpTV1.Text = string.Empty;
@@ -504,8 +465,7 @@ namespace RC
 							this.lb_AlarmEventUp1.Text = Communal.DicInformation[key].AlarmEventUp[0].ToString();
 							this.lb_AlarmStatusUp1.Text = Communal.DicInformation[key].AlarmStatusUp[0];
 						}
-						bool flag40 = Communal.DicInformation[key].DownLimitT[1] == -300f;
-						if (flag40)
+						if (Communal.DicInformation[key].DownLimitT[1] == -300f)
 						{
 							this.Lb_LimtDownT2.Text = Language.LNG_Below2;
 							this.Lb_LimtDownTV2.Text = string.Empty;
@@ -525,8 +485,7 @@ namespace RC
 							this.lb_AlarmEventDown2.Text = Communal.DicInformation[key].AlarmEventDown[1].ToString();
 							this.lb_AlarmStatusDown2.Text = Communal.DicInformation[key].AlarmStatusDown[1];
 						}
-						bool flag41 = Communal.DicInformation[key].DownLimitT[0] == -300f;
-						if (flag41)
+						if (Communal.DicInformation[key].DownLimitT[0] == -300f)
 						{
 							this.Lb_LimtDownT1.Text = Language.LNG_Below1;
 							this.Lb_LimtDownTV1.Text = string.Empty;
@@ -546,8 +505,7 @@ namespace RC
 							this.lb_AlarmEventDown1.Text = Communal.DicInformation[key].AlarmEventDown[0].ToString();
 							this.lb_AlarmStatusDown1.Text = Communal.DicInformation[key].AlarmStatusDown[0];
 						}
-						bool flag42 = Communal.DicInformation[key].UpLimitH[0] == 300f || Communal.DicInformation[key].UpLimitH[0] == -300f;
-						if (flag42)
+						if (Communal.DicInformation[key].UpLimitH[0] == 300f || Communal.DicInformation[key].UpLimitH[0] == -300f)
 						{
 							this.Lb_LimtUpH1.Text = Language.LNG_UpH;
 							this.Lb_LimtUpHV1.Text = string.Empty;
@@ -571,8 +529,7 @@ namespace RC
 							this.lb_AlarmEventUp1H.Text = Communal.DicInformation[key].AlarmEventUpH.ToString();
 							this.lb_AlarmStatusUp1H.Text = Communal.DicInformation[key].AlarmStatusUpH;
 						}
-						bool flag43 = Communal.DicInformation[key].DownLimitH[0] == 300f || Communal.DicInformation[key].DownLimitH[0] == -300f;
-						if (flag43)
+						if (Communal.DicInformation[key].DownLimitH[0] == 300f || Communal.DicInformation[key].DownLimitH[0] == -300f)
 						{
 							this.Lb_LimtDownH1.Text = Language.LNG_BelowH;
 							this.Lb_LimtDownHV1.Text = string.Empty;
@@ -596,8 +553,7 @@ namespace RC
 						// The multiple-alarm summary uses lower limit 0 and upper limit 0 for its
 						// range text, but lb_SZ1 is hidden in both branches, so that text is not
 						// shown.
-						bool flag44 = Communal.DicInformation[key].AlarmModeTText == Language.LNG_MultipleAlarm;
-						if (flag44)
+						if (Communal.DicInformation[key].AlarmModeTText == Language.LNG_MultipleAlarm)
 						{
 							this.lb_SZAlarmDelay.Text = Language.LNG_Unlimited;
 							this.lb_SZAlarmDelayH.Text = Language.LNG_Unlimited;
