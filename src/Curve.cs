@@ -898,8 +898,8 @@ namespace RC
             Point p2Error = new Point(0, 0);
             Point p3Error = new Point(0, 0);
             Point p4Error = new Point(0, 0);
-            int erroeCount = 0;
-            int erroeCount_H = 0;
+            int errorCount = 0;
+            int errorCount_H = 0;
             try
             {
                 //是第一个点,获取第一个点的X,Y坐标
@@ -911,14 +911,14 @@ namespace RC
                     if (Convert.ToSingle(dt.Rows[0]["Temp"]) > MaxT | Convert.ToSingle(dt.Rows[0]["Temp"]) < MinT | (bool)dt.Rows[0]["Pause"])
                     {
                         p1Error = p1;
-                        erroeCount++;
+                        errorCount++;
                     }
 
                     p1_H = firstPointValue(MaxH, MinH, dt, "Hum", middle_Y_H, y_Interval_H);
                     if (Convert.ToSingle(dt.Rows[0]["Hum"]) > MaxH | Convert.ToSingle(dt.Rows[0]["Hum"]) < MinH | (bool)dt.Rows[0]["Pause"])
                     {
                         p3Error = p1_H;
-                        erroeCount_H++;
+                        errorCount_H++;
                     }
                 }
                 else if (channelT == 1)
@@ -927,7 +927,7 @@ namespace RC
                     if (Convert.ToSingle(dt.Rows[0]["Temp"]) > MaxT | Convert.ToSingle(dt.Rows[0]["Temp"]) < MinT | (bool)dt.Rows[0]["Pause"])
                     {
                         p1Error = p1;
-                        erroeCount++;
+                        errorCount++;
                     }
                 }
                 else if (channelT == 2)
@@ -936,7 +936,7 @@ namespace RC
                     if (Convert.ToSingle(dt.Rows[0]["Hum"]) > MaxH | Convert.ToSingle(dt.Rows[0]["Hum"]) < MinH | (bool)dt.Rows[0]["Pause"])
                     {
                         p3Error = p1_H;
-                        erroeCount_H++;
+                        errorCount_H++;
                     }
                 }
             }
@@ -986,16 +986,16 @@ namespace RC
 
                     if (channelT == 0)//温湿度同时
                     {
-                        drawPoint1toPoint2(recordPar, i, "Temp", MaxT, MinT, recordPar.UpLimitT[0], recordPar.DownLimitT[0], ref p1, ref p2, ref p1Error, ref p2Error, ref erroeCount, p_normalT, p_normalT, p_normalT, p_wrong);
-                        drawPoint1toPoint2(recordPar, i, "Hum", MaxH, MinH, recordPar.UpLimitH[0], recordPar.DownLimitH[0], ref p1_H, ref p2_H, ref p3Error, ref p4Error, ref erroeCount_H, p_normalH, p_normalH, p_normalH, p_wrong);
+                        drawPoint1toPoint2(recordPar, i, "Temp", MaxT, MinT, recordPar.UpLimitT[0], recordPar.DownLimitT[0], ref p1, ref p2, ref p1Error, ref p2Error, ref errorCount, p_normalT, p_normalT, p_normalT, p_wrong);
+                        drawPoint1toPoint2(recordPar, i, "Hum", MaxH, MinH, recordPar.UpLimitH[0], recordPar.DownLimitH[0], ref p1_H, ref p2_H, ref p3Error, ref p4Error, ref errorCount_H, p_normalH, p_normalH, p_normalH, p_wrong);
                     }
                     else if (channelT == 1)//仅温度
                     {
-                        drawPoint1toPoint2(recordPar, i, "Temp", MaxT, MinT, recordPar.UpLimitT[0], recordPar.DownLimitT[0], ref p1, ref p2, ref p1Error, ref p2Error, ref erroeCount, p_normalT, p_alarmTUp, p_alarmTDown, p_wrong);
+                        drawPoint1toPoint2(recordPar, i, "Temp", MaxT, MinT, recordPar.UpLimitT[0], recordPar.DownLimitT[0], ref p1, ref p2, ref p1Error, ref p2Error, ref errorCount, p_normalT, p_alarmTUp, p_alarmTDown, p_wrong);
                     }
                     else if (channelT == 2)//仅湿度
                     {
-                        drawPoint1toPoint2(recordPar, i, "Hum", MaxH, MinH, recordPar.UpLimitH[0], recordPar.DownLimitH[0], ref p1_H, ref p2_H, ref p3Error, ref p4Error, ref erroeCount_H, p_normalH, p_alarmHUp, p_alarmHDown, p_wrong);
+                        drawPoint1toPoint2(recordPar, i, "Hum", MaxH, MinH, recordPar.UpLimitH[0], recordPar.DownLimitH[0], ref p1_H, ref p2_H, ref p3Error, ref p4Error, ref errorCount_H, p_normalH, p_alarmHUp, p_alarmHDown, p_wrong);
                     }
                     if (logPar.Count == 1)
                     {
@@ -1047,7 +1047,7 @@ namespace RC
             ref Point Point2, 
             ref Point errorStart, 
             ref Point errorStop, 
-            ref int erroeCount, 
+            ref int errorCount, 
             Pen penNormal, 
             Pen penUp, 
             Pen penDown, 
@@ -1063,12 +1063,12 @@ namespace RC
                 // flat across the gap.
                 Point2.Y = Point1.Y;
                 errorStop = Point2;
-                erroeCount++;
+                errorCount++;
                 // If the data ends in an error run, the dotted segment is closed here since no
                 // valid row will follow.
                 if (rowNumber == par.RecordDT.Rows.Count - 1)
                 {
-                    erroeCount = 0;
+                    errorCount = 0;
                     graph_Curve.DrawLine(penError, errorStart, errorStop);
                 }
             }
@@ -1076,9 +1076,9 @@ namespace RC
             {
                 // First valid reading after errors: draw the pending dotted segment, then restart
                 // tracking from this point.
-                if (erroeCount > 0)//之前为错误记录点
+                if (errorCount > 0)//之前为错误记录点
                 {
-                    erroeCount = 0;
+                    errorCount = 0;
                     graph_Curve.DrawLine(penError, errorStart, errorStop);
                     errorStart = Point2;
                     errorStop = Point2;

@@ -107,7 +107,7 @@ namespace RC
         private int currentPage;
         private int countPage;
         private int chkDisplayIndex;
-        private DataRow[] dispalyRow;
+        private DataRow[] displayRows;
         private Font font1 = new Font("Arial", 9F);
         private Font font2 = new Font("Arial", 9F, FontStyle.Bold);
         private Color blackRed = Color.FromArgb(64, 0, 0);

@@ -132,8 +132,8 @@ namespace RC
                     return;
                 if (Communal.DicInformation[chkDisplayIndex].RecordDT != null)
                 {
-                    dispalyRow = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);  /*显示符合条件的记录*/
-                    refreshDGV(dispalyRow, pageSize, totalColumn, Communal.DicInformation[chkDisplayIndex].UpLimitT[0], Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow, Communal.DicInformation[chkDisplayIndex].AlarmModeTText, Communal.DicInformation[chkDisplayIndex].UpLimitH[0], Communal.DicInformation[chkDisplayIndex].DownLimitH[0], Communal.DicInformation[chkDisplayIndex].Model);
+                    displayRows = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);  /*显示符合条件的记录*/
+                    refreshDGV(displayRows, pageSize, totalColumn, Communal.DicInformation[chkDisplayIndex].UpLimitT[0], Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow, Communal.DicInformation[chkDisplayIndex].AlarmModeTText, Communal.DicInformation[chkDisplayIndex].UpLimitH[0], Communal.DicInformation[chkDisplayIndex].DownLimitH[0], Communal.DicInformation[chkDisplayIndex].Model);
                     lb_showDeviceID.Text = Communal.DicInformation[chkDisplayIndex].SerialNum + "_" + Communal.DicInformation[chkDisplayIndex].TravelNum;
                     lblTotalCount.Text = Communal.DicInformation[chkDisplayIndex].DT_DataCount.ToString();
                     #region 计算分页数量
@@ -474,8 +474,8 @@ namespace RC
             if (Communal.DicInformation.Count != 0)
             {        
                 currentPage = 1;
-                dispalyRow = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
-                refreshDGV(dispalyRow, pageSize, totalColumn, Communal.DicInformation[chkDisplayIndex].UpLimitT[0], Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow, Communal.DicInformation[chkDisplayIndex].AlarmModeTText,Communal.DicInformation[chkDisplayIndex].UpLimitH[0]
+                displayRows = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
+                refreshDGV(displayRows, pageSize, totalColumn, Communal.DicInformation[chkDisplayIndex].UpLimitT[0], Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow, Communal.DicInformation[chkDisplayIndex].AlarmModeTText,Communal.DicInformation[chkDisplayIndex].UpLimitH[0]
                            ,Communal.DicInformation[chkDisplayIndex].DownLimitH[0],Communal.DicInformation[chkDisplayIndex].Model);
                 lblCurrentPage.Text = currentPage.ToString();
                 pbPrev.Enabled = false;
@@ -498,8 +498,8 @@ namespace RC
                 else
                 {
                     currentPage--;
-                    dispalyRow = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
-                    refreshDGV(dispalyRow, pageSize, totalColumn, Communal.DicInformation[chkDisplayIndex].UpLimitT[0], Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow, Communal.DicInformation[chkDisplayIndex].AlarmModeTText, Communal.DicInformation[chkDisplayIndex].UpLimitH[0]
+                    displayRows = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
+                    refreshDGV(displayRows, pageSize, totalColumn, Communal.DicInformation[chkDisplayIndex].UpLimitT[0], Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow, Communal.DicInformation[chkDisplayIndex].AlarmModeTText, Communal.DicInformation[chkDisplayIndex].UpLimitH[0]
                              , Communal.DicInformation[chkDisplayIndex].DownLimitH[0], Communal.DicInformation[chkDisplayIndex].Model);
                     lblCurrentPage.Text = currentPage.ToString();
                     // Re-enables Next once the page moves back from the last one.
@@ -523,8 +523,8 @@ namespace RC
                 else
                 {
                     currentPage++;
-                    dispalyRow = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
-                    refreshDGV(dispalyRow, pageSize, totalColumn, Communal.DicInformation[chkDisplayIndex].UpLimitT[0], Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow, Communal.DicInformation[chkDisplayIndex].AlarmModeTText, Communal.DicInformation[chkDisplayIndex].UpLimitH[0]
+                    displayRows = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
+                    refreshDGV(displayRows, pageSize, totalColumn, Communal.DicInformation[chkDisplayIndex].UpLimitT[0], Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow, Communal.DicInformation[chkDisplayIndex].AlarmModeTText, Communal.DicInformation[chkDisplayIndex].UpLimitH[0]
                              , Communal.DicInformation[chkDisplayIndex].DownLimitH[0], Communal.DicInformation[chkDisplayIndex].Model);
                     lblCurrentPage.Text = currentPage.ToString();
                     if (currentPage > 1) pbPrev.Enabled = true;
@@ -542,8 +542,8 @@ namespace RC
                 // With zero readings countPage is 0, so this selects an empty range and the grid
                 // is left blank.
                 currentPage = countPage;
-                dispalyRow = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
-                refreshDGV(dispalyRow, pageSize, totalColumn, Communal.DicInformation[chkDisplayIndex].UpLimitT[0], Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow, Communal.DicInformation[chkDisplayIndex].AlarmModeTText, Communal.DicInformation[chkDisplayIndex].UpLimitH[0]
+                displayRows = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
+                refreshDGV(displayRows, pageSize, totalColumn, Communal.DicInformation[chkDisplayIndex].UpLimitT[0], Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow, Communal.DicInformation[chkDisplayIndex].AlarmModeTText, Communal.DicInformation[chkDisplayIndex].UpLimitH[0]
                              , Communal.DicInformation[chkDisplayIndex].DownLimitH[0], Communal.DicInformation[chkDisplayIndex].Model);
                 lblCurrentPage.Text = currentPage.ToString();
                 pbPrev.Enabled = true;
@@ -570,8 +570,8 @@ namespace RC
                     return;
                 }
                 currentPage = pageNum;
-                dispalyRow = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
-                refreshDGV(dispalyRow, pageSize, totalColumn, Communal.DicInformation[chkDisplayIndex].UpLimitT[0], Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow, Communal.DicInformation[chkDisplayIndex].AlarmModeTText, Communal.DicInformation[chkDisplayIndex].UpLimitH[0]
+                displayRows = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
+                refreshDGV(displayRows, pageSize, totalColumn, Communal.DicInformation[chkDisplayIndex].UpLimitT[0], Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow, Communal.DicInformation[chkDisplayIndex].AlarmModeTText, Communal.DicInformation[chkDisplayIndex].UpLimitH[0]
                          , Communal.DicInformation[chkDisplayIndex].DownLimitH[0], Communal.DicInformation[chkDisplayIndex].Model);
                 lblCurrentPage.Text = currentPage.ToString();
                 // Button states follow the reached page, so jumping to the first or last page

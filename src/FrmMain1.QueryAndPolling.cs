@@ -275,10 +275,10 @@ namespace RC
         private void drawMultiplexCurves()
         {
             Bitmap newImg = new System.Drawing.Bitmap(bmp_Frame.Width, bmp_Frame.Height);   
-            Graphics x = Graphics.FromImage(newImg);
+            Graphics graph = Graphics.FromImage(newImg);
             Pen mypen = new Pen(Color.Black, 5);
             Point p = new Point(0, 0);
-            x.DrawImage(bmp_Frame, p);
+            graph.DrawImage(bmp_Frame, p);
             // Labels are placed in two rows of five. Indices 0–4 sit 30 px above the 10% height
             // mark and 5–9 sit 40 px above it. Within a row the x offsets run 150, 290, 430, 570
             // and 710, which is 140 px apart, plus 1% of the width. Indices above 9 get no label.
@@ -287,52 +287,52 @@ namespace RC
                 switch (i)
                 {
                     case 0:
-                        x.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
+                        graph.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
                             new Font("Arial", 7), new Pen(Communal.Curve1_color, 1).Brush, (float)((int)(picCurve.Width * 0.01) + 150),
                             ((int)(picCurve.Height * 0.1) - 30));
                         break;
                     case 1:
-                        x.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
+                        graph.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
                             new Font("Arial", 7), new Pen(Communal.Curve2_color, 1).Brush, (float)((int)(picCurve.Width * 0.01) + 290),
                             ((int)(picCurve.Height * 0.1) - 30));
                         break;
                     case 2:
-                        x.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
+                        graph.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
                             new Font("Arial", 7), new Pen(Communal.Curve3_color, 1).Brush, (float)((int)(picCurve.Width * 0.01) + 430),
                             ((int)(picCurve.Height * 0.1) - 30));
                         break;
                     case 3:
-                        x.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
+                        graph.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
                             new Font("Arial", 7), new Pen(Communal.Curve4_color, 1).Brush, (float)((int)(picCurve.Width * 0.01) + 570),
                             ((int)(picCurve.Height * 0.1) - 30));
                         break;
                     case 4:
-                        x.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
+                        graph.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
                             new Font("Arial", 7), new Pen(Communal.Curve5_color, 1).Brush, (float)((int)(picCurve.Width * 0.01) + 710),
                             ((int)(picCurve.Height * 0.1) - 30));
                         break;
                     case 5:
-                        x.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
+                        graph.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
                             new Font("Arial", 7), new Pen(Communal.Curve6_color, 1).Brush, (float)((int)(picCurve.Width * 0.01) + 150),
                             ((int)(picCurve.Height * 0.1) - 40));
                         break;
                     case 6:
-                        x.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
+                        graph.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
                             new Font("Arial", 7), new Pen(Communal.Curve7_color, 1).Brush, (float)((int)(picCurve.Width * 0.01) + 290),
                             ((int)(picCurve.Height * 0.1) - 40));
                         break;
                     case 7:
-                        x.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
+                        graph.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
                             new Font("Arial", 7), new Pen(Communal.Curve8_color, 1).Brush, (float)((int)(picCurve.Width * 0.01) + 430),
                             ((int)(picCurve.Height * 0.1) - 40));
                         break;
                     case 8:
-                        x.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
+                        graph.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
                             new Font("Arial", 7), new Pen(Communal.Curve9_color, 1).Brush, (float)((int)(picCurve.Width * 0.01) + 570),
                             ((int)(picCurve.Height * 0.1) - 40));
                         break;
                     case 9:
-                        x.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
+                        graph.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum,
                             new Font("Arial", 7), new Pen(Communal.Curve10_color, 1).Brush, (float)((int)(picCurve.Width * 0.01) + 710),
                             ((int)(picCurve.Height * 0.1) - 40));
                         break;
@@ -344,7 +344,7 @@ namespace RC
             newImg.Save(Path.Combine(Application.StartupPath, "tmp.bmp"), System.Drawing.Imaging.ImageFormat.Jpeg);
 
             newImg.Dispose();
-            x.Dispose();
+            graph.Dispose();
             mypen.Dispose();
         }
         /// <summary>

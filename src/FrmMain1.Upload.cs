@@ -389,10 +389,10 @@ namespace RC
         /// </summary>
         private void listToDataTable(List<report> list, ref DataTable DT, int recordTotal)
         {
-            List<Dictionary<string, Object>> abc = new List<Dictionary<string, Object>>();
+            List<Dictionary<string, Object>> records = new List<Dictionary<string, Object>>();
             for (int i = 0; i < list.Count; i++)
             {
-                abc.Clear();
+                records.Clear();
                 int pks;//解析出来的数量
                 // For example, with 20 records, packets 0–2 give 6 each. For packet 3, 4*6 = 24 >
                 // 20, so it gives 20%6 = 2.
@@ -404,25 +404,25 @@ namespace RC
                 {
                     pks = recordTotal % 6;
                 }
-                abc = Communal.analysisRecord(list[i].reportBuff, pks);
+                records = Communal.analysisRecord(list[i].reportBuff, pks);
 
-                for (int j = 0; j < abc.Count; j++)
+                for (int j = 0; j < records.Count; j++)
                 {
                     DataRow dr = DT.NewRow();
                     // Ids run on from 1 across all packets, in row order.
                     dr["Id"] = DT.Rows.Count + 1;
-                    dr["Time"] = abc[j]["Time"];
-                    dr["Temp"] = abc[j]["Temp"];
-                    dr["Hum"] = abc[j]["Hum"];
-                    dr["Mark"] = abc[j]["Mark"];
-                    dr["Pause"] = abc[j]["Pause"];
-                    dr["Stop"] = abc[j]["Stop"];
+                    dr["Time"] = records[j]["Time"];
+                    dr["Temp"] = records[j]["Temp"];
+                    dr["Hum"] = records[j]["Hum"];
+                    dr["Mark"] = records[j]["Mark"];
+                    dr["Pause"] = records[j]["Pause"];
+                    dr["Stop"] = records[j]["Stop"];
 
                     DT.Rows.Add(dr);
                     // Marked records are also collected in a separate list on the current logger's
                     // settings.
                     if ((bool)dr["Mark"])
-                        Communal.RCParUpLoad.markRecordList.Add(abc[j]);
+                        Communal.RCParUpLoad.markRecordList.Add(records[j]);
                 }
             }
         }
