@@ -236,11 +236,11 @@ namespace RC
                     // Drag distance as a share of the control width times the XWidth axis units, each
                     // x_invertal seconds, as the curve is drawn. Example: width 800, drag 80 px,
                     // XWidth 100, x_invertal 36 gives 10% × 100 × 36 = 360 s shift.
-                    xAxis_centre_Time = xAxis_centre_Time.AddSeconds((int)((float)point_change.X / (float)pictureForm.Width * XWidth * (float)x_invertal));
+                    xAxis_centre_Time = xAxis_centre_Time.AddSeconds((int)((float)point_change.X / (float)pictureForm.Width * XWidth * x_invertal));
                 }
                 else
                 {
-                    xAxis_centre_ID += (int)((float)point_change.X / (float)pictureForm.Width * XWidth * (float)x_invertal);
+                    xAxis_centre_ID += (int)((float)point_change.X / (float)pictureForm.Width * XWidth * x_invertal);
                 }
                 // Screen Y grows downward, so the change is subtracted to move the value centre
                 // with the drag.
@@ -261,11 +261,11 @@ namespace RC
             {
                 // Stops zooming in once 100 units would cover fewer than three record intervals,
                 // so at least a few readings stay visible.
-                if ((float)x_invertal * 100 < (3 * xAxis_Interval_Min))
+                if (x_invertal * 100 < (3 * xAxis_Interval_Min))
                 {
                     return bmp_Frame;
                 }
-                x_invertal = (float)x_invertal / 1.5f;
+                x_invertal = x_invertal / 1.5f;
                 drawGraph(allowDrawC, xAxisStyle);
                 return bmp_Frame;
             }
@@ -283,19 +283,19 @@ namespace RC
                 {
                     // Stops zooming out once 20 units already exceed the whole logged span in
                     // seconds.
-                    if ((float)x_invertal * 20 > Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Second, xAxis_Time_Min, xAxis_Time_Max)) //如果压缩超过一个屏幕显示的时间则返回
+                    if (x_invertal * 20 > Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Second, xAxis_Time_Min, xAxis_Time_Max)) //如果压缩超过一个屏幕显示的时间则返回
                     {
                         return bmp_Frame;
                     }
                 }
                 else
                 {
-                    if ((float)x_invertal * 20 > (xAxis_ID_Max - xAxis_ID_Min))     //如果压缩超过一个屏幕显示的时间则返回
+                    if (x_invertal * 20 > (xAxis_ID_Max - xAxis_ID_Min))     //如果压缩超过一个屏幕显示的时间则返回
                     {
                         return bmp_Frame;
                     }
                 }
-                x_invertal = (float)x_invertal * 1.5f;
+                x_invertal = x_invertal * 1.5f;
                 drawGraph(allowDrawC, xAxisStyle);
                 return bmp_Frame;
             }
@@ -329,10 +329,10 @@ namespace RC
                         return bmp_Frame;
                     }
                 }
-                x_invertal = (float)x_invertal / 1.5f;
+                x_invertal = x_invertal / 1.5f;
                 // Only the temperature scale changes here; the humidity scale stays the same for
                 // vertical zoom.
-                y_Interval_T = (float)y_Interval_T / 1.5f;
+                y_Interval_T = y_Interval_T / 1.5f;
                 drawGraph(allowDrawC, xAxisStyle);
                 return bmp_Frame;
             }
@@ -353,20 +353,20 @@ namespace RC
                 }
                 if (xAxisStyle == 0)
                 {
-                    if ((float)x_invertal * 20 > Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Second, xAxis_Time_Min, xAxis_Time_Max))
+                    if (x_invertal * 20 > Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Second, xAxis_Time_Min, xAxis_Time_Max))
                     {
                         return bmp_Frame;
                     }
                 }
                 else
                 {
-                    if ((float)x_invertal * 20 > (xAxis_ID_Max - xAxis_ID_Min))
+                    if (x_invertal * 20 > (xAxis_ID_Max - xAxis_ID_Min))
                     {
                         return bmp_Frame;
                     }
                 }
-                x_invertal = (float)x_invertal * 1.5f;
-                y_Interval_T = (float)y_Interval_T * 1.5f;
+                x_invertal = x_invertal * 1.5f;
+                y_Interval_T = y_Interval_T * 1.5f;
                 drawGraph(allowDrawC, xAxisStyle);
                 return bmp_Frame;
             }
@@ -741,12 +741,12 @@ namespace RC
                     tablet2 = 0;
                     for (int i = 0; i < x_record_count; i++)
                     {
-                        if (xAxis_Time_Min.AddSeconds((int)(i * xAxis_Interval_Min)) >= ten_PointT &
-                            xAxis_Time_Min.AddSeconds((int)(i * xAxis_Interval_Min)) <= target_Point_T)
+                        if (xAxis_Time_Min.AddSeconds(i * xAxis_Interval_Min) >= ten_PointT &
+                            xAxis_Time_Min.AddSeconds(i * xAxis_Interval_Min) <= target_Point_T)
                         {
                             tablet1++;
                         }
-                        if (xAxis_Time_Min.AddSeconds((int)(i * xAxis_Interval_Min)) <= xAxis_centre_Time)
+                        if (xAxis_Time_Min.AddSeconds(i * xAxis_Interval_Min) <= xAxis_centre_Time)
                         { tablet2 = i; }
                     }
                     XRltNameStep = 0;
@@ -754,7 +754,7 @@ namespace RC
                     {
                         // Aims for about ten labels across the visible records; fewer than eleven
                         // labels every record.
-                        XRltNameStep = (int)(tablet1 / 10);
+                        XRltNameStep = tablet1 / 10;
                     }
                     else
                     { XRltNameStep = 1; }
@@ -764,7 +764,7 @@ namespace RC
                     // the centre, so they do not jump while panning.
                     for (int i = tablet2 % XRltNameStep; i < x_record_count; i += XRltNameStep)
                     {
-                        tablet3 = (int)((XWidth / 2 + Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Second, xAxis_centre_Time, xAxis_Time_Min.AddSeconds((int)(i * xAxis_Interval_Min))) / x_invertal) * pictureForm.Width / XWidth);
+                        tablet3 = (int)((XWidth / 2 + Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Second, xAxis_centre_Time, xAxis_Time_Min.AddSeconds(i * xAxis_Interval_Min)) / x_invertal) * pictureForm.Width / XWidth);
                         if (tablet3 >= System.Math.Truncate(pictureForm.Width * 0.05) &
                             tablet3 <= (int)(pictureForm.Width * 0.95))
                         {
@@ -776,8 +776,8 @@ namespace RC
                                 if (tablet3 > pictureForm.Width * 0.05 & tablet3 < System.Math.Truncate(pictureForm.Width * 0.95))
                                 {
                                     graph_Frame.DrawLine(System.Drawing.Pens.Black, tablet3, (int)(pictureForm.Height * 0.9) +5, tablet3, (int)(pictureForm.Height * 0.905)+5);
-                                    graph_Frame.DrawString(Convert.ToDateTime(xAxis_Time_Min.AddSeconds((int)(i * xAxis_Interval_Min))).ToString(dateFormat), f, p.Brush, (float)(tablet3 - 30), (int)(pictureForm.Height * 0.91)+2, new StringFormat(StringFormatFlags.DisplayFormatControl));
-                                    graph_Frame.DrawString(Convert.ToDateTime(xAxis_Time_Min.AddSeconds((int)(i * xAxis_Interval_Min))).ToString(timeFormat), f, p.Brush, (float)(tablet3 - 30), (int)(pictureForm.Height * 0.94) + 2, new StringFormat(StringFormatFlags.DisplayFormatControl));
+                                    graph_Frame.DrawString(xAxis_Time_Min.AddSeconds(i * xAxis_Interval_Min).ToString(dateFormat), f, p.Brush, (float)(tablet3 - 30), (int)(pictureForm.Height * 0.91)+2, new StringFormat(StringFormatFlags.DisplayFormatControl));
+                                    graph_Frame.DrawString(xAxis_Time_Min.AddSeconds(i * xAxis_Interval_Min).ToString(timeFormat), f, p.Brush, (float)(tablet3 - 30), (int)(pictureForm.Height * 0.94) + 2, new StringFormat(StringFormatFlags.DisplayFormatControl));
 
                                 }
                             }
@@ -805,7 +805,7 @@ namespace RC
                     int XRltNameStep1 = 0;
                     if (tablet1 > 10)
                     {
-                        XRltNameStep1 = (int)(tablet1 / 10);
+                        XRltNameStep1 = tablet1 / 10;
                     }
                     else
                     { XRltNameStep1 = 1; }
@@ -1206,8 +1206,7 @@ namespace RC
                             graph_Frame.DrawString(alarmUp[i].ToString("0.0"), f, p.Brush, (int)(pictureForm.Width * 0.95 + 40), actualPulseIndex - 5, strFormat);
                         else
                         {
-                            string tail="-";
-                            graph_Frame.DrawString(Math.Abs(alarmUp[i]).ToString("0.0") + tail, f, p.Brush,(int)(pictureForm.Width * 0.95 + 42), actualPulseIndex - 5, strFormat);
+                            graph_Frame.DrawString(Math.Abs(alarmUp[i]).ToString("0.0") + "-", f, p.Brush,(int)(pictureForm.Width * 0.95 + 42), actualPulseIndex - 5, strFormat);
                         }
                     }
                     //计算报警上限的y坐标
@@ -1243,8 +1242,7 @@ namespace RC
                             graph_Frame.DrawString(alarmDown[i].ToString("0.0"), f, p.Brush, (int)(pictureForm.Width * 0.95 + 40), actualPulseIndex - 5, strFormat);
                         else
                         {
-                            string tail="-";
-                            graph_Frame.DrawString(Math.Abs(alarmDown[i]).ToString("0.0") + tail, f, p.Brush, (int)(pictureForm.Width * 0.95 + 42), actualPulseIndex - 5, strFormat);
+                            graph_Frame.DrawString(Math.Abs(alarmDown[i]).ToString("0.0") + "-", f, p.Brush, (int)(pictureForm.Width * 0.95 + 42), actualPulseIndex - 5, strFormat);
                         }
                     }
                     //计算报警下限的y坐标值
@@ -1366,7 +1364,7 @@ namespace RC
                             XScaleValue = 90;
                             XWidth = 100;
                         }
-                        xAxis_centre_Time = xAxis_Time_Min.AddSeconds((int)(value / 2));
+                        xAxis_centre_Time = xAxis_Time_Min.AddSeconds(value / 2);
                         // value / XScaleValue is float division because XScaleValue is a float, so
                         // the interval keeps its fraction before rounding to two places. Example:
                         // 3600 s over 90 units gives 40 seconds per unit.
@@ -1401,7 +1399,7 @@ namespace RC
                         XScaleValue = 90;
                         XWidth = 100;
                     }
-                    xAxis_centre_ID = (int)(x_record_count / 2);
+                    xAxis_centre_ID = x_record_count / 2;
 
                     // x_record_count is an int but XScaleValue is a float, so this is float
                     // division; 500 rows over 90 units gives 5.56 IDs per unit.
@@ -1424,31 +1422,31 @@ namespace RC
                 if (curveShowType == 0)    //温湿度曲线
                 {
                     
-                    y_MaxV_T = (float)logPar[0].DT_MaxT;
-                    y_MinV_T = (float)logPar[0].DT_MinT;
+                    y_MaxV_T = logPar[0].DT_MaxT;
+                    y_MinV_T = logPar[0].DT_MinT;
 
-                    middle_Y_T = (float)((y_MaxV_T + y_MinV_T) / 2);
-                    y_Interval_T = (float)((y_MaxV_T - y_MinV_T) / 80);
+                    middle_Y_T = (y_MaxV_T + y_MinV_T) / 2;
+                    y_Interval_T = (y_MaxV_T - y_MinV_T) / 80;
 
                     y_MaxV_H =  logPar[0].Record_maxH;
                     y_MinV_H = logPar[0].Record_minH;
                     middle_Y_H = (y_MaxV_H + y_MinV_H) / 2;
-                    y_Interval_H = (float)((y_MaxV_H - y_MinV_H) / 80);
+                    y_Interval_H = (y_MaxV_H - y_MinV_H) / 80;
 
                 }
                 else if (curveShowType == 1)    //温度统计曲线
                 {
                     for (int i = 0; i < logPar.Count; i++)
                     {
-                        if (statisticsValue < (float)logPar[i].DT_MaxT)
+                        if (statisticsValue < logPar[i].DT_MaxT)
                         {
-                            statisticsValue = (float)logPar[i].DT_MaxT;
+                            statisticsValue = logPar[i].DT_MaxT;
                             statisticalMaxTimeT = logPar[i].DT_MaxVTime;
                             statisticalMaxSerialT = logPar[i].SerialNum + "_" + logPar[i].TravelNum;
                         }
-                        if (statisticsValue1 > (float)logPar[i].DT_MinT)
+                        if (statisticsValue1 > logPar[i].DT_MinT)
                         {
-                            statisticsValue1 = (float)logPar[i].DT_MinT;
+                            statisticsValue1 = logPar[i].DT_MinT;
                             statisticalMinTimeT = logPar[i].DT_MinVTime;
                             statisticalMinSerialT = logPar[i].SerialNum + "_" + logPar[i].TravelNum;
                         }
@@ -1463,8 +1461,8 @@ namespace RC
                     // count is the total of ValidTemCount; if it is zero, float division yields
                     // NaN or infinity rather than throwing.
                     statisticalAverageT = sum / count;
-                    middle_Y_T = (float)((y_MaxV_T + y_MinV_T) / 2);
-                    y_Interval_T = (float)((y_MaxV_T - y_MinV_T) / 80);
+                    middle_Y_T = (y_MaxV_T + y_MinV_T) / 2;
+                    y_Interval_T = (y_MaxV_T - y_MinV_T) / 80;
                 }
                 else if (curveShowType == 2)    //湿度统计曲线
                 {
@@ -1472,17 +1470,17 @@ namespace RC
                     {
                         if (logPar[i].ChannelType == "RH")
                         {
-                            if (statisticsValue < (float)logPar[i].Record_maxH)
-                            { statisticsValue = (float)logPar[i].Record_maxH; }
-                            if (statisticsValue1 > (float)logPar[i].Record_minH)
-                            { statisticsValue1 = (float)logPar[i].Record_minH; }
+                            if (statisticsValue < logPar[i].Record_maxH)
+                            { statisticsValue = logPar[i].Record_maxH; }
+                            if (statisticsValue1 > logPar[i].Record_minH)
+                            { statisticsValue1 = logPar[i].Record_minH; }
                         }
                     }
                     y_MaxV_H = statisticsValue;
                     y_MinV_H = statisticsValue1;
 
                     middle_Y_H = (y_MaxV_H + y_MinV_H) / 2;
-                    y_Interval_H = (float)((y_MaxV_H - y_MinV_H) / 80);
+                    y_Interval_H = (y_MaxV_H - y_MinV_H) / 80;
 
                     // Checked after middle and interval have already been computed, so these
                     // assignments do not change the drawn scale.
@@ -1570,7 +1568,7 @@ namespace RC
                                 {
                                     return;
                                 }
-                                middle2 = (int)((clickTime + high2) / 2);
+                                middle2 = (clickTime + high2) / 2;
                                 if (immediatePointT > (DateTime)logPar[0].RecordDT.Rows[middle2]["Time"])
                                 {
                                     clickTime = middle2;
@@ -1609,7 +1607,7 @@ namespace RC
                                 {
                                     return;
                                 }
-                                middle2 = (int)((clickTime + high2) / 2);
+                                middle2 = (clickTime + high2) / 2;
                                 if (immediateIDPoint > (int)logPar[0].RecordDT.Rows[middle2]["Id"])
                                 {
                                     clickTime = middle2;
