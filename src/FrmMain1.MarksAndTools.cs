@@ -596,7 +596,7 @@ namespace RC
             DataGridView dgv = sender as DataGridView;
             StringFormat stringStyle = new StringFormat();
             Rectangle r1 = new Rectangle(e.CellBounds.X-1, e.CellBounds.Y, e.CellBounds.Width, e.CellBounds.Height-1);
-            System.Drawing.Drawing2D.LinearGradientBrush centerBrush = null; ;
+            System.Drawing.Drawing2D.LinearGradientBrush centerBrush = null;
             try
             {
                 // Row index -1 is the column header and column index -1 is the row header. The

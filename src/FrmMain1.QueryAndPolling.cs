@@ -276,9 +276,7 @@ namespace RC
         {
             Bitmap newImg = new System.Drawing.Bitmap(bmp_Frame.Width, bmp_Frame.Height);   
             Graphics graph = Graphics.FromImage(newImg);
-            Pen mypen = new Pen(Color.Black, 5);
-            Point p = new Point(0, 0);
-            graph.DrawImage(bmp_Frame, p);
+            graph.DrawImage(bmp_Frame, new Point(0, 0));
             // Labels are placed in two rows of five. Indices 0–4 sit 30 px above the 10% height
             // mark and 5–9 sit 40 px above it. Within a row the x offsets run 150, 290, 430, 570
             // and 710, which is 140 px apart, plus 1% of the width. Indices above 9 get no label.
@@ -345,7 +343,6 @@ namespace RC
 
             newImg.Dispose();
             graph.Dispose();
-            mypen.Dispose();
         }
         /// <summary>
         /// Shared handler for the curve toggle buttons. Each click flips the matching draw flag,

@@ -131,11 +131,10 @@ namespace RC
                                 // with a communication error, releasing the tool panel.
                                 if (ReasParState[readParNow - 1] == 1)
                                 {
-                                    int ParNumSend = readParNow;
                                     // ReadParCommandList is indexed by the number of the next
                                     // block to ask for, 1 to 12. Block 0 is requested before this
                                     // handler runs.
-                                    re = new report(0x00, ReadParCommandList[ParNumSend]);
+                                    re = new report(0x00, ReadParCommandList[readParNow]);
                                     RCParameter.commandType = Language.LNG_ReadParameter;//命令类型
                                     Comm.usbHid.Write(re, Language.LNG_ReadParameter);
                                 }
@@ -276,7 +275,7 @@ namespace RC
 
                         // Byte 6 of an upload reply holds the packet sequence number. Only its low
                         // 8 bits are kept.
-                        receivedNumber.Add((int)revc.reportBuff[6]);
+                        receivedNumber.Add(revc.reportBuff[6]);
                         // Packets are stored in arrival order. listToDataTable relies on that
                         // order to number the records and to find the short last packet.
                         RC12UpData.Add(revc);
@@ -338,14 +337,14 @@ namespace RC
             {
                 // Any failure in the exchange releases the tool panel, ends the progress loop and
                 // is shown while the window is still there; the chain is left where it stopped.
-                pnl_LeftTool.Enabled = true; ;
+                pnl_LeftTool.Enabled = true;
                 Comm.upstop = true;
                 if (!this.IsDisposed) MessageBox.Show(ex.ToString());
             }
         }
         private void closeDevice()
         {
-            pnl_LeftTool.Enabled = true; ;
+            pnl_LeftTool.Enabled = true;
             // A logger removed during an upload sends no more packets, so the progress loop ends.
             Comm.upstop = true;
         }
@@ -441,8 +440,8 @@ namespace RC
                 Communal.statisticalAverageVT = 0;
                 Communal.statisticalMaxTimeT = new DateTime(2001, 1, 1, 1, 1, 1);
                 Communal.statisticalMinTimeT = new DateTime(2001, 1, 1, 1, 1, 1);
-                Communal.statisticalMaxSerialT = Convert.ToString(string.Empty);
-                Communal.statisticalMinSerialT = Convert.ToString(string.Empty);
+                Communal.statisticalMaxSerialT = string.Empty;
+                Communal.statisticalMinSerialT = string.Empty;
 
                 // No curve is selected at first. Each mode below marks the ones it shows.
                 for (int i = 0; i < 10; i++)
