@@ -348,9 +348,10 @@ namespace RC
             // A logger removed during an upload sends no more packets, so the progress loop ends.
             Comm.upstop = true;
         }
-        #region ========开启线程显示进度条========
+        #region ========显示进度窗口========
         /// <summary>
-        /// 开启线程显示进度条
+        /// Shows the progress window on the UI thread; tim_Progress refreshes it and closes it
+        /// once Comm.upstop is set.
         /// </summary>
         public void showProccess()
         {
