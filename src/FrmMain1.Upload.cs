@@ -131,11 +131,10 @@ namespace RC
                                 // with a communication error, releasing the tool panel.
                                 if (ReasParState[readParNow - 1] == 1)
                                 {
-                                    int ParNumSend = readParNow;
                                     // ReadParCommandList is indexed by the number of the next
                                     // block to ask for, 1 to 12. Block 0 is requested before this
                                     // handler runs.
-                                    re = new report(0x00, ReadParCommandList[ParNumSend]);
+                                    re = new report(0x00, ReadParCommandList[readParNow]);
                                     RCParameter.commandType = Language.LNG_ReadParameter;//命令类型
                                     Comm.usbHid.Write(re, Language.LNG_ReadParameter);
                                 }
@@ -276,7 +275,7 @@ namespace RC
 
                         // Byte 6 of an upload reply holds the packet sequence number. Only its low
                         // 8 bits are kept.
-                        receivedNumber.Add((int)revc.reportBuff[6]);
+                        receivedNumber.Add(revc.reportBuff[6]);
                         // Packets are stored in arrival order. listToDataTable relies on that
                         // order to number the records and to find the short last packet.
                         RC12UpData.Add(revc);
@@ -338,20 +337,21 @@ namespace RC
             {
                 // Any failure in the exchange releases the tool panel, ends the progress loop and
                 // is shown while the window is still there; the chain is left where it stopped.
-                pnl_LeftTool.Enabled = true; ;
+                pnl_LeftTool.Enabled = true;
                 Comm.upstop = true;
                 if (!this.IsDisposed) MessageBox.Show(ex.ToString());
             }
         }
         private void closeDevice()
         {
-            pnl_LeftTool.Enabled = true; ;
+            pnl_LeftTool.Enabled = true;
             // A logger removed during an upload sends no more packets, so the progress loop ends.
             Comm.upstop = true;
         }
-        #region ========开启线程显示进度条========
+        #region ========显示进度窗口========
         /// <summary>
-        /// 开启线程显示进度条
+        /// Shows the progress window on the UI thread; tim_Progress refreshes it and closes it
+        /// once Comm.upstop is set.
         /// </summary>
         public void showProccess()
         {
@@ -389,10 +389,10 @@ namespace RC
         /// </summary>
         private void listToDataTable(List<report> list, ref DataTable DT, int recordTotal)
         {
-            List<Dictionary<string, Object>> abc = new List<Dictionary<string, Object>>();
+            List<Dictionary<string, Object>> records = new List<Dictionary<string, Object>>();
             for (int i = 0; i < list.Count; i++)
             {
-                abc.Clear();
+                records.Clear();
                 int pks;//解析出来的数量
                 // For example, with 20 records, packets 0–2 give 6 each. For packet 3, 4*6 = 24 >
                 // 20, so it gives 20%6 = 2.
@@ -404,25 +404,25 @@ namespace RC
                 {
                     pks = recordTotal % 6;
                 }
-                abc = Communal.analysisRecord(list[i].reportBuff, pks);
+                records = Communal.analysisRecord(list[i].reportBuff, pks);
 
-                for (int j = 0; j < abc.Count; j++)
+                for (int j = 0; j < records.Count; j++)
                 {
                     DataRow dr = DT.NewRow();
                     // Ids run on from 1 across all packets, in row order.
                     dr["Id"] = DT.Rows.Count + 1;
-                    dr["Time"] = abc[j]["Time"];
-                    dr["Temp"] = abc[j]["Temp"];
-                    dr["Hum"] = abc[j]["Hum"];
-                    dr["Mark"] = abc[j]["Mark"];
-                    dr["Pause"] = abc[j]["Pause"];
-                    dr["Stop"] = abc[j]["Stop"];
+                    dr["Time"] = records[j]["Time"];
+                    dr["Temp"] = records[j]["Temp"];
+                    dr["Hum"] = records[j]["Hum"];
+                    dr["Mark"] = records[j]["Mark"];
+                    dr["Pause"] = records[j]["Pause"];
+                    dr["Stop"] = records[j]["Stop"];
 
                     DT.Rows.Add(dr);
                     // Marked records are also collected in a separate list on the current logger's
                     // settings.
                     if ((bool)dr["Mark"])
-                        Communal.RCParUpLoad.markRecordList.Add(abc[j]);
+                        Communal.RCParUpLoad.markRecordList.Add(records[j]);
                 }
             }
         }
@@ -441,8 +441,8 @@ namespace RC
                 Communal.statisticalAverageVT = 0;
                 Communal.statisticalMaxTimeT = new DateTime(2001, 1, 1, 1, 1, 1);
                 Communal.statisticalMinTimeT = new DateTime(2001, 1, 1, 1, 1, 1);
-                Communal.statisticalMaxSerialT = Convert.ToString(string.Empty);
-                Communal.statisticalMinSerialT = Convert.ToString(string.Empty);
+                Communal.statisticalMaxSerialT = string.Empty;
+                Communal.statisticalMinSerialT = string.Empty;
 
                 // No curve is selected at first. Each mode below marks the ones it shows.
                 for (int i = 0; i < 10; i++)
