@@ -281,6 +281,9 @@ namespace RC
                         RC12UpData.Add(revc);
 
                         Comm.upPacketNow++;//当前包号
+                        // The replies keep the UI thread busy, so each one refreshes the progress
+                        // window as well.
+                        refreshFrmProControl();
 
 
                         // The chain goes on until dataPacketSum replies have arrived, unless
@@ -814,8 +817,8 @@ namespace RC
 
 
         /// <summary>
-        /// Called from tim_Progress every 50 ms. Errors are ignored so that the polling keeps running
-        /// after the window has been closed or disposed.
+        /// Called from tim_Progress every 50 ms and for each upload reply. Errors are ignored so that
+        /// the polling keeps running after the window has been closed or disposed.
         /// </summary>
         public void refreshFrmProControl()
         {

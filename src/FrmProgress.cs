@@ -41,6 +41,8 @@ namespace RC
             pgb_UpLoad.Value = Math.Min(Math.Max(nowvalue, 0), pgb_UpLoad.Maximum);
             lb_Progress.Text = Language.LNG_UploadingData + " " + nowvalue + "/" + total1;
             lb_DataSum.Text = Language.LNG_DataSum + ": " + total2;
+            // Painted at once: during an upload the replies leave the UI thread no idle time.
+            Update();
         }
 
         protected override void Dispose(bool disposing)
