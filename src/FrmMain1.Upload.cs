@@ -353,8 +353,8 @@ namespace RC
         }
         #region ========显示进度窗口========
         /// <summary>
-        /// Shows the progress window on the UI thread; tim_Progress refreshes it and closes it
-        /// once Comm.upstop is set.
+        /// Shows the progress window on the UI thread; each upload reply refreshes it, and
+        /// tim_Progress closes it once Comm.upstop is set.
         /// </summary>
         public void showProccess()
         {
@@ -365,8 +365,7 @@ namespace RC
                 frmPro.Show();
                 refreshFrmProControl();
 
-                // Polls every 50 ms, refreshing the progress display until the download ends or is
-                // stopped.
+                // Polls every 50 ms until the download ends or is stopped.
                 tim_Progress.Enabled = true;
             }
             catch (Exception ex)
@@ -377,7 +376,6 @@ namespace RC
 
         private void tim_Progress_Tick(object sender, EventArgs e)
         {
-            refreshFrmProControl();
             if (Comm.upstop)
             {
                 tim_Progress.Enabled = false;
@@ -817,8 +815,8 @@ namespace RC
 
 
         /// <summary>
-        /// Called from tim_Progress every 50 ms and for each upload reply. Errors are ignored so that
-        /// the polling keeps running after the window has been closed or disposed.
+        /// Called when the progress window is shown and for each upload reply. Errors are ignored,
+        /// so the upload goes on after the window has been closed or disposed.
         /// </summary>
         public void refreshFrmProControl()
         {

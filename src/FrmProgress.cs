@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace RC
 {
     /// <summary>
-    /// Upload progress window. FrmMain1.showProccess shows it, and FrmMain1.tim_Progress calls
-    /// frmProgress_MyEvent through FrmMain1.delProcess while the packets come in.
+    /// Upload progress window. FrmMain1.showProccess shows it, and FrmMain1.refreshFrmProControl
+    /// calls frmProgress_MyEvent through FrmMain1.delProcess as the packets come in.
     /// </summary>
     public class FrmProgress : Form
     {
@@ -18,8 +18,6 @@ namespace RC
         private ProgressBar pgb_UpLoad;
 
         private Label lb_DataSum;
-
-        private delegate void SetValue(int nowvalue, int total1, int total2);
 
         public FrmProgress()
         {
@@ -32,11 +30,6 @@ namespace RC
         /// </summary>
         public void frmProgress_MyEvent(int nowvalue, int total1, int total2)
         {
-            if (InvokeRequired)
-            {
-                Invoke(new SetValue(frmProgress_MyEvent), nowvalue, total1, total2);
-                return;
-            }
             pgb_UpLoad.Maximum = Math.Max(total1, 1);
             pgb_UpLoad.Value = Math.Min(Math.Max(nowvalue, 0), pgb_UpLoad.Maximum);
             lb_Progress.Text = Language.LNG_UploadingData + " " + nowvalue + "/" + total1;
