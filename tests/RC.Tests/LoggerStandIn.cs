@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Threading;
 
 namespace RC.Tests
@@ -26,10 +27,17 @@ namespace RC.Tests
             Properties.Settings.Default["LoggerDevice"] = Path;
         }
 
+        [DllImport("libc")]
+        static extern int kill(int pid, int signal);
+
+        /// <summary>
+        /// Sends socat SIGTERM, so that it removes its link, from this process: Mono did not always
+        /// see a separate kill process exit, and waiting for it hung the test.
+        /// </summary>
         public void Stop()
         {
             if (socat.HasExited) return;
-            Process.Start("kill", "-TERM " + socat.Id).WaitForExit();
+            kill(socat.Id, 15);
             socat.WaitForExit(5000);
         }
 
